@@ -1,0 +1,6 @@
+namespace Telmera.Coworking.API.Connector.Model.Sys
+{
+    public class PassportCard : ModelBase
+    {
+    }
+}

@@ -1,0 +1,22 @@
+using System.Linq.Expressions;
+using Telmera.Coworking.API.Connector.Model.Billing;
+using Telmera.Coworking.API.Connector.Model.Sys;
+using Telmera.Coworking.API.Connector.Data.Billing;
+using Telmera.Coworking.API.Connector.Data.Sys;
+using Telmera.Coworking.API.Connector.Enums;
+
+namespace Telmera.Coworking.API.Connector.Extensions.Billing
+{
+    public static class TimePassPriceExtensions
+    {
+        public static TimePass GetTimePass(this TimePassPrice entity)
+        {
+            return TimePasses.Get(entity.TimePassId);
+        }
+
+        public static Tariff GetTariff(this TimePassPrice entity)
+        {
+            return Tariffs.Get(entity.TariffId);
+        }
+    }
+}

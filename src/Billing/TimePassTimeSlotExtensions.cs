@@ -1,0 +1,17 @@
+using System.Linq.Expressions;
+using Telmera.Coworking.API.Connector.Model.Billing;
+using Telmera.Coworking.API.Connector.Model.Sys;
+using Telmera.Coworking.API.Connector.Data.Billing;
+using Telmera.Coworking.API.Connector.Data.Sys;
+using Telmera.Coworking.API.Connector.Enums;
+
+namespace Telmera.Coworking.API.Connector.Extensions.Billing
+{
+    public static class TimePassTimeSlotExtensions
+    {
+        public static TimePass GetTimePass(this TimePassTimeSlot entity)
+        {
+            return TimePasses.Get(entity.TimePassId);
+        }
+    }
+}

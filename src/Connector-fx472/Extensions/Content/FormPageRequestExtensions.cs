@@ -1,0 +1,20 @@
+using Telmera.Coworking.API.Connector.Model.Content;
+
+using Telmera.Coworking.API.Connector.Model.Spaces;
+
+namespace Telmera.Coworking.API.Connector.Extensions.Content
+{
+    public static class FormPageRequestExtensions
+    {
+        public static Coworker GetCoworker(this FormPageRequest entity)
+        {
+            return Data.Spaces.Coworkers.Get(entity.CoworkerId);
+        }
+
+        public static Survey GetFormPage(this FormPageRequest entity)
+        {
+            return Data.Content.Surveys.Get(entity.FormPageId);
+        }
+
+    }
+}

@@ -1,0 +1,231 @@
+using Telmera.Coworking.API.Connector.Enums;
+using Telmera.Coworking.API.Connector.Http;
+using Telmera.Coworking.API.Connector.Json;
+using Telmera.Coworking.API.Connector.Model;
+using Telmera.Coworking.API.Connector.Utils;
+using Telmera.Coworking.API.Connector.Model.Billing;
+using System;
+using System.Collections.Generic;
+using System.Text;
+
+namespace Telmera.Coworking.API.Connector.Data.Billing
+{
+    /// <summary>
+    ///    Billing / Products
+    /// </summary>
+	public class Products
+	{
+        public static ActionConfirmation<Product> Create(Product newApiRecord)
+        {
+            string relativeUri = $"/Billing/Products";
+            //JSON
+
+            string JSONToSend = Serializer<Product>.Serialize(newApiRecord);
+
+            //Connection and call
+
+            string JSONResponse = RequestHelper.Post(relativeUri, JSONToSend);
+
+            ActionConfirmation<Product> parsedResult = Deserializer<ActionConfirmation<Product>>.Deserialize(JSONResponse);
+
+            return parsedResult;
+        }
+
+        public static ActionConfirmation<Product> Update(Product existingRecord)
+        {
+            string relativeUri = $"/Billing/Products/";
+            //JSON
+
+            string JSONToSend = Serializer<Product>.Serialize(existingRecord);
+
+            //Connection and call
+
+            string JSONResponse = RequestHelper.Put(relativeUri, JSONToSend);
+
+            ActionConfirmation<Product> parsedResult = Deserializer<ActionConfirmation<Product>>.Deserialize(JSONResponse);
+
+            return parsedResult;
+        }
+
+        /// <summary>
+        ///    Lists a page of Product resources
+        /// </summary>
+        public static BaseList<Product> List(
+			int p = 1, int s = 25, string sortField = "Id", eSortDirection dir = eSortDirection.Ascending
+			, int? business = null
+, string name = null
+, string description = null
+, string sku = null
+, string tags = null
+, int? displayorder = null
+, decimal? price = null
+, bool? visible = null
+, int? currency = null
+, int? taxrate = null
+, int? financialaccount = null
+, string availableas = null
+, bool? onlyforcontacts = null
+, bool? onlyformembers = null
+, int? tariffs = null
+, bool? archived = null
+, bool? starred = null
+, bool? trackstock = null
+, bool? allownegativestock = null
+, int? currentstock = null
+, int? stockalertlevel = null
+, DateTime? from_Product_CreatedOn = null
+, DateTime? from_Product_UpdatedOn = null
+, DateTime? to_Product_CreatedOn = null
+, DateTime? to_Product_UpdatedOn = null
+			)
+		{
+			string JSONResponse = RequestHelper.Get($"/Billing/Products?page={p}&size={s}&dir={dir}&orderBy={sortField}&" + AddFilters(business
+, name
+, description
+, sku
+, tags
+, displayorder
+, price
+, visible
+, currency
+, taxrate
+, financialaccount
+, availableas
+, onlyforcontacts
+, onlyformembers
+, tariffs
+, archived
+, starred
+, trackstock
+, allownegativestock
+, currentstock
+, stockalertlevel
+, from_Product_CreatedOn
+, from_Product_UpdatedOn
+, to_Product_CreatedOn
+, to_Product_UpdatedOn
+));
+
+			BaseList<Product> parsedResult = Deserializer<BaseList<Product>>.Deserialize(JSONResponse);
+			return parsedResult;
+		}
+
+		/// <summary>
+		///    Retrieves a single Product resource identified by its Id
+		/// </summary>
+		public static Product Get(int id)
+		{
+			string JSONResponse = RequestHelper.Get($"/Billing/Products/{id}");
+			Product parsedResult = Deserializer<Product>.Deserialize(JSONResponse);
+			return parsedResult;
+		}
+
+        /// <summary>
+        ///    Delete a single Product resource
+        /// </summary>
+        public static ActionConfirmation<Product> Delete(Product record)
+        {
+            return Delete(record.Id);
+        }
+
+        /// <summary>
+        ///    Delete a single Product resource identified by its Id
+        /// </summary>
+        public static ActionConfirmation<Product> Delete(int id)
+		{		
+			//Connection and call
+
+			string JSONResponse = RequestHelper.Delete($"/Billing/Products/{id}");
+
+			ActionConfirmation<Product> parsedResult = Deserializer<ActionConfirmation<Product>>.Deserialize(JSONResponse);
+
+			return parsedResult;
+		}
+
+        /// <summary>
+        /// Runs a POST command on the Billing/Products using a list of Ids
+        /// </summary>
+        /// <param name="commandKey">Name of the command to run</param>
+        /// <param name="ints">List of ids to act upon</param>
+        public static ActionConfirmation RunAction(string commandKey, int[] ints)
+        {
+            string relativeUri = $"/Billing/Products/runcommand";
+
+            var idsParams = new { ids = ints, command = commandKey };
+
+            string JSONToSend = Serializer<dynamic>.Serialize(idsParams);
+
+            //Connection and call
+
+            string JSONResponse = RequestHelper.Post(relativeUri, JSONToSend);
+
+            ActionConfirmation parsedResult = Deserializer<ActionConfirmation>.Deserialize(JSONResponse);
+
+            return parsedResult;
+        }
+
+        /// <summary>
+        /// Adds Filter values to the QueryString 
+        /// </summary>
+        private static string AddFilters(
+			int? business= null
+, string name= null
+, string description= null
+, string sku= null
+, string tags= null
+, int? displayorder= null
+, decimal? price= null
+, bool? visible= null
+, int? currency= null
+, int? taxrate= null
+, int? financialaccount= null
+, string availableas= null
+, bool? onlyforcontacts= null
+, bool? onlyformembers= null
+, int? tariffs= null
+, bool? archived= null
+, bool? starred= null
+, bool? trackstock= null
+, bool? allownegativestock= null
+, int? currentstock= null
+, int? stockalertlevel= null
+, DateTime? from_Product_CreatedOn= null
+, DateTime? from_Product_UpdatedOn= null
+, DateTime? to_Product_CreatedOn= null
+, DateTime? to_Product_UpdatedOn= null
+			)
+		{
+            StringBuilder nvc = new StringBuilder("");
+
+			if (business.HasValue) nvc.Append($"Product_business={business}&");
+			if (null != name) nvc.Append($"Product_name=" + UrlUtils.UrlEncode(name) + "&");
+			if (null != description) nvc.Append($"Product_description=" + UrlUtils.UrlEncode(description) + "&");
+			if (null != sku) nvc.Append($"Product_sku=" + UrlUtils.UrlEncode(sku) + "&");
+			if (null != tags) nvc.Append($"Product_tags=" + UrlUtils.UrlEncode(tags) + "&");
+			if (displayorder.HasValue) nvc.Append($"Product_displayorder={displayorder}&");
+			if (price.HasValue) nvc.Append($"Product_price={price}&");
+			if (visible.HasValue) nvc.Append($"Product_visible={visible}&");
+			if (currency.HasValue) nvc.Append($"Product_currency={currency}&");
+			if (taxrate.HasValue) nvc.Append($"Product_taxrate={taxrate}&");
+			if (financialaccount.HasValue) nvc.Append($"Product_financialaccount={financialaccount}&");
+			if (null != availableas) nvc.Append($"Product_availableas=" + availableas + "&");
+			if (onlyforcontacts.HasValue) nvc.Append($"Product_onlyforcontacts={onlyforcontacts}&");
+			if (onlyformembers.HasValue) nvc.Append($"Product_onlyformembers={onlyformembers}&");
+			if (tariffs.HasValue) nvc.Append($"Product_tariffs={tariffs}&");
+			if (archived.HasValue) nvc.Append($"Product_archived={archived}&");
+			if (starred.HasValue) nvc.Append($"Product_starred={starred}&");
+			if (trackstock.HasValue) nvc.Append($"Product_trackstock={trackstock}&");
+			if (allownegativestock.HasValue) nvc.Append($"Product_allownegativestock={allownegativestock}&");
+			if (currentstock.HasValue) nvc.Append($"Product_currentstock={currentstock}&");
+			if (stockalertlevel.HasValue) nvc.Append($"Product_stockalertlevel={stockalertlevel}&");
+
+            if (from_Product_CreatedOn.HasValue) nvc.Append("from_Product_CreatedOn=" + from_Product_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+			if (to_Product_CreatedOn.HasValue) nvc.Append("to_Product_CreatedOn=" + to_Product_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+
+            if (from_Product_UpdatedOn.HasValue) nvc.Append("from_Product_UpdatedOn=" + from_Product_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+			if (to_Product_UpdatedOn.HasValue) nvc.Append("to_Product_UpdatedOn=" + to_Product_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+
+			return nvc.ToString();
+		}
+    }
+}

@@ -1,0 +1,223 @@
+using Telmera.Coworking.API.Connector.Enums;
+using Telmera.Coworking.API.Connector.Http;
+using Telmera.Coworking.API.Connector.Json;
+using Telmera.Coworking.API.Connector.Model;
+using Telmera.Coworking.API.Connector.Utils;
+using Telmera.Coworking.API.Connector.Model.Billing;
+using System;
+using System.Collections.Generic;
+using System.Text;
+
+namespace Telmera.Coworking.API.Connector.Data.Billing
+{
+    /// <summary>
+    ///    Billing / ProposalContracts
+    /// </summary>
+	public class ProposalContracts
+	{
+        public static ActionConfirmation<ProposalContract> Create(ProposalContract newApiRecord)
+        {
+            string relativeUri = $"/Billing/ProposalContracts";
+            //JSON
+
+            string JSONToSend = Serializer<ProposalContract>.Serialize(newApiRecord);
+
+            //Connection and call
+
+            string JSONResponse = RequestHelper.Post(relativeUri, JSONToSend);
+
+            ActionConfirmation<ProposalContract> parsedResult = Deserializer<ActionConfirmation<ProposalContract>>.Deserialize(JSONResponse);
+
+            return parsedResult;
+        }
+
+        public static ActionConfirmation<ProposalContract> Update(ProposalContract existingRecord)
+        {
+            string relativeUri = $"/Billing/ProposalContracts/";
+            //JSON
+
+            string JSONToSend = Serializer<ProposalContract>.Serialize(existingRecord);
+
+            //Connection and call
+
+            string JSONResponse = RequestHelper.Put(relativeUri, JSONToSend);
+
+            ActionConfirmation<ProposalContract> parsedResult = Deserializer<ActionConfirmation<ProposalContract>>.Deserialize(JSONResponse);
+
+            return parsedResult;
+        }
+
+        /// <summary>
+        ///    Lists a page of ProposalContract resources
+        /// </summary>
+        public static BaseList<ProposalContract> List(
+			int p = 1, int s = 25, string sortField = "Id", eSortDirection dir = eSortDirection.Ascending
+			, int? proposal = null
+, int? tariff = null
+, int? desks = null
+, decimal? price = null
+, DateTime? startdate = null
+, DateTime? from_ProposalContract_startdate = null
+, DateTime? to_ProposalContract_startdate = null
+, int? cancellationlimitdays = null
+, DateTime? contractterm = null
+, DateTime? from_ProposalContract_contractterm = null
+, DateTime? to_ProposalContract_contractterm = null
+, DateTime? cancellationdate = null
+, DateTime? from_ProposalContract_cancellationdate = null
+, DateTime? to_ProposalContract_cancellationdate = null
+, int? billingday = null
+, int? quantity = null
+, int? discountcode = null
+, string floorplandeskids = null
+, string floorplandesknames = null
+, DateTime? from_ProposalContract_CreatedOn = null
+, DateTime? from_ProposalContract_UpdatedOn = null
+, DateTime? to_ProposalContract_CreatedOn = null
+, DateTime? to_ProposalContract_UpdatedOn = null
+			)
+		{
+			string JSONResponse = RequestHelper.Get($"/Billing/ProposalContracts?page={p}&size={s}&dir={dir}&orderBy={sortField}&" + AddFilters(proposal
+, tariff
+, desks
+, price
+, startdate
+, from_ProposalContract_startdate
+, to_ProposalContract_startdate
+, cancellationlimitdays
+, contractterm
+, from_ProposalContract_contractterm
+, to_ProposalContract_contractterm
+, cancellationdate
+, from_ProposalContract_cancellationdate
+, to_ProposalContract_cancellationdate
+, billingday
+, quantity
+, discountcode
+, floorplandeskids
+, floorplandesknames
+, from_ProposalContract_CreatedOn
+, from_ProposalContract_UpdatedOn
+, to_ProposalContract_CreatedOn
+, to_ProposalContract_UpdatedOn
+));
+
+			BaseList<ProposalContract> parsedResult = Deserializer<BaseList<ProposalContract>>.Deserialize(JSONResponse);
+			return parsedResult;
+		}
+
+		/// <summary>
+		///    Retrieves a single ProposalContract resource identified by its Id
+		/// </summary>
+		public static ProposalContract Get(int id)
+		{
+			string JSONResponse = RequestHelper.Get($"/Billing/ProposalContracts/{id}");
+			ProposalContract parsedResult = Deserializer<ProposalContract>.Deserialize(JSONResponse);
+			return parsedResult;
+		}
+
+        /// <summary>
+        ///    Delete a single ProposalContract resource
+        /// </summary>
+        public static ActionConfirmation<ProposalContract> Delete(ProposalContract record)
+        {
+            return Delete(record.Id);
+        }
+
+        /// <summary>
+        ///    Delete a single ProposalContract resource identified by its Id
+        /// </summary>
+        public static ActionConfirmation<ProposalContract> Delete(int id)
+		{		
+			//Connection and call
+
+			string JSONResponse = RequestHelper.Delete($"/Billing/ProposalContracts/{id}");
+
+			ActionConfirmation<ProposalContract> parsedResult = Deserializer<ActionConfirmation<ProposalContract>>.Deserialize(JSONResponse);
+
+			return parsedResult;
+		}
+
+        /// <summary>
+        /// Runs a POST command on the Billing/ProposalContracts using a list of Ids
+        /// </summary>
+        /// <param name="commandKey">Name of the command to run</param>
+        /// <param name="ints">List of ids to act upon</param>
+        public static ActionConfirmation RunAction(string commandKey, int[] ints)
+        {
+            string relativeUri = $"/Billing/ProposalContracts/runcommand";
+
+            var idsParams = new { ids = ints, command = commandKey };
+
+            string JSONToSend = Serializer<dynamic>.Serialize(idsParams);
+
+            //Connection and call
+
+            string JSONResponse = RequestHelper.Post(relativeUri, JSONToSend);
+
+            ActionConfirmation parsedResult = Deserializer<ActionConfirmation>.Deserialize(JSONResponse);
+
+            return parsedResult;
+        }
+
+        /// <summary>
+        /// Adds Filter values to the QueryString 
+        /// </summary>
+        private static string AddFilters(
+			int? proposal= null
+, int? tariff= null
+, int? desks= null
+, decimal? price= null
+, DateTime? startdate= null
+, DateTime? from_ProposalContract_startdate= null
+, DateTime? to_ProposalContract_startdate= null
+, int? cancellationlimitdays= null
+, DateTime? contractterm= null
+, DateTime? from_ProposalContract_contractterm= null
+, DateTime? to_ProposalContract_contractterm= null
+, DateTime? cancellationdate= null
+, DateTime? from_ProposalContract_cancellationdate= null
+, DateTime? to_ProposalContract_cancellationdate= null
+, int? billingday= null
+, int? quantity= null
+, int? discountcode= null
+, string floorplandeskids= null
+, string floorplandesknames= null
+, DateTime? from_ProposalContract_CreatedOn= null
+, DateTime? from_ProposalContract_UpdatedOn= null
+, DateTime? to_ProposalContract_CreatedOn= null
+, DateTime? to_ProposalContract_UpdatedOn= null
+			)
+		{
+            StringBuilder nvc = new StringBuilder("");
+
+			if (proposal.HasValue) nvc.Append($"ProposalContract_proposal={proposal}&");
+			if (tariff.HasValue) nvc.Append($"ProposalContract_tariff={tariff}&");
+			if (desks.HasValue) nvc.Append($"ProposalContract_desks={desks}&");
+			if (price.HasValue) nvc.Append($"ProposalContract_price={price}&");
+
+            if (from_ProposalContract_startdate.HasValue) nvc.Append("from_ProposalContract_startdate=" + from_ProposalContract_startdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+			if (to_ProposalContract_startdate.HasValue) nvc.Append("to_ProposalContract_startdate=" + to_ProposalContract_startdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+			if (cancellationlimitdays.HasValue) nvc.Append($"ProposalContract_cancellationlimitdays={cancellationlimitdays}&");
+
+            if (from_ProposalContract_contractterm.HasValue) nvc.Append("from_ProposalContract_contractterm=" + from_ProposalContract_contractterm.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+			if (to_ProposalContract_contractterm.HasValue) nvc.Append("to_ProposalContract_contractterm=" + to_ProposalContract_contractterm.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+
+            if (from_ProposalContract_cancellationdate.HasValue) nvc.Append("from_ProposalContract_cancellationdate=" + from_ProposalContract_cancellationdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+			if (to_ProposalContract_cancellationdate.HasValue) nvc.Append("to_ProposalContract_cancellationdate=" + to_ProposalContract_cancellationdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+			if (billingday.HasValue) nvc.Append($"ProposalContract_billingday={billingday}&");
+			if (quantity.HasValue) nvc.Append($"ProposalContract_quantity={quantity}&");
+			if (discountcode.HasValue) nvc.Append($"ProposalContract_discountcode={discountcode}&");
+			if (null != floorplandeskids) nvc.Append($"ProposalContract_floorplandeskids=" + UrlUtils.UrlEncode(floorplandeskids) + "&");
+			if (null != floorplandesknames) nvc.Append($"ProposalContract_floorplandesknames=" + UrlUtils.UrlEncode(floorplandesknames) + "&");
+
+            if (from_ProposalContract_CreatedOn.HasValue) nvc.Append("from_ProposalContract_CreatedOn=" + from_ProposalContract_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+			if (to_ProposalContract_CreatedOn.HasValue) nvc.Append("to_ProposalContract_CreatedOn=" + to_ProposalContract_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+
+            if (from_ProposalContract_UpdatedOn.HasValue) nvc.Append("from_ProposalContract_UpdatedOn=" + from_ProposalContract_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+			if (to_ProposalContract_UpdatedOn.HasValue) nvc.Append("to_ProposalContract_UpdatedOn=" + to_ProposalContract_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+
+			return nvc.ToString();
+		}
+    }
+}

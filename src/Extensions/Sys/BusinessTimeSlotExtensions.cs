@@ -1,0 +1,13 @@
+using Telmera.Coworking.API.Connector.Data.Sys;
+using Telmera.Coworking.API.Connector.Model.Sys;
+
+namespace Telmera.Coworking.API.Connector.Extensions.Sys
+{
+    public static class BusinessTimeSlotExtensions
+    {
+        public static Business GetBusiness(this BusinessTimeSlot entity)
+        {
+            return Businesses.Get(entity.BusinessId);
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using Telmera.Coworking.API.Connector.Data.Sys;
+using Telmera.Coworking.API.Connector.Model.Sys;
+
+namespace Telmera.Coworking.API.Connector.Extensions.Sys
+{
+    public static class PayoutInvoiceExtensions
+    {
+        public static ResellerPayout GetInvoice(this PayoutInvoice entity)
+        {
+            return ResellerPayouts.Get(entity.InvoiceId);
+        }
+
+        public static ResellerPayout GetResellerPayout(this PayoutInvoice entity)
+        {
+            return ResellerPayouts.Get(entity.ResellerPayoutId);
+        }
+    }
+}

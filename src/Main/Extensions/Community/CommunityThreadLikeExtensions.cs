@@ -1,0 +1,19 @@
+using Telmera.Coworking.API.Connector.Data.Community;
+using Telmera.Coworking.API.Connector.Data.Sys;
+using Telmera.Coworking.API.Connector.Model.Community;
+using Telmera.Coworking.API.Connector.Model.Sys;
+namespace Telmera.Coworking.API.Connector.Extensions.Community
+{
+    public static class CommunityThreadLikeExtensions
+    {
+        public static CommunityThread GetThread(this CommunityThreadLike entity)
+        {
+            return CommunityThreads.Get(entity.ThreadId);
+        }
+
+        public static User GetUser(this CommunityThreadLike entity)
+        {
+            return Users.Get(entity.UserId);
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using Telmera.Coworking.API.Connector.Data.Sys;
+using Telmera.Coworking.API.Connector.Model.Content;
+using Telmera.Coworking.API.Connector.Model.Sys;
+
+namespace Telmera.Coworking.API.Connector.Extensions.Content
+{
+    public static class NewsLetterExtensions
+    {
+        public static Business GetBusiness(this NewsLetter entity)
+        {
+            return Businesses.Get(entity.BusinessId);
+        }
+    }
+
+}

@@ -1,0 +1,8 @@
+namespace Telmera.Coworking.API.Connector.Enums
+{
+    public enum eSortDirection
+    {
+        Ascending,
+        Descending,
+    }
+}
