@@ -7,9 +7,7 @@ using Telmera.Coworking.API.Connector.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Net.Http;
 using System.Text;
-using System.Net.Http.Headers;
 using Telmera.Coworking.API.Connector.Model.Apps;
 
 

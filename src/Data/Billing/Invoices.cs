@@ -5,7 +5,7 @@
   using Telmera.Coworking.API.Connector.Json;
   using Telmera.Coworking.API.Connector.Model;
   using Telmera.Coworking.API.Connector.Enums;
-  using VELRENIA.Annotations;
+  using JetBrains.Annotations;
   using Telmera.Coworking.API.Connector.Utils;
   namespace Telmera.Coworking.API.Connector.Data.Billing
   {

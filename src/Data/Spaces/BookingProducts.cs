@@ -6,7 +6,6 @@ using Telmera.Coworking.API.Connector.Utils;
 using Telmera.Coworking.API.Connector.Http;
 using Telmera.Coworking.API.Connector.Model;
 using Telmera.Coworking.API.Connector.Model.Spaces;
-using Telmera.Coworking.API.Connector.Errors;
 
 namespace Telmera.Coworking.API.Connector.Data.Spaces
 {

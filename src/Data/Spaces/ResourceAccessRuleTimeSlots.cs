@@ -5,13 +5,10 @@ using System.Text;
 using Telmera.Coworking.API.Connector.Http;
 using Telmera.Coworking.API.Connector.Json;
 using Telmera.Coworking.API.Connector.Model;
-using Telmera.Coworking.API.Connector.Model.Reports;
 using Telmera.Coworking.API.Connector.Model.Spaces;
 using Telmera.Coworking.API.Connector.Model.Billing;
-using Telmera.Coworking.API.Connector.Model.General;
 using Telmera.Coworking.API.Connector.Utils;
 using System.Web;
-using Telmera.Coworking.API.Connector.Data.Reports;
 using Telmera.Coworking.API.Connector.Enums;
 
 

@@ -1,4 +1,3 @@
-using Microsoft.Http;
 using Telmera.Coworking.API.Connector.Enums;
 using Telmera.Coworking.API.Connector.Http;
 using Telmera.Coworking.API.Connector.Json;

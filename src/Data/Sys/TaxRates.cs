@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Telmera.Coworking.API.Connector.Enums;
-using Telmera.Coworking.API.Connector.Exeptions;
 using Telmera.Coworking.API.Connector.Http;
 using Telmera.Coworking.API.Connector.Json;
 using Model = Telmera.Coworking.API.Connector.Model;

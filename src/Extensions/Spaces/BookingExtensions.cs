@@ -22,7 +22,7 @@ namespace Telmera.Coworking.API.Connector.Extensions.Spaces
 
         public static void ToUserLocalTime(this IList<Booking> bookings)
         {
-            var timeZoneOffset = Auth.Space().GetSimpleTimeZone().GetTimeOffsetInMinutes();
+            var timeZoneOffset = Data.Auth.Space().GetSimpleTimeZone().GetTimeOffsetInMinutes();
 
             foreach (var booking in bookings)
             {
@@ -43,7 +43,7 @@ namespace Telmera.Coworking.API.Connector.Extensions.Spaces
 
         public static void ToUTCTime(this IList<Booking> bookings)
         {
-            var timeZoneOffset = Auth.Space().GetSimpleTimeZone().GetTimeOffsetInMinutes();
+            var timeZoneOffset = Data.Auth.Space().GetSimpleTimeZone().GetTimeOffsetInMinutes();
 
             foreach (var booking in bookings)
             {

@@ -10,7 +10,7 @@ namespace Telmera.Coworking.API.Connector.Extensions.Support
     {
         public static BaseList<User> GetUsers(this ChatRoom entity)
         {
-            return Users.List(1, 25, "Id", eSortDirection.Ascending, ChatRoomId: entity.Id);
+            return Users.List(1, 25, "Id", eSortDirection.Ascending, chatrooms: entity.Id);
         }
         public static Business GetBusiness(this ChatRoom entity)
         {

@@ -11,7 +11,7 @@ namespace Telmera.Coworking.API.Connector.Extensions.Support
     {
         public static BaseList<HelpDeskComment> GetComments(this HelpDeskMessage entity)
         {
-            return HelpDeskComments.List(1, 25, "Id", eSortDirection.Ascending, HelpDeskMessageId: entity.Id);
+            return HelpDeskComments.List(1, 25, "Id", eSortDirection.Ascending, helpdeskmessage: entity.Id);
         }
         public static Coworker GetCoworker(this HelpDeskMessage entity)
         {

@@ -9,7 +9,7 @@ namespace Telmera.Coworking.API.Connector.Extensions.Sys
     {
         public static BaseList<EmailQueueItemAttachment> GetAttachments(this EmailQueueItem entity)
         {
-            return EmailQueueItemAttachments.List(1, 25, "Id", eSortDirection.Ascending, EmailQueueItemId: entity.Id);
+            return EmailQueueItemAttachments.List(1, 25, "Id", eSortDirection.Ascending, emailqueueitem: entity.Id);
         }
         public static Business GetBusiness(this EmailQueueItem entity)
         {

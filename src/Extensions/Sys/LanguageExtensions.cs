@@ -9,7 +9,7 @@ namespace Telmera.Coworking.API.Connector.Extensions.Sys
     {
         public static BaseList<LanguageToken> GetTokens(this Language entity)
         {
-            return LanguageTokens.List(1, 25, "Id", eSortDirection.Ascending, LanguageId: entity.Id);
+            return LanguageTokens.List(1, 25, "Id", eSortDirection.Ascending, language: entity.Id);
         }
         public static Business GetBusiness(this Language entity)
         {

@@ -11,7 +11,7 @@ namespace Telmera.Coworking.API.Connector.Extensions.Sys
     {
         public static BaseList<SpacesModels.Coworker> GetCoworkers(this User entity)
         {
-            return Coworkers.List(1, 25, "Id", eSortDirection.Ascending, UserId: entity.Id);
+            return Coworkers.List(1, 25, "Id", eSortDirection.Ascending, user: entity.Id);
         }
     }
 }

@@ -6,7 +6,6 @@ using System;
 using System.Text;
 using Telmera.Coworking.API.Connector.Model;
 using Telmera.Coworking.API.Connector.Model.Content;
-using Microsoft.Http;
 namespace Telmera.Coworking.API.Connector.Data.Content
 {
 	public class SubscriberActivities

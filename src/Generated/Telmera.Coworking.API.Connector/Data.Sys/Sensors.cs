@@ -5,7 +5,6 @@ using System.Text;
 
 using Telmera.Coworking.API.Connector.Json;
 using Telmera.Coworking.API.Connector.Http;
-using Telmera.Coworking.API.Connector.TypedIds;
 
 using Telmera.Coworking.API.Connector.Model;
 using Telmera.Coworking.API.Connector.Model.Sys;

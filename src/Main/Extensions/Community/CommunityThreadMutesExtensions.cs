@@ -6,12 +6,12 @@ namespace Telmera.Coworking.API.Connector.Extensions.Community
 {
     public static class CommunityThreadMutesExtensions
     {
-        public static CommunityThread GetThread(this CommunityThreadMutes entity)
+        public static CommunityThread GetThread(this CommunityThreadMute entity)
         {
             return CommunityThreads.Get(entity.ThreadId);
         }
 
-        public static User GetUser(this CommunityThreadMutes entity)
+        public static User GetUser(this CommunityThreadMute entity)
         {
             return Users.Get(entity.UserId);
         }

@@ -4,11 +4,7 @@ using System.Xml.Serialization;
 using Telmera.Coworking.API.Connector.Model.Content;
 using Telmera.Coworking.API.Connector.Model.Sys;
 using Telmera.Coworking.API.Connector.Model.Crm;
-using Telmera.Coworking.API.Connector.Model.Mailings;
 using Telmera.Coworking.API.Connector.Model.Billing;
-using Telmera.Coworking.API.Connector.Model.Accounting;
-using Telmera.Coworking.API.Connector.Model.Marketplace;
-using Telmera.Coworking.API.Connector.Model.Communications;
 
 namespace Telmera.Coworking.API.Connector.Model.Spaces
 {

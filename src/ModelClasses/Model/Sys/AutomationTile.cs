@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using Telmera.Coworking.API.Connector.Model.Marketplace;
 using Telmera.Coworking.API.Connector.Model.Billing;
 using Telmera.Coworking.API.Connector.Model.Spaces;
-using Telmera.Coworking.API.Connector.Model.Communications;
 using Telmera.Coworking.API.Connector.Model.Crm;
 
 namespace Telmera.Coworking.API.Connector.Model.Sys

@@ -1,8 +1,6 @@
 using System.Xml.Serialization;
-using Telmera.Coworking.API.Connector.Model.Marketplace;
 using Telmera.Coworking.API.Connector.Model.Billing;
 using Telmera.Coworking.API.Connector.Model.Spaces;
-using Telmera.Coworking.API.Connector.Model.Communications;
 using Telmera.Coworking.API.Connector.Model.Crm;
 
 namespace Telmera.Coworking.API.Connector.Model.Sys

@@ -10,11 +10,11 @@ namespace Telmera.Coworking.API.Connector.Extensions.Sys
     {
         public static BaseList<User> GetUsers(this Business entity)
         {
-            return Data.Sys.Users.List(1, 25, "Id", eSortDirection.Ascending, BusinessId: entity.Id);
+            return Data.Sys.Users.List(1, 25, "Id", eSortDirection.Ascending, businesses: entity.Id);
         }
         public static BaseList<Invoice> GetInvoices(this Business entity)
         {
-            return Data.Billing.Invoices.List(1, 25, "Id", eSortDirection.Ascending, BusinessId: entity.Id);
+            return Data.Billing.Invoices.List(1, 25, "Id", eSortDirection.Ascending, business: entity.Id);
         }
         public static Country GetCountry(this Business entity)
         {

@@ -1,4 +1,3 @@
-using Telmera.Coworking.API.Connector.Model.Core;
 using System;
 using System.Linq;
 

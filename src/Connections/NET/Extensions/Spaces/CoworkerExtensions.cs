@@ -3,7 +3,6 @@ using Telmera.Coworking.API.Connector.Model;
 using Telmera.Coworking.API.Connector.Model.Spaces;
 using Telmera.Coworking.API.Connector.Enums;
 using Telmera.Coworking.API.Connector.Data.Spaces;
-using Telmera.Coworking.API.Connector.Support;
 using Telmera.Coworking.API.Connector.Model.Crm;
 using Telmera.Coworking.API.Connector.Model.Billing;
 using Telmera.Coworking.API.Connector.Model.Sys;
@@ -25,7 +24,7 @@ namespace Telmera.Coworking.API.Connector.Extensions.Spaces
         /// <returns>A collection of CoworkerContract</returns>
         public static BaseList<CoworkerContract> GetContracts(this Coworker entity)
         {
-            return Telmera.Coworking.API.Connector.Data.Billing.CoworkerContracts.List(coworkerId: entity.Id);
+            return Telmera.Coworking.API.Connector.Data.Billing.CoworkerContracts.List(coworker: entity.Id);
         }
 
         /// <summary>
@@ -35,7 +34,7 @@ namespace Telmera.Coworking.API.Connector.Extensions.Spaces
         /// <returns>A collection of CoworkerTask</returns>
         public static BaseList<CoworkerTask> GetTasks(this Coworker entity)
         {
-            return Telmera.Coworking.API.Connector.Data.Crm.CoworkerTasks.List(coworkerId: entity.Id);
+            return Telmera.Coworking.API.Connector.Data.Crm.CoworkerTasks.List(coworker: entity.Id);
         }
 
         /// <summary>
@@ -45,7 +44,7 @@ namespace Telmera.Coworking.API.Connector.Extensions.Spaces
         /// <returns>A collection of CoworkerDataFile</returns>
         public static BaseList<CoworkerDataFile> GetFiles(this Coworker entity)
         {
-            return Telmera.Coworking.API.Connector.Data.Spaces.CoworkerDataFiles.List(coworkerId: entity.Id);
+            return Telmera.Coworking.API.Connector.Data.Spaces.CoworkerDataFiles.List(coworker: entity.Id);
         }
 
         /// <summary>
@@ -55,7 +54,7 @@ namespace Telmera.Coworking.API.Connector.Extensions.Spaces
         /// <returns>A collection of CoworkerMessage</returns>
         public static BaseList<CoworkerMessage> GetMessages(this Coworker entity)
         {
-            return Telmera.Coworking.API.Connector.Data.Spaces.CoworkerMessages.List(coworkerId: entity.Id);
+            return Telmera.Coworking.API.Connector.Data.Spaces.CoworkerMessages.List(coworker: entity.Id);
         }
 
         /// <summary>
@@ -65,7 +64,7 @@ namespace Telmera.Coworking.API.Connector.Extensions.Spaces
         /// <returns>A collection of CoworkerBookingCredit</returns>
         public static BaseList<CoworkerBookingCredit> GetCoworkerBookingCredits(this Coworker entity)
         {
-            return Telmera.Coworking.API.Connector.Data.Billing.CoworkerBookingCredits.List(coworkerId: entity.Id);
+            return Telmera.Coworking.API.Connector.Data.Billing.CoworkerBookingCredits.List(coworker: entity.Id);
         }
 
         /// <summary>
@@ -75,7 +74,7 @@ namespace Telmera.Coworking.API.Connector.Extensions.Spaces
         /// <returns>A collection of Booking</returns>
         public static BaseList<Booking> GetBookings(this Coworker entity)
         {
-            return Telmera.Coworking.API.Connector.Data.Spaces.Bookings.List(coworkerId: entity.Id);
+            return Telmera.Coworking.API.Connector.Data.Spaces.Bookings.List(coworker: entity.Id);
         }
 
         /// <summary>
@@ -85,7 +84,7 @@ namespace Telmera.Coworking.API.Connector.Extensions.Spaces
         /// <returns>A collection of Charge</returns>
         public static BaseList<Charge> GetCharges(this Coworker entity)
         {
-            return Telmera.Coworking.API.Connector.Data.Billing.Charges.List(coworkerId: entity.Id);
+            return Telmera.Coworking.API.Connector.Data.Billing.Charges.List(coworker: entity.Id);
         }
 
         /// <summary>
@@ -95,7 +94,7 @@ namespace Telmera.Coworking.API.Connector.Extensions.Spaces
         /// <returns>A collection of CoworkerProduct</returns>
         public static BaseList<CoworkerProduct> GetCoworkerProducts(this Coworker entity)
         {
-            return Telmera.Coworking.API.Connector.Data.Billing.CoworkerProducts.List(coworkerId: entity.Id);
+            return Telmera.Coworking.API.Connector.Data.Billing.CoworkerProducts.List(coworker: entity.Id);
         }
 
         /// <summary>
@@ -105,7 +104,7 @@ namespace Telmera.Coworking.API.Connector.Extensions.Spaces
         /// <returns>A collection of CoworkerTimePass</returns>
         public static BaseList<CoworkerTimePass> GetTimePasses(this Coworker entity)
         {
-            return Telmera.Coworking.API.Connector.Data.Billing.CoworkerTimePasses.List(coworkerId: entity.Id);
+            return Telmera.Coworking.API.Connector.Data.Billing.CoworkerTimePasses.List(coworker: entity.Id);
         }
 
         /// <summary>
@@ -115,7 +114,7 @@ namespace Telmera.Coworking.API.Connector.Extensions.Spaces
         /// <returns>A collection of EventAttendee</returns>
         public static BaseList<EventAttendee> GetTickets(this Coworker entity)
         {
-            return Telmera.Coworking.API.Connector.Data.Content.EventAttendees.List(coworkerId: entity.Id);
+            return Telmera.Coworking.API.Connector.Data.Content.EventAttendees.List(coworker: entity.Id);
         }
 
         /// <summary>
@@ -125,7 +124,7 @@ namespace Telmera.Coworking.API.Connector.Extensions.Spaces
         /// <returns>A collection of CoworkerExtraService</returns>
         public static BaseList<CoworkerExtraService> GetCoworkerExtraServices(this Coworker entity)
         {
-            return Telmera.Coworking.API.Connector.Data.Billing.CoworkerExtraServices.List(coworkerId: entity.Id);
+            return Telmera.Coworking.API.Connector.Data.Billing.CoworkerExtraServices.List(coworker: entity.Id);
         }
 
         /// <summary>
@@ -135,7 +134,7 @@ namespace Telmera.Coworking.API.Connector.Extensions.Spaces
         /// <returns>A collection of CoworkerInvoice</returns>
         public static BaseList<CoworkerInvoice> GetInvoices(this Coworker entity)
         {
-            return Telmera.Coworking.API.Connector.Data.Billing.CoworkerInvoices.List(coworkerId: entity.Id);
+            return Telmera.Coworking.API.Connector.Data.Billing.CoworkerInvoices.List(coworker: entity.Id);
         }
 
         /// <summary>
@@ -145,7 +144,7 @@ namespace Telmera.Coworking.API.Connector.Extensions.Spaces
         /// <returns>A collection of CoworkerLedgerEntry</returns>
         public static BaseList<CoworkerLedgerEntry> GetLedgerEntries(this Coworker entity)
         {
-            return Telmera.Coworking.API.Connector.Data.Billing.CoworkerLedgerEntries.List(coworkerId: entity.Id);
+            return Telmera.Coworking.API.Connector.Data.Billing.CoworkerLedgerEntries.List(coworker: entity.Id);
         }
 
         /// <summary>

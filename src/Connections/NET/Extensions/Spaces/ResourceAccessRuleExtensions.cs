@@ -3,7 +3,6 @@ using Telmera.Coworking.API.Connector.Model;
 using Telmera.Coworking.API.Connector.Model.Spaces;
 using Telmera.Coworking.API.Connector.Enums;
 using Telmera.Coworking.API.Connector.Data.Spaces;
-using Telmera.Coworking.API.Connector.Support;
 
 namespace Telmera.Coworking.API.Connector.Extensions.Spaces
 {
@@ -19,7 +18,7 @@ namespace Telmera.Coworking.API.Connector.Extensions.Spaces
         /// <returns>A collection of ResourceAccessRuleTimeSlot</returns>
         public static BaseList<ResourceAccessRuleTimeSlot> GetTimeSlots(this ResourceAccessRule entity)
         {
-            return ResourceAccessRuleTimeSlots.List(resourceAccessRuleId: entity.Id);
+            return ResourceAccessRuleTimeSlots.List(resourceaccessrule: entity.Id);
         }
     }
 }

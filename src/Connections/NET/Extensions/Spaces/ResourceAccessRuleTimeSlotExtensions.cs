@@ -1,7 +1,6 @@
 using Telmera.Coworking.API.Connector.Model.Spaces;
 using Telmera.Coworking.API.Connector.Enums;
 using Telmera.Coworking.API.Connector.Data.Spaces;
-using Telmera.Coworking.API.Connector.Support;
 
 namespace Telmera.Coworking.API.Connector.Extensions.Spaces
 {

@@ -6,7 +6,6 @@ using Telmera.Coworking.API.Connector.Json;
 using Telmera.Coworking.API.Connector.Utils;
 using Telmera.Coworking.API.Connector.Model;
 using Telmera.Coworking.API.Connector.Model.Sys;
-using Telmera.Coworking.API.Connector.Model.Common;
 
 namespace Telmera.Coworking.API.Connector.Data.Sys
 {

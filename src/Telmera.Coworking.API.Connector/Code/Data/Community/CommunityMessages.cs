@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Telmera.Coworking.API.Connector.Data.Base;
-using Telmera.Coworking.API.Connector.Model.Base;
 using Telmera.Coworking.API.Connector.Json;
 using System.Web;
 using Telmera.Coworking.API.Connector.Model;

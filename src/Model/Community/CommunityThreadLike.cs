@@ -1,0 +1,10 @@
+using System;
+
+namespace Telmera.Coworking.API.Connector.Model.Community
+{
+    public class CommunityThreadLike : ModelBase
+    {
+        public int ThreadId { get; set; }
+        public int UserId { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Telmera.Coworking.API.Connector.Model.Content
+{
+    public class VideoFile : ModelBase
+    {
+        public int BusinessId { get; set; }
+        public string Name { get; set; }
+        public string Description { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Telmera.Coworking.API.Connector.Model
+{
+    public class ModelBase
+    {
+        public int Id { get; set; }
+    }
+}
