@@ -43,6 +43,7 @@ namespace Telmera.Coworking.API.Connector.Http
             var request = (HttpWebRequest)WebRequest.Create(baseUrl.TrimEnd('/') + url);
             request.Method = method;
             request.Accept = "application/json";
+            request.ServicePoint.Expect100Continue = false;
             if (authenticated && Auth.IsAuthenticated())
             {
                 var credentials = Convert.ToBase64String(Encoding.UTF8.GetBytes(Auth.GetAppKey() + ":" + Auth.GetPassword()));

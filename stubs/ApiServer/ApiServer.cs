@@ -67,6 +67,7 @@ namespace Telmera.Coworking.API.Stubs
             var body = Encoding.UTF8.GetBytes(answer == null ? "" : JsonConvert.SerializeObject(answer));
             context.Response.StatusCode = status;
             context.Response.ContentType = "application/json; charset=utf-8";
+            context.Response.ContentLength64 = body.Length;
             context.Response.OutputStream.Write(body, 0, body.Length);
             context.Response.Close();
         }
