@@ -6,7 +6,12 @@ namespace Telmera.Coworking.API.Connector.Json
 {
     public static class Deserializer<T>
     {
-        private static readonly JsonSerializerSettings settings = new JsonSerializerSettings { ContractResolver = new NonPublicSetterResolver() };
+        private static readonly JsonSerializerSettings settings = new JsonSerializerSettings
+        {
+            ContractResolver = new NonPublicSetterResolver(),
+            // Lists are set through their setters (CustomFieldDetails.Data keeps one field a name there).
+            ObjectCreationHandling = ObjectCreationHandling.Replace
+        };
 
         public static T Deserialize(string json)
         {

@@ -179,7 +179,7 @@ namespace Telmera.Coworking.API.Stubs
                 else if (key.StartsWith("to_", IgnoreCase))
                     found = found.Where(r => AsDate(Field(r, field)) <= DateTime.Parse(value, CultureInfo.InvariantCulture)).ToList();
                 else
-                    found = found.Where(r => Matches(Field(r, field) ?? Field(r, field + "Id"), value)).ToList();
+                    found = found.Where(r => Matches(FilterField(r, field), value)).ToList();
             }
             var orderBy = query["orderBy"] ?? "Id";
             var descending = "Descending".Equals(query["dir"], IgnoreCase);
@@ -322,6 +322,13 @@ namespace Telmera.Coworking.API.Stubs
         private static JToken Field(JObject record, string name)
         {
             return record.GetValue(name, IgnoreCase);
+        }
+
+        // A filter names the record's field, or the link it holds as field + "Id" (Resource_business=1 -> BusinessId).
+        private static JToken FilterField(JObject record, string name)
+        {
+            var field = Field(record, name);
+            return field == null || field.Type == JTokenType.Null ? Field(record, name + "Id") : field;
         }
 
         private static bool Matches(JToken field, string value)
