@@ -1,5 +1,3 @@
-using System;
-
 namespace Telmera.Coworking.API.Connector.Model.Billing
 {
     public class PaymentGateway : ModelBase
@@ -10,7 +8,7 @@ namespace Telmera.Coworking.API.Connector.Model.Billing
         public string AccessToken { get; set; }
         public string ConfigurationXML { get; set; }
         public string XMLResponse { get; set; }
-        public Decimal? TransactionFee { get; set; }
+        public decimal? TransactionFee { get; set; }
         public int FinancialAccountId { get; set; }
         public int TaxRateId { get; set; }
     }

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 
 namespace Telmera.Coworking.API.Connector.Model.Billing
@@ -8,7 +7,7 @@ namespace Telmera.Coworking.API.Connector.Model.Billing
         public string Name { get; set; }
         public int ProductId { get; set; }
         public List<int> ElegibleResourceTypes { get; set; }
-        public Decimal? Credit { get; set; }
+        public decimal? Credit { get; set; }
         public int? ExpireTimeInMonths { get; set; }
         public int? ExpireTimeInWeeks { get; set; }
         public bool? CanebeUsedForEvents { get; set; }

@@ -1,5 +1,3 @@
-using System;
-
 namespace Telmera.Coworking.API.Connector.Model.Billing
 {
     public class TimePassPrice : ModelBase

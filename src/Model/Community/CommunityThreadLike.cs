@@ -1,5 +1,3 @@
-using System;
-
 namespace Telmera.Coworking.API.Connector.Model.Community
 {
     public class CommunityThreadLike : ModelBase
