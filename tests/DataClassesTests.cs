@@ -67,12 +67,14 @@ namespace Telmera.Coworking.API.Connector.Tests
             Assert.True(page.TotalItems < 2 || page.Records.Count == 1);
 
             var update = type.GetMethod("Update");
-            if (update != null && filter != null)
+            if (update != null)
             {
-                Property(model, filter.Name).SetValue(read, marker + "x");
+                if (filter != null)
+                    Property(model, filter.Name).SetValue(read, marker + "x");
                 Assert.True(((dynamic)update.Invoke(null, new object[] { read })).WasSuccessful);
                 var reread = type.GetMethod("Get", new[] { typeof(int) }).Invoke(null, new object[] { id });
-                Assert.Equal(marker + "x", Property(model, filter.Name).GetValue(reread));
+                if (filter != null)
+                    Assert.Equal(marker + "x", Property(model, filter.Name).GetValue(reread));
             }
 
             var run = type.GetMethod("RunAction");
