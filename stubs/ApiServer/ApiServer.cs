@@ -126,12 +126,12 @@ namespace Telmera.Coworking.API.Stubs
                 status = 404;
                 return null;
             }
-            var name2 = parts[0] + "/" + parts[1];
-            var records = Collection(name2);
+            var collection = parts[0] + "/" + parts[1];
+            var records = Collection(collection);
             int id;
             if (parts.Length == 3 && int.TryParse(parts[2], out id))
             {
-                var record = Find(name2, id);
+                var record = Find(collection, id);
                 if (method == "GET")
                 {
                     if (record == null) status = 404;
@@ -146,16 +146,12 @@ namespace Telmera.Coworking.API.Stubs
                 return List(records, request.QueryString);
             if (parts.Length == 2 && method == "POST")
             {
-                var record = (JObject)body;
-                record["Id"] = records.Select(r => (int)r["Id"]).DefaultIfEmpty(0).Max() + 1;
-                record["CreatedOn"] = record["UpdatedOn"] = DateTime.UtcNow;
-                records.Add(record);
-                return Confirm(true, "Created", record);
+                return Confirm(true, "Created", Add(records, (JObject)body));
             }
             if (parts.Length == 2 && method == "PUT")
             {
                 var record = (JObject)body;
-                var existing = Find(name2, (int?)record["Id"] ?? 0);
+                var existing = Find(collection, (int?)record["Id"] ?? 0);
                 if (existing == null)
                     return Confirm(false, "No record " + record["Id"]);
                 record["CreatedOn"] = existing["CreatedOn"];
@@ -250,15 +246,8 @@ namespace Telmera.Coworking.API.Stubs
             }
             if (open != null)
                 return Confirm(true, "Already checked in", open);
-            var checkin = new JObject
-            {
-                ["Id"] = checkins.Select(r => (int)r["Id"]).DefaultIfEmpty(0).Max() + 1,
-                ["CoworkerId"] = coworker["Id"],
-                ["FromTime"] = DateTime.UtcNow,
-                ["ToTime"] = null
-            };
-            checkins.Add(checkin);
-            return Confirm(true, "Checked in", checkin);
+            var checkin = new JObject { ["CoworkerId"] = coworker["Id"], ["FromTime"] = DateTime.UtcNow, ["ToTime"] = null };
+            return Confirm(true, "Checked in", Add(checkins, checkin));
         }
 
         private object SetFlag(string collection, int id, string flag)
@@ -303,6 +292,14 @@ namespace Telmera.Coworking.API.Stubs
             if (!collections.TryGetValue(name, out records))
                 collections[name] = records = new List<JObject>();
             return records;
+        }
+
+        private static JObject Add(List<JObject> records, JObject record)
+        {
+            record["Id"] = records.Select(r => (int)r["Id"]).DefaultIfEmpty(0).Max() + 1;
+            record["CreatedOn"] = record["UpdatedOn"] = DateTime.UtcNow;
+            records.Add(record);
+            return record;
         }
 
         private JObject Find(string collection, int id)
