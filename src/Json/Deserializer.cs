@@ -9,7 +9,7 @@ namespace Telmera.Coworking.API.Connector.Json
         private static readonly JsonSerializerSettings settings = new JsonSerializerSettings
         {
             ContractResolver = new NonPublicSetterResolver(),
-            // Lists are set through their setters (CustomFieldDetails.Data keeps one field a name there).
+            // Lists are set through their setters: CustomFieldDetails.Data drops repeated names in its setter.
             ObjectCreationHandling = ObjectCreationHandling.Replace
         };
 
