@@ -254,11 +254,17 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			if (price.HasValue) {
 				filter.Append("CoworkerExtraService_price="+price+"&");
 			}
+			if (expiredate.HasValue) {
+				filter.Append("CoworkerExtraService_expiredate=" + expiredate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+			}
 			if (from_CoworkerExtraService_expiredate.HasValue) {
 				filter.Append("from_CoworkerExtraService_expiredate=" + from_CoworkerExtraService_expiredate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
 			}
 			if (to_CoworkerExtraService_expiredate.HasValue) {
 				filter.Append("to_CoworkerExtraService_expiredate=" + to_CoworkerExtraService_expiredate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+			}
+			if (duedate.HasValue) {
+				filter.Append("CoworkerExtraService_duedate=" + duedate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
 			}
 			if (from_CoworkerExtraService_duedate.HasValue) {
 				filter.Append("from_CoworkerExtraService_duedate=" + from_CoworkerExtraService_duedate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
@@ -274,6 +280,9 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			}
 			if (invoiced.HasValue) {
 				filter.Append("CoworkerExtraService_invoiced="+invoiced+"&");
+			}
+			if (invoicedate.HasValue) {
+				filter.Append("CoworkerExtraService_invoicedate=" + invoicedate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
 			}
 			if (from_CoworkerExtraService_invoicedate.HasValue) {
 				filter.Append("from_CoworkerExtraService_invoicedate=" + from_CoworkerExtraService_invoicedate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
@@ -305,11 +314,17 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			if (bookingid.HasValue) {
 				filter.Append("CoworkerExtraService_bookingid="+bookingid+"&");
 			}
+			if (bookingfromtime.HasValue) {
+				filter.Append("CoworkerExtraService_bookingfromtime=" + bookingfromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+			}
 			if (from_CoworkerExtraService_bookingfromtime.HasValue) {
 				filter.Append("from_CoworkerExtraService_bookingfromtime=" + from_CoworkerExtraService_bookingfromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
 			}
 			if (to_CoworkerExtraService_bookingfromtime.HasValue) {
 				filter.Append("to_CoworkerExtraService_bookingfromtime=" + to_CoworkerExtraService_bookingfromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+			}
+			if (bookingtotime.HasValue) {
+				filter.Append("CoworkerExtraService_bookingtotime=" + bookingtotime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
 			}
 			if (from_CoworkerExtraService_bookingtotime.HasValue) {
 				filter.Append("from_CoworkerExtraService_bookingtotime=" + from_CoworkerExtraService_bookingtotime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
