@@ -196,13 +196,16 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			if (desks.HasValue) nvc.Append($"ProposalContract_desks={desks}&");
 			if (price.HasValue) nvc.Append($"ProposalContract_price={price}&");
 
+            if (startdate.HasValue) nvc.Append("ProposalContract_startdate=" + startdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             if (from_ProposalContract_startdate.HasValue) nvc.Append("from_ProposalContract_startdate=" + from_ProposalContract_startdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
 			if (to_ProposalContract_startdate.HasValue) nvc.Append("to_ProposalContract_startdate=" + to_ProposalContract_startdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
 			if (cancellationlimitdays.HasValue) nvc.Append($"ProposalContract_cancellationlimitdays={cancellationlimitdays}&");
 
+            if (contractterm.HasValue) nvc.Append("ProposalContract_contractterm=" + contractterm.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             if (from_ProposalContract_contractterm.HasValue) nvc.Append("from_ProposalContract_contractterm=" + from_ProposalContract_contractterm.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
 			if (to_ProposalContract_contractterm.HasValue) nvc.Append("to_ProposalContract_contractterm=" + to_ProposalContract_contractterm.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
 
+            if (cancellationdate.HasValue) nvc.Append("ProposalContract_cancellationdate=" + cancellationdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             if (from_ProposalContract_cancellationdate.HasValue) nvc.Append("from_ProposalContract_cancellationdate=" + from_ProposalContract_cancellationdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
 			if (to_ProposalContract_cancellationdate.HasValue) nvc.Append("to_ProposalContract_cancellationdate=" + to_ProposalContract_cancellationdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
 			if (billingday.HasValue) nvc.Append($"ProposalContract_billingday={billingday}&");
