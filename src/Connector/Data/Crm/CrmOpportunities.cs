@@ -162,17 +162,17 @@ namespace Telmera.Coworking.API.Connector.Data.Crm
 
             if (leadsource != null)
             {
-                sb.Append("CrmOpportunity_leadsource=" + leadsource + "&");
+                sb.Append("CrmOpportunity_leadsource=" + UrlUtils.UrlEncode(leadsource) + "&");
             }
 
             if (lossreason != null)
             {
-                sb.Append("CrmOpportunity_lossreason=" + lossreason + "&");
+                sb.Append("CrmOpportunity_lossreason=" + UrlUtils.UrlEncode(lossreason) + "&");
             }
 
             if (status != null)
             {
-                sb.Append("CrmOpportunity_status=" + status + "&");
+                sb.Append("CrmOpportunity_status=" + UrlUtils.UrlEncode(status) + "&");
             }
 
             if (from_CrmOpportunity_wonon != null)
