@@ -151,6 +151,10 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			{
 				s.Append("ExtraServiceTimeSlot_extraservice=" + extraservice + "&");
 			}
+			if (fromtime != default)
+			{
+				s.Append("ExtraServiceTimeSlot_fromtime=" + fromtime.Value.ToString("yyyy-MM-ddTHH:mm")+ "&");
+			}
 			if (from_ExtraServiceTimeSlot_fromtime != default)
 			{
 				s.Append("from_ExtraServiceTimeSlot_fromtime=" + from_ExtraServiceTimeSlot_fromtime.Value.ToString("yyyy-MM-ddTHH:mm")+ "&");
@@ -158,6 +162,10 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			if (to_ExtraServiceTimeSlot_fromtime != default)
 			{
 				s.Append("to_ExtraServiceTimeSlot_fromtime=" + to_ExtraServiceTimeSlot_fromtime.Value.ToString("yyyy-MM-ddTHH:mm")+ "&");
+			}
+			if (totime != default)
+			{
+				s.Append("ExtraServiceTimeSlot_totime=" + totime.Value.ToString("yyyy-MM-ddTHH:mm")+ "&");
 			}
 			if (from_ExtraServiceTimeSlot_totime != default)
 			{
