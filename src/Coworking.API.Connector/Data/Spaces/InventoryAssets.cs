@@ -101,7 +101,7 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
                 sb.Append("InventoryAsset_sku=" + UrlUtils.UrlEncode(sku) + "&");
             }
             if (value.HasValue) {
-                sb.Append("InventoryAsset_value=" + value + "&");
+                sb.Append("InventoryAsset_value=" + value.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (floorplandesk.HasValue) {
                 sb.Append("InventoryAsset_floorplandesk=" + floorplandesk + "&");
