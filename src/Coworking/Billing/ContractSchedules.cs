@@ -64,6 +64,8 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
              filters.Append("ContractSchedule_notes=" + Utils.UrlUtils.UrlEncode(notes) + "&");
          if (price != null)
              filters.Append("ContractSchedule_price=" + price.ToString() + "&");
+         if (applyon != null)
+             filters.Append("ContractSchedule_applyon=" + ((DateTime)(applyon)).ToString("yyyy-MM-ddTHH:mm") + "&");
          if (from_ContractSchedule_applyon != null)
              filters.Append("from_ContractSchedule_applyon=" + ((DateTime)(from_ContractSchedule_applyon)).ToString("yyyy-MM-ddTHH:mm") + "&");
          if (to_ContractSchedule_applyon != null)
