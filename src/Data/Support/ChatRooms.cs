@@ -63,6 +63,10 @@ private static string AddFilters( int? business = null, String name = null, bool
 		sb.Append( "ChatRoom_active=" + active + "&" );
 	}
 
+	if ( lastagentvisit != null ) {
+		sb.Append( "ChatRoom_lastagentvisit=" + ( (DateTime) lastagentvisit ).ToString( "yyyy-MM-ddTHH:mm" ) + "&" );
+	}
+
 	if ( from_ChatRoom_lastagentvisit != null ) {
 		sb.Append( "from_ChatRoom_lastagentvisit=" + ( (DateTime) from_ChatRoom_lastagentvisit ).ToString( "yyyy-MM-ddTHH:mm" ) + "&" );
 	}
