@@ -54,6 +54,7 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
             if (sentattempts != null) { queryFilter.Append("EmailQueueItem_sentattempts="+sentattempts+"&");}
             if (delivered != null) { queryFilter.Append("EmailQueueItem_delivered="+delivered+"&");}
             if (lastsenderror != null) { queryFilter.Append("EmailQueueItem_lastsenderror=" + UrlUtils.UrlEncode(lastsenderror) + "&"); }
+            if (senddate != null) { queryFilter.Append("EmailQueueItem_senddate=" + senddate.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
             if (from_EmailQueueItem_senddate != null) { queryFilter.Append("from_EmailQueueItem_senddate=" + from_EmailQueueItem_senddate.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
             if (to_EmailQueueItem_senddate != null) { queryFilter.Append("to_EmailQueueItem_senddate=" + to_EmailQueueItem_senddate.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
             if (queued != null) { queryFilter.Append("EmailQueueItem_queued="+queued+"&");}
