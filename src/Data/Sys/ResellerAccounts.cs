@@ -186,6 +186,10 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
             {
                 additionalRouteInfo.Append("ResellerAccount_comissionpercentage=" + comissionpercentage + "&");
             }
+            if (nextpayoutdate != null)
+            {
+                additionalRouteInfo.Append("ResellerAccount_nextpayoutdate=" + nextpayoutdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
             if (from_ResellerAccount_nextpayoutdate != null)
             {
                 additionalRouteInfo.Append("from_ResellerAccount_nextpayoutdate=" + from_ResellerAccount_nextpayoutdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
@@ -194,6 +198,10 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
             {
                 additionalRouteInfo.Append("to_ResellerAccount_nextpayoutdate=" + to_ResellerAccount_nextpayoutdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             }
+            if (expirationdate != null)
+            {
+                additionalRouteInfo.Append("ResellerAccount_expirationdate=" + expirationdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
             if (from_ResellerAccount_expirationdate != null)
             {
                 additionalRouteInfo.Append("from_ResellerAccount_expirationdate=" + from_ResellerAccount_expirationdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
@@ -201,6 +209,10 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
             if (to_ResellerAccount_expirationdate != null)
             {
                 additionalRouteInfo.Append("to_ResellerAccount_expirationdate=" + to_ResellerAccount_expirationdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
+            if (lastaccess != null)
+            {
+                additionalRouteInfo.Append("ResellerAccount_lastaccess=" + lastaccess.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             }
             if (from_ResellerAccount_lastaccess != null)
             {
