@@ -88,7 +88,7 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
 		    }
 		    if (rate != null)
 		    {
-		    	filters.Append("TaxRate_rate=" + rate + "&");
+		    	filters.Append("TaxRate_rate=" + rate.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
 		    }
 		    if (from_TaxRate_CreatedOn != null)
 		    {
