@@ -90,6 +90,14 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
             {
                 r.Append("ResourceTimeSlot_resource=" + resource + "&");
             }
+            if (fromtime != null)
+            {
+                r.Append("ResourceTimeSlot_fromtime=" + fromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
+            if (totime != null)
+            {
+                r.Append("ResourceTimeSlot_totime=" + totime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
             if (from_ResourceTimeSlot_fromtime != null)
             {
                 r.Append("from_ResourceTimeSlot_fromtime=" + from_ResourceTimeSlot_fromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
