@@ -13,6 +13,7 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
 {
     public class Checkins
     {
+        private static readonly object baseUrlLock = new object();
         public static ActionConfirmation<Checkin> Create(Checkin newApiRecord)
         {
             var resource = String.Format("/Spaces/Checkins");
@@ -83,14 +84,23 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
         /// </summary>
         public static ActionConfirmation Checkin(Model.Spaces.Custom.CheckInRequest checkInRequest,string spaceUrl)
         {
-            var lastUrl = Settings.BaseLiveURL;
-            Settings.BaseLiveURL = spaceUrl;
-            var resource = String.Format("/Public/CheckIn");
+            String response;
+            lock (baseUrlLock)
+            {
+                var lastUrl = Settings.BaseLiveURL;
+                Settings.BaseLiveURL = spaceUrl;
+                try
+                {
+                    var resource = String.Format("/Public/CheckIn");
 
-            var payload = Serializer<Model.Spaces.Custom.CheckInRequest>.Serialize(checkInRequest);
-            String response = RequestHelper.PostNotAuth(resource, payload);
-
-            Settings.BaseLiveURL = lastUrl;
+                    var payload = Serializer<Model.Spaces.Custom.CheckInRequest>.Serialize(checkInRequest);
+                    response = RequestHelper.PostNotAuth(resource, payload);
+                }
+                finally
+                {
+                    Settings.BaseLiveURL = lastUrl;
+                }
+            }
             return Deserializer<ActionConfirmation>.Deserialize(response);
 
         }
@@ -100,14 +110,23 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
         public static ActionConfirmation Checkout(Model.Spaces.Custom.CheckInRequest checkInRequest, string spaceUrl)
         {
             checkInRequest.Disconnect = true;
-            var lastUrl = Settings.BaseLiveURL;
-            Settings.BaseLiveURL = spaceUrl;
-            var resource = String.Format("/Public/CheckIn");
+            String response;
+            lock (baseUrlLock)
+            {
+                var lastUrl = Settings.BaseLiveURL;
+                Settings.BaseLiveURL = spaceUrl;
+                try
+                {
+                    var resource = String.Format("/Public/CheckIn");
 
-            var payload = Serializer<Model.Spaces.Custom.CheckInRequest>.Serialize(checkInRequest);
-            String response = RequestHelper.PostNotAuth(resource, payload);
-
-            Settings.BaseLiveURL = lastUrl;
+                    var payload = Serializer<Model.Spaces.Custom.CheckInRequest>.Serialize(checkInRequest);
+                    response = RequestHelper.PostNotAuth(resource, payload);
+                }
+                finally
+                {
+                    Settings.BaseLiveURL = lastUrl;
+                }
+            }
             return Deserializer<ActionConfirmation>.Deserialize(response);
 
         }
