@@ -147,6 +147,9 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
       if (price != null)
         sb.Append("ProposalSchedule_price=" + price + "&");
 
+      if (applyon != null)
+        sb.Append("ProposalSchedule_applyon=" + ((DateTime)applyon).ToString("yyyy-MM-ddTHH:mm") + "&");
+
       if (from_ProposalSchedule_applyon != null)
         sb.Append("from_ProposalSchedule_applyon=" + ((DateTime)from_ProposalSchedule_applyon).ToString("yyyy-MM-ddTHH:mm") + "&");
 
