@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using Telmera.Coworking.API.Connector.Enums;
@@ -87,8 +88,8 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
 		    if (actionparameters != null) { sb.Append("AutomationTile_actionparameters=" + UrlUtils.UrlEncode(actionparameters) + "&"); }
 		    if (enablegeofence.HasValue) { sb.Append("AutomationTile_enablegeofence=" + enablegeofence.ToString() + "&"); }
 		    if (checkcustomerin.HasValue) { sb.Append("AutomationTile_checkcustomerin=" + checkcustomerin.ToString() + "&"); }
-		    if (longitude.HasValue) { sb.Append("AutomationTile_longitude=" + longitude.ToString() + "&"); }
-		    if (latitude.HasValue) { sb.Append("AutomationTile_latitude=" + latitude.ToString() + "&"); }
+		    if (longitude.HasValue) { sb.Append("AutomationTile_longitude=" + longitude.Value.ToString(CultureInfo.InvariantCulture) + "&"); }
+		    if (latitude.HasValue) { sb.Append("AutomationTile_latitude=" + latitude.Value.ToString(CultureInfo.InvariantCulture) + "&"); }
 		    if (geofenceprecission != null) { sb.Append("AutomationTile_geofenceprecission=" + geofenceprecission + "&"); }
 		    if (maxdistancemeters.HasValue) { sb.Append("AutomationTile_maxdistancemeters=" + maxdistancemeters.ToString() + "&"); }
 		    if (successmessage != null) { sb.Append("AutomationTile_successmessage=" + UrlUtils.UrlEncode(successmessage) + "&"); }
