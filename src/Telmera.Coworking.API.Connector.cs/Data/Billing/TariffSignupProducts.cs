@@ -113,7 +113,7 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
                  System.Text.StringBuilder str = new System.Text.StringBuilder("");
                  if (tariff != null)  { str.Append("TariffSignupProduct_tariff=" + tariff + "&");}
                  if (product != null)  { str.Append("TariffSignupProduct_product=" + product + "&");}
-                 if (price != null)  { str.Append("TariffSignupProduct_price=" + price + "&");}
+                 if (price != null)  { str.Append("TariffSignupProduct_price=" + price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");}
                  if (refundable != null)  { str.Append("TariffSignupProduct_refundable=" + refundable + "&");}
                  if (from_TariffSignupProduct_CreatedOn != null)  { str.Append("from_TariffSignupProduct_CreatedOn=" + from_TariffSignupProduct_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");}
                  if (to_TariffSignupProduct_CreatedOn != null)  { str.Append("to_TariffSignupProduct_CreatedOn=" + to_TariffSignupProduct_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");}
