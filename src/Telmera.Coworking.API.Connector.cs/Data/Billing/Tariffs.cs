@@ -153,12 +153,12 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
                  System.Text.StringBuilder str = new System.Text.StringBuilder("");
                  if (business != null)  { str.Append("Tariff_business=" + business + "&");}
                  if (name != null)  { str.Append("Tariff_name=" + Utils.UrlUtils.UrlEncode(name) + "&");}
-                 if (price != null)  { str.Append("Tariff_price=" + price + "&");}
+                 if (price != null)  { str.Append("Tariff_price=" + price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");}
                  if (defaultinvoicingday != null)  { str.Append("Tariff_defaultinvoicingday=" + defaultinvoicingday + "&");}
                  if (visible != null)  { str.Append("Tariff_visible=" + visible + "&");}
                  if (usetimepasses != null)  { str.Append("Tariff_usetimepasses=" + usetimepasses + "&");}
                  if (description != null)  { str.Append("Tariff_description=" + Utils.UrlUtils.UrlEncode(description) + "&");}
-                 if (signupfee != null)  { str.Append("Tariff_signupfee=" + signupfee + "&");}
+                 if (signupfee != null)  { str.Append("Tariff_signupfee=" + signupfee.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");}
                  if (currency != null)  { str.Append("Tariff_currency=" + currency + "&");}
                  if (taxrate != null)  { str.Append("Tariff_taxrate=" + taxrate + "&");}
                  if (financialaccount != null)  { str.Append("Tariff_financialaccount=" + financialaccount + "&");}
@@ -178,9 +178,9 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
                  if (hoursweeklimit != null)  { str.Append("Tariff_hoursweeklimit=" + hoursweeklimit + "&");}
                  if (bookingminuteweeklimit != null)  { str.Append("Tariff_bookingminuteweeklimit=" + bookingminuteweeklimit + "&");}
                  if (bookingminutemonthlimit != null)  { str.Append("Tariff_bookingminutemonthlimit=" + bookingminutemonthlimit + "&");}
-                 if (discountextraservices != null)  { str.Append("Tariff_discountextraservices=" + discountextraservices + "&");}
-                 if (discounttimepasses != null)  { str.Append("Tariff_discounttimepasses=" + discounttimepasses + "&");}
-                 if (discountcharges != null)  { str.Append("Tariff_discountcharges=" + discountcharges + "&");}
+                 if (discountextraservices != null)  { str.Append("Tariff_discountextraservices=" + discountextraservices.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");}
+                 if (discounttimepasses != null)  { str.Append("Tariff_discounttimepasses=" + discounttimepasses.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");}
+                 if (discountcharges != null)  { str.Append("Tariff_discountcharges=" + discountcharges.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");}
                  if (invoiceevery != null)  { str.Append("Tariff_invoiceevery=" + invoiceevery + "&");}
                  if (invoiceeveryweeks != null)  { str.Append("Tariff_invoiceeveryweeks=" + invoiceeveryweeks + "&");}
                  if (autocancelafter != null)  { str.Append("Tariff_autocancelafter=" + autocancelafter + "&");}
