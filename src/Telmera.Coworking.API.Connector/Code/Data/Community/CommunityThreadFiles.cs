@@ -41,7 +41,7 @@ namespace Telmera.Coworking.API.Connector.Data.Community
         public static BaseList<Telmera.Coworking.API.Connector.Model.Community.CommunityThreadFile> List(int p = 1, int s = 25, string sortField = "Id", eSortDirection dir = eSortDirection.Ascending, int? communitythread = null, string name = null, string description = null, DateTime? from_CommunityThreadFile_CreatedOn = null, DateTime? from_CommunityThreadFile_UpdatedOn = null, DateTime? to_CommunityThreadFile_CreatedOn = null, DateTime? to_CommunityThreadFile_UpdatedOn = null)
         {
             return Telmera.Coworking.API.Connector.Json.Deserializer<Telmera.Coworking.API.Connector.Model.BaseList<Telmera.Coworking.API.Connector.Model.Community.CommunityThreadFile>>.Deserialize(
-                RequestHelper.Get(string.Format("/Community/CommunityThreadFiles?page={0}&size={1}&dir={2}&", p, s, dir) + AddFilters(communitythread, name, description, from_CommunityThreadFile_CreatedOn, from_CommunityThreadFile_UpdatedOn, to_CommunityThreadFile_CreatedOn, to_CommunityThreadFile_UpdatedOn)));
+                RequestHelper.Get(string.Format("/Community/CommunityThreadFiles?page={0}&size={1}&dir={2}&orderBy={3}&", p, s, dir, sortField) + AddFilters(communitythread, name, description, from_CommunityThreadFile_CreatedOn, from_CommunityThreadFile_UpdatedOn, to_CommunityThreadFile_CreatedOn, to_CommunityThreadFile_UpdatedOn)));
         }
 
         ///<summary>
