@@ -137,6 +137,14 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
             {
                 filters.Append("ContractProduct_price=" + price.ToString() + "&");
             }
+            if (repeatfrom != null)
+            {
+                filters.Append("ContractProduct_repeatfrom=" + repeatfrom.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
+            if (repeatuntil != null)
+            {
+                filters.Append("ContractProduct_repeatuntil=" + repeatuntil.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
             if (from_ContractProduct_repeatfrom != null)
             {
                 filters.Append("from_ContractProduct_repeatfrom=" + from_ContractProduct_repeatfrom.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
