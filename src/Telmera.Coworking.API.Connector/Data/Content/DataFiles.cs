@@ -124,13 +124,13 @@ namespace Telmera.Coworking.API.Connector.Data.Content
 			if(description != null)
 				theout.Append("DataFile_description="+UrlUtils.UrlEncode(description)+"&");
 			if(from_DataFile_CreatedOn != null)
-				theout.Append("from_DataFile_CreatedOn="+from_DataFile_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")+"&");
+				theout.Append("from_DataFile_CreatedOn="+from_DataFile_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+"&");
 			if(to_DataFile_CreatedOn != null)
-				theout.Append("to_DataFile_CreatedOn="+to_DataFile_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")+"&");
+				theout.Append("to_DataFile_CreatedOn="+to_DataFile_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+"&");
 			if(from_DataFile_UpdatedOn != null)
-				theout.Append("from_DataFile_UpdatedOn="+from_DataFile_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")+"&");
+				theout.Append("from_DataFile_UpdatedOn="+from_DataFile_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+"&");
 			if(to_DataFile_UpdatedOn != null)
-				theout.Append("to_DataFile_UpdatedOn="+to_DataFile_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")+"&");
+				theout.Append("to_DataFile_UpdatedOn="+to_DataFile_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+"&");
 			return theout.ToString();
 		}
 		
