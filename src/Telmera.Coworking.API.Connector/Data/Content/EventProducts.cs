@@ -135,11 +135,17 @@ namespace Telmera.Coworking.API.Connector.Data.Content {
       if (displayorder != null) {
         filter.Append("EventProduct_displayorder=" + displayorder + "&");
       }
+      if (startdate != null) {
+        filter.Append("EventProduct_startdate=" + ((DateTime)startdate).ToString("yyyy-MM-ddTHH:mm")+ "&");
+      }
       if (from_EventProduct_startdate != null) {
         filter.Append("from_EventProduct_startdate=" + ((DateTime)from_EventProduct_startdate).ToString("yyyy-MM-ddTHH:mm")+ "&");
       }
       if (to_EventProduct_startdate != null) {
         filter.Append("to_EventProduct_startdate=" + ((DateTime)to_EventProduct_startdate).ToString("yyyy-MM-ddTHH:mm")+ "&");
+      }
+      if (enddate != null) {
+        filter.Append("EventProduct_enddate=" + ((DateTime)enddate).ToString("yyyy-MM-ddTHH:mm")+ "&");
       }
       if (from_EventProduct_enddate != null) {
         filter.Append("from_EventProduct_enddate=" + ((DateTime)from_EventProduct_enddate).ToString("yyyy-MM-ddTHH:mm")+ "&");
