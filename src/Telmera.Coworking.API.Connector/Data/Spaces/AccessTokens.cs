@@ -78,6 +78,11 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
                 url.Append("AccessToken_minutesincluded=" + minutesincluded + "&");
             }
 
+            if (validfrom.HasValue)
+            {
+                url.Append("AccessToken_validfrom=" + validfrom.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
+
             if (from_AccessToken_validfrom.HasValue)
             {
                 url.Append("from_AccessToken_validfrom=" + from_AccessToken_validfrom.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
@@ -86,6 +91,11 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
             if (to_AccessToken_validfrom.HasValue)
             {
                 url.Append("to_AccessToken_validfrom=" + to_AccessToken_validfrom.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
+
+            if (validto.HasValue)
+            {
+                url.Append("AccessToken_validto=" + validto.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             }
 
             if (from_AccessToken_validto.HasValue)
@@ -116,6 +126,11 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
             if (bookingguid.HasValue)
             {
                 url.Append("AccessToken_bookingguid=" + bookingguid + "&");
+            }
+
+            if (lastaccess.HasValue)
+            {
+                url.Append("AccessToken_lastaccess=" + lastaccess.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             }
 
             if (from_AccessToken_lastaccess.HasValue)
