@@ -142,6 +142,10 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces {
             {
                 service.Append("CoworkerPricePlanHistory_newquantity=" + newquantity + "&");
             }
+            if (createdonlocal != null)
+            {
+                service.Append("CoworkerPricePlanHistory_createdonlocal=" + createdonlocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
             if (from_CoworkerPricePlanHistory_createdonlocal != null)
             {
                 service.Append("from_CoworkerPricePlanHistory_createdonlocal=" + from_CoworkerPricePlanHistory_createdonlocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
