@@ -97,6 +97,11 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
                 retVal.Append("RefreshToken_clientid=" + UrlUtils.UrlEncode(clientid) + "&");
             }
 
+            if (expireson != null)
+            {
+                retVal.Append("RefreshToken_expireson=" + ((DateTime)expireson).ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
+
             if (from_RefreshToken_expireson != null)
             {
                 retVal.Append("from_RefreshToken_expireson=" + ((DateTime)from_RefreshToken_expireson).ToString("yyyy-MM-ddTHH:mm") + "&");
