@@ -83,6 +83,10 @@ private static string AddFilters( int? business = null, String name = null, Stri
 		sb.Append( "WebHook_errorcount=" + errorcount + "&" );
 	}
 
+	if ( lasttrigger != null ) {
+		sb.Append( "WebHook_lasttrigger=" + ( (DateTime) lasttrigger ).ToString( "yyyy-MM-ddTHH:mm" ) + "&" );
+	}
+
 	if ( from_WebHook_lasttrigger != null ) {
 		sb.Append( "from_WebHook_lasttrigger=" + ( (DateTime) from_WebHook_lasttrigger ).ToString( "yyyy-MM-ddTHH:mm" ) + "&" );
 	}
