@@ -142,6 +142,10 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
 			{
 				parms.Append("SensorHistory_value=" + UrlUtils.UrlEncode(value) + "&");
 			}
+			if (observedon.HasValue)
+			{
+				parms.Append("SensorHistory_observedon=" + observedon.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+			}
 
 			if (from_SensorHistory_observedon.HasValue)
 			{
