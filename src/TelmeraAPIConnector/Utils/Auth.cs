@@ -13,6 +13,19 @@ namespace Telmera.Coworking.API.Connector
         private static string _business;
         private static string _email;
 
+        private const string PasswordKey = "Telmera.Coworking.Auth.Password";
+        private const string AppKey = "Telmera.Coworking.Auth.App";
+        private const string BusinessKey = "Telmera.Coworking.Auth.Business";
+        private const string EmailKey = "Telmera.Coworking.Auth.Email";
+
+        private static string FromRequest(string key, string fallback)
+        {
+            var ctx = HttpContext.Current;
+            if (ctx != null && ctx.Items.Contains(key))
+                return ctx.Items[key] as string;
+            return fallback;
+        }
+
         public static bool IsValidAuth(string appKey, string password)
         {
             _app = appKey;
@@ -55,10 +68,10 @@ namespace Telmera.Coworking.API.Connector
 
             if (newHash == hash)
             {
-                _password = GetPassword(pass, secret);
-                _app = appkey;
-                _business = business;
-                _email = email;
+                HttpContext.Current.Items[PasswordKey] = GetPassword(pass, secret);
+                HttpContext.Current.Items[AppKey] = appkey;
+                HttpContext.Current.Items[BusinessKey] = business;
+                HttpContext.Current.Items[EmailKey] = email;
             }
 
             return (newHash == hash);
@@ -66,22 +79,22 @@ namespace Telmera.Coworking.API.Connector
 
         public static string GetPassword()
         {
-            return _password;
+            return FromRequest(PasswordKey, _password);
         }
 
         public static string GetAppKey()
         {
-            return _app;
+            return FromRequest(AppKey, _app);
         }
 
         public static string GetBusiness()
         {
-            return _business;
+            return FromRequest(BusinessKey, _business);
         }
 
         public static string GetEmail()
         {
-            return _email;
+            return FromRequest(EmailKey, _email);
         }
 
         public static string GetPassword(string token, string secret)
@@ -91,7 +104,7 @@ namespace Telmera.Coworking.API.Connector
 
         public static bool IsAuthenticated()
         {
-            return _password != null;
+            return GetPassword() != null;
         }
 
         public static void SetNoAuthMode()
