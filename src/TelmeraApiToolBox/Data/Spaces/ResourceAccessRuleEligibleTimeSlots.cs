@@ -169,6 +169,14 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces {
             {
                 sb.Append("ResourceAccessRuleEligibleTimeSlot_resourceaccessrule=" + resourceaccessrule + "&");
             }
+            if (fromtime != null)
+            {
+                sb.Append("ResourceAccessRuleEligibleTimeSlot_fromtime=" + fromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
+            if (totime != null)
+            {
+                sb.Append("ResourceAccessRuleEligibleTimeSlot_totime=" + totime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
             if (from_ResourceAccessRuleEligibleTimeSlot_fromtime != null)
             {
                 sb.Append("from_ResourceAccessRuleEligibleTimeSlot_fromtime=" + from_ResourceAccessRuleEligibleTimeSlot_fromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
