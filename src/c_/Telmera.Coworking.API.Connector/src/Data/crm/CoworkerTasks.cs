@@ -150,6 +150,8 @@ public class CoworkerTasks
 			query.Append("CoworkerTask_taskitemuniqueid=" + taskitemuniqueid + "&");
 		if (completed != null)
 			query.Append("CoworkerTask_completed=" + completed + "&");
+		if (duedate != null)
+			query.Append("CoworkerTask_duedate=" + duedate.Value.ToString("yyyy-MM-ddTHH:mm") +"&");
 		if (from_CoworkerTask_duedate != null)
 			query.Append("from_CoworkerTask_duedate=" + from_CoworkerTask_duedate.Value.ToString("yyyy-MM-ddTHH:mm") +"&");
 		if (to_CoworkerTask_duedate != null)
@@ -162,6 +164,8 @@ public class CoworkerTasks
 			query.Append("CoworkerTask_notifybyemail=" + notifybyemail + "&");
 		if (displaytoeveryone != null)
 			query.Append("CoworkerTask_displaytoeveryone=" + displaytoeveryone + "&");
+		if (duedatelocal != null)
+			query.Append("CoworkerTask_duedatelocal=" + duedatelocal.Value.ToString("yyyy-MM-ddTHH:mm") +"&");
 		if (from_CoworkerTask_duedatelocal != null)
 			query.Append("from_CoworkerTask_duedatelocal=" + from_CoworkerTask_duedatelocal.Value.ToString("yyyy-MM-ddTHH:mm") +"&");
 		if (to_CoworkerTask_duedatelocal != null)
