@@ -87,6 +87,11 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
                 sb.Append("ContractDeposit_credited=" + credited + "&");
             }
 
+            if (invoicedon != null)
+            {
+                sb.Append("ContractDeposit_invoicedon=" + invoicedon.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
+
             if (from_ContractDeposit_invoicedon != null)
             {
                 sb.Append("from_ContractDeposit_invoicedon=" + from_ContractDeposit_invoicedon.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
