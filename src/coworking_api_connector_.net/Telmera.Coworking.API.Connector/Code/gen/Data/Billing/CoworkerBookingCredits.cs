@@ -87,6 +87,11 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
                 sb.Append("CoworkerBookingCredit_totalcredit=" + totalcredit + "&");
             }
 
+            if (expiredate != null)
+            {
+                sb.Append("CoworkerBookingCredit_expiredate=" + expiredate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
+
             if (from_CoworkerBookingCredit_expiredate != null)
             {
                 sb.Append("from_CoworkerBookingCredit_expiredate=" + from_CoworkerBookingCredit_expiredate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
