@@ -115,6 +115,10 @@ DateTime? from_MsOfficeAdminCalendar_CreatedOn = null,
             {
                 Filters.Append("MsOfficeAdminCalendar_calendarid=" + Utils.UrlUtils.UrlEncode(calendarid) + "&");
             }
+            if (subscriptionexpiredate.HasValue)
+            {
+                Filters.Append("MsOfficeAdminCalendar_subscriptionexpiredate=" + subscriptionexpiredate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
             if (from_MsOfficeAdminCalendar_subscriptionexpiredate != null && from_MsOfficeAdminCalendar_subscriptionexpiredate.HasValue)
             {
                 Filters.Append("from_MsOfficeAdminCalendar_subscriptionexpiredate=" + from_MsOfficeAdminCalendar_subscriptionexpiredate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
