@@ -117,6 +117,10 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
             {
                 filters.Append("BusinessTimeSlot_business=" + business + "&");
             }
+            if (fromtime != null)
+            {
+                filters.Append("BusinessTimeSlot_fromtime=" + fromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
             if (from_BusinessTimeSlot_fromtime != null)
             {
                 filters.Append("from_BusinessTimeSlot_fromtime=" + from_BusinessTimeSlot_fromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
@@ -125,7 +129,10 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
             {
                 filters.Append("to_BusinessTimeSlot_fromtime=" + to_BusinessTimeSlot_fromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             }
-             
+            if (totime != null)
+            {
+                filters.Append("BusinessTimeSlot_totime=" + totime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
             if (from_BusinessTimeSlot_totime != null)
             {
                 filters.Append("from_BusinessTimeSlot_totime=" + from_BusinessTimeSlot_totime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
