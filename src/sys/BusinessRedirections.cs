@@ -131,6 +131,10 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
             {
                 filters.Append("BusinessRedirection_active=" + active + "&");
             }
+            if (activefrom != null)
+            {
+                filters.Append("BusinessRedirection_activefrom=" + activefrom.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
             if (from_BusinessRedirection_activefrom != null)
             {
                 filters.Append("from_BusinessRedirection_activefrom=" + from_BusinessRedirection_activefrom.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
@@ -140,6 +144,11 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
                 filters.Append("to_BusinessRedirection_activefrom=" + to_BusinessRedirection_activefrom.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             }
              
+            if (activeto != null)
+            {
+                filters.Append("BusinessRedirection_activeto=" + activeto.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
+
             if (from_BusinessRedirection_activeto != null)
             {
                 filters.Append("from_BusinessRedirection_activeto=" + from_BusinessRedirection_activeto.Value.ToString("yyyy-MM-ddTHH:mm") + "&");

@@ -135,6 +135,10 @@ namespace Telmera.Coworking.API.Connector.Data.Billing {
 				filterUrl.Append("CoworkerTimePass_checkedin=" + checkedin + "&");
 			}
 
+            if (useddate != null) {
+				filterUrl.Append("CoworkerTimePass_useddate=" + ((DateTime) useddate).ToString("yyyy-MM-ddTHH:mm") + "&");
+			}
+
             if (from_CoworkerTimePass_useddate != null) {
 				filterUrl.Append("from_CoworkerTimePass_useddate=" + ((DateTime) from_CoworkerTimePass_useddate).ToString("yyyy-MM-ddTHH:mm") + "&");
 			}
@@ -163,6 +167,10 @@ namespace Telmera.Coworking.API.Connector.Data.Billing {
 				filterUrl.Append("CoworkerTimePass_createmultiple=" + createmultiple + "&");
 			}
 
+            if (expiredate != null) {
+				filterUrl.Append("CoworkerTimePass_expiredate=" + ((DateTime) expiredate).ToString("yyyy-MM-ddTHH:mm") + "&");
+			}
+
             if (from_CoworkerTimePass_expiredate != null) {
 				filterUrl.Append("from_CoworkerTimePass_expiredate=" + ((DateTime) from_CoworkerTimePass_expiredate).ToString("yyyy-MM-ddTHH:mm") + "&");
 			}
@@ -173,6 +181,10 @@ namespace Telmera.Coworking.API.Connector.Data.Billing {
 
             if (invoiced != null) {
 				filterUrl.Append("CoworkerTimePass_invoiced=" + invoiced + "&");
+			}
+
+            if (invoicedate != null) {
+				filterUrl.Append("CoworkerTimePass_invoicedate=" + ((DateTime) invoicedate).ToString("yyyy-MM-ddTHH:mm") + "&");
 			}
 
             if (from_CoworkerTimePass_invoicedate != null) {

@@ -127,12 +127,20 @@ namespace Telmera.Coworking.API.Connector.Data.Billing {
 				filterUrl.Append("DiscountCode_active=" + active + "&");
 			}
 
+            if (publishfrom != null) {
+				filterUrl.Append("DiscountCode_publishfrom=" + ((DateTime) publishfrom).ToString("yyyy-MM-ddTHH:mm") + "&");
+			}
+
             if (from_DiscountCode_publishfrom != null) {
 				filterUrl.Append("from_DiscountCode_publishfrom=" + ((DateTime) from_DiscountCode_publishfrom).ToString("yyyy-MM-ddTHH:mm") + "&");
 			}
 
             if (to_DiscountCode_publishfrom != null) {
 				filterUrl.Append("to_DiscountCode_publishfrom=" + ((DateTime) to_DiscountCode_publishfrom).ToString("yyyy-MM-ddTHH:mm") + "&");
+			}
+
+            if (publishto != null) {
+				filterUrl.Append("DiscountCode_publishto=" + ((DateTime) publishto).ToString("yyyy-MM-ddTHH:mm") + "&");
 			}
 
             if (from_DiscountCode_publishto != null) {
@@ -203,12 +211,20 @@ namespace Telmera.Coworking.API.Connector.Data.Billing {
 				filterUrl.Append("DiscountCode_onlyformembers=" + onlyformembers + "&");
 			}
 
+            if (validfrom != null) {
+				filterUrl.Append("DiscountCode_validfrom=" + ((DateTime) validfrom).ToString("yyyy-MM-ddTHH:mm") + "&");
+			}
+
             if (from_DiscountCode_validfrom != null) {
 				filterUrl.Append("from_DiscountCode_validfrom=" + ((DateTime) from_DiscountCode_validfrom).ToString("yyyy-MM-ddTHH:mm") + "&");
 			}
 
             if (to_DiscountCode_validfrom != null) {
 				filterUrl.Append("to_DiscountCode_validfrom=" + ((DateTime) to_DiscountCode_validfrom).ToString("yyyy-MM-ddTHH:mm") + "&");
+			}
+
+            if (validto != null) {
+				filterUrl.Append("DiscountCode_validto=" + ((DateTime) validto).ToString("yyyy-MM-ddTHH:mm") + "&");
 			}
 
             if (from_DiscountCode_validto != null) {

@@ -100,6 +100,8 @@ namespace Telmera.Coworking.API.Connector.Data.Crm
                 sb.Append($"EmailAccount_outgoingserverpassword={UrlUtils.UrlEncode(outgoingserverpassword)}&");
             if (replytoemail != null)
                 sb.Append($"EmailAccount_replytoemail={UrlUtils.UrlEncode(replytoemail)}&");
+            if (lastchecktime != null)
+                sb.Append($"EmailAccount_lastchecktime={lastchecktime.Value.ToString("yyyy-MM-ddTHH:mm")}&");
             if (from_EmailAccount_lastchecktime != null)
                 sb.Append($"from_EmailAccount_lastchecktime={from_EmailAccount_lastchecktime.Value.ToString("yyyy-MM-ddTHH:mm")}&");
             if (to_EmailAccount_lastchecktime != null)

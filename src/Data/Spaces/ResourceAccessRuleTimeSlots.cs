@@ -107,6 +107,11 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
                     result.Append("ResourceAccessRuleTimeSlot_resourceaccessrule=" + resourceaccessrule + "&");
             }    
 
+            if (fromtime.HasValue)
+            {
+                result.Append("ResourceAccessRuleTimeSlot_fromtime=" + fromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
+
             if (from_ResourceAccessRuleTimeSlot_fromtime.HasValue)
             {
                 result.Append("from_ResourceAccessRuleTimeSlot_fromtime=" + from_ResourceAccessRuleTimeSlot_fromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
@@ -115,6 +120,11 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
             if (to_ResourceAccessRuleTimeSlot_fromtime.HasValue)
             {
                 result.Append("to_ResourceAccessRuleTimeSlot_fromtime=" + to_ResourceAccessRuleTimeSlot_fromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
+
+            if (totime.HasValue)
+            {
+                result.Append("ResourceAccessRuleTimeSlot_totime=" + totime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             }
 
             if (from_ResourceAccessRuleTimeSlot_totime.HasValue)

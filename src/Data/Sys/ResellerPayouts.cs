@@ -170,6 +170,10 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
             {
                 additionalRouteInfo.Append("ResellerPayout_paidout=" + paidout + "&");
             }
+            if (paidoutdate != null)
+            {
+                additionalRouteInfo.Append("ResellerPayout_paidoutdate=" + paidoutdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
             if (from_ResellerPayout_paidoutdate != null)
             {
                 additionalRouteInfo.Append("from_ResellerPayout_paidoutdate=" + from_ResellerPayout_paidoutdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
@@ -189,6 +193,10 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
             if (errordescription != null)
             {
                 additionalRouteInfo.Append("ResellerPayout_errordescription=" + UrlUtils.UrlEncode(errordescription) + "&");
+            }
+            if (lastpaymentattempt != null)
+            {
+                additionalRouteInfo.Append("ResellerPayout_lastpaymentattempt=" + lastpaymentattempt.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             }
             if (from_ResellerPayout_lastpaymentattempt != null)
             {

@@ -90,6 +90,10 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
 		    {
 		    	filters.Append("Reseller_currency=" + currency + "&");
 		    }
+		    if (agreedtermson != null)
+		    {
+		    	filters.Append("Reseller_agreedtermson=" + agreedtermson.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+		    }
 		    if (from_Reseller_agreedtermson != null)
 		    {
 		    	filters.Append("from_Reseller_agreedtermson=" + from_Reseller_agreedtermson.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
@@ -101,6 +105,10 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
 		    if (approved != null)
 		    {
 		    	filters.Append("Reseller_approved=" + approved + "&");
+		    }
+		    if (nextpayoutdate != null)
+		    {
+		    	filters.Append("Reseller_nextpayoutdate=" + nextpayoutdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
 		    }
 		    if (from_Reseller_nextpayoutdate != null)
 		    {

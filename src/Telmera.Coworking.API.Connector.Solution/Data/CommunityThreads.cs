@@ -95,6 +95,10 @@ namespace Telmera.Coworking.API.Connector.Data.Community
             {
                 uri.Append("CommunityThread_guests=" + guests + "&");
             }
+            if (lastmessagedate.HasValue)
+            {
+                uri.Append("CommunityThread_lastmessagedate=" + lastmessagedate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
             if (from_CommunityThread_lastmessagedate.HasValue)
             {
                 uri.Append("from_CommunityThread_lastmessagedate=" + from_CommunityThread_lastmessagedate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");

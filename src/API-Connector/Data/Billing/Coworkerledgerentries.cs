@@ -184,10 +184,12 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
             if (credit.HasValue) { strFilters.Append("CoworkerLedgerEntry_credit=" + credit + "&"); }
             if (paymentgatewayname != null) { strFilters.Append("CoworkerLedgerEntry_paymentgatewayname=" + paymentgatewayname + "&"); }
             if (paymentmethodnumber != null) { strFilters.Append("CoworkerLedgerEntry_paymentmethodnumber=" + UrlUtils.UrlEncode(paymentmethodnumber) + "&"); }
+            if (transactiondate.HasValue) { strFilters.Append("CoworkerLedgerEntry_transactiondate=" + transactiondate.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
             if (from_CoworkerLedgerEntry_transactiondate.HasValue) { strFilters.Append("from_CoworkerLedgerEntry_transactiondate=" + from_CoworkerLedgerEntry_transactiondate.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
             if (to_CoworkerLedgerEntry_transactiondate.HasValue) { strFilters.Append("to_CoworkerLedgerEntry_transactiondate=" + to_CoworkerLedgerEntry_transactiondate.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
             if (balance.HasValue) { strFilters.Append("CoworkerLedgerEntry_balance=" + balance + "&"); }
             if (billed.HasValue) { strFilters.Append("CoworkerLedgerEntry_billed=" + billed + "&"); }
+            if (transactiondatelocal.HasValue) { strFilters.Append("CoworkerLedgerEntry_transactiondatelocal=" + transactiondatelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
             if (from_CoworkerLedgerEntry_transactiondatelocal.HasValue) { strFilters.Append("from_CoworkerLedgerEntry_transactiondatelocal=" + from_CoworkerLedgerEntry_transactiondatelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
             if (to_CoworkerLedgerEntry_transactiondatelocal.HasValue) { strFilters.Append("to_CoworkerLedgerEntry_transactiondatelocal=" + to_CoworkerLedgerEntry_transactiondatelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
             if (connectedtransactionguid.HasValue) { strFilters.Append("CoworkerLedgerEntry_connectedtransactionguid=" + connectedtransactionguid + "&"); }

@@ -219,15 +219,20 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
             if (regularcharge.HasValue) { strFilters.Append("CoworkerProduct_regularcharge=" + regularcharge + "&"); }
             if (repeatcycle != null) { strFilters.Append("CoworkerProduct_repeatcycle=" + repeatcycle + "&"); }
             if (repeatunit.HasValue) { strFilters.Append("CoworkerProduct_repeatunit=" + repeatunit + "&"); }
+            if (invoiceon.HasValue) { strFilters.Append("CoworkerProduct_invoiceon=" + invoiceon.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
             if (from_CoworkerProduct_invoiceon.HasValue) { strFilters.Append("from_CoworkerProduct_invoiceon=" + from_CoworkerProduct_invoiceon.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
             if (to_CoworkerProduct_invoiceon.HasValue) { strFilters.Append("to_CoworkerProduct_invoiceon=" + to_CoworkerProduct_invoiceon.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
+            if (repeatfrom.HasValue) { strFilters.Append("CoworkerProduct_repeatfrom=" + repeatfrom.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
             if (from_CoworkerProduct_repeatfrom.HasValue) { strFilters.Append("from_CoworkerProduct_repeatfrom=" + from_CoworkerProduct_repeatfrom.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
             if (to_CoworkerProduct_repeatfrom.HasValue) { strFilters.Append("to_CoworkerProduct_repeatfrom=" + to_CoworkerProduct_repeatfrom.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
+            if (repeatuntil.HasValue) { strFilters.Append("CoworkerProduct_repeatuntil=" + repeatuntil.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
             if (from_CoworkerProduct_repeatuntil.HasValue) { strFilters.Append("from_CoworkerProduct_repeatuntil=" + from_CoworkerProduct_repeatuntil.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
             if (to_CoworkerProduct_repeatuntil.HasValue) { strFilters.Append("to_CoworkerProduct_repeatuntil=" + to_CoworkerProduct_repeatuntil.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
+            if (duedate.HasValue) { strFilters.Append("CoworkerProduct_duedate=" + duedate.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
             if (from_CoworkerProduct_duedate.HasValue) { strFilters.Append("from_CoworkerProduct_duedate=" + from_CoworkerProduct_duedate.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
             if (to_CoworkerProduct_duedate.HasValue) { strFilters.Append("to_CoworkerProduct_duedate=" + to_CoworkerProduct_duedate.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
             if (invoiced.HasValue) { strFilters.Append("CoworkerProduct_invoiced=" + invoiced + "&"); }
+            if (invoicedon.HasValue) { strFilters.Append("CoworkerProduct_invoicedon=" + invoicedon.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
             if (from_CoworkerProduct_invoicedon.HasValue) { strFilters.Append("from_CoworkerProduct_invoicedon=" + from_CoworkerProduct_invoicedon.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
             if (to_CoworkerProduct_invoicedon.HasValue) { strFilters.Append("to_CoworkerProduct_invoicedon=" + to_CoworkerProduct_invoicedon.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
             if (fromtariff.HasValue) { strFilters.Append("CoworkerProduct_fromtariff=" + fromtariff + "&"); }

@@ -140,6 +140,9 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces {
 			if (companyname != null) {
 				options.Append("Visitor_companyname=" + Utils.UrlUtils.UrlEncode(companyname) + "&");
 			}
+			if (expectedarrival != null) {
+				options.Append("Visitor_expectedarrival=" + (expectedarrival.Value.ToString("yyyy-MM-ddTHH:mm")) + "&");
+			}
 			if (from_Visitor_expectedarrival != null) {
 				options.Append("from_Visitor_expectedarrival=" + (from_Visitor_expectedarrival.Value.ToString("yyyy-MM-ddTHH:mm")) + "&");
 			}
@@ -148,6 +151,9 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces {
 			}
 			if (arrived.HasValue) {
 				options.Append("Visitor_arrived=" + arrived + "&");
+			}
+			if (arrivaldate != null) {
+				options.Append("Visitor_arrivaldate=" + (arrivaldate.Value.ToString("yyyy-MM-ddTHH:mm")) + "&");
 			}
 			if (from_Visitor_arrivaldate != null) {
 				options.Append("from_Visitor_arrivaldate=" + (from_Visitor_arrivaldate.Value.ToString("yyyy-MM-ddTHH:mm")) + "&");

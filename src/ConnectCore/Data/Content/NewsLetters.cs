@@ -75,6 +75,10 @@ namespace Telmera.Coworking.API.Connector.Data.Content
 			{
 				props.Append("NewsLetter_name=" + UrlUtils.UrlEncode(name) + "&");
 			}
+			if (lastsent != null)
+			{
+				props.Append("NewsLetter_lastsent=" + lastsent.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+			}
 			if (from_NewsLetter_lastsent != null)
 			{
 				props.Append("from_NewsLetter_lastsent=" + from_NewsLetter_lastsent.Value.ToString("yyyy-MM-ddTHH:mm") + "&");

@@ -76,6 +76,10 @@ namespace Telmera.Coworking.API.Connector.Data.Content
 			{
 				props.Append("SubscriberActivity_data=" + UrlUtils.UrlEncode(data) + "&");
 			}
+			if (createdonlocal != null)
+			{
+				props.Append("SubscriberActivity_createdonlocal=" + createdonlocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+			}
 			if (from_SubscriberActivity_createdonlocal != null)
 			{
 				props.Append("from_SubscriberActivity_createdonlocal=" + from_SubscriberActivity_createdonlocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");

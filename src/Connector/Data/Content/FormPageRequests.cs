@@ -82,6 +82,7 @@ namespace Telmera.Coworking.API.Connector.Data.Content
 
       if (coworker != null) { sbQs.Append("FormPageRequest_coworker=" + coworker + "&"); }
       if (formpage != null) { sbQs.Append("FormPageRequest_formpage=" + formpage + "&"); }
+      if (senton != null) { sbQs.Append("FormPageRequest_senton=" + senton.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
       if (from_FormPageRequest_senton != null) { sbQs.Append("from_FormPageRequest_senton=" + from_FormPageRequest_senton.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
       if (to_FormPageRequest_senton != null)   { sbQs.Append("to_FormPageRequest_senton="   + to_FormPageRequest_senton.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
       if (submitted != null) { sbQs.Append("FormPageRequest_submitted=" + submitted + "&"); }

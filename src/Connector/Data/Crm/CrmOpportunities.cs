@@ -140,6 +140,11 @@ namespace Telmera.Coworking.API.Connector.Data.Crm
                 sb.Append("CrmOpportunity_completed=" + completed + "&");
             }
 
+            if (duedate != null)
+            {
+                sb.Append("CrmOpportunity_duedate=" + duedate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
+
             if (from_CrmOpportunity_duedate != null)
             {
                 sb.Append("from_CrmOpportunity_duedate=" + from_CrmOpportunity_duedate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
@@ -175,6 +180,11 @@ namespace Telmera.Coworking.API.Connector.Data.Crm
                 sb.Append("CrmOpportunity_status=" + UrlUtils.UrlEncode(status) + "&");
             }
 
+            if (wonon != null)
+            {
+                sb.Append("CrmOpportunity_wonon=" + wonon.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
+
             if (from_CrmOpportunity_wonon != null)
             {
                 sb.Append("from_CrmOpportunity_wonon=" + from_CrmOpportunity_wonon.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
@@ -183,6 +193,11 @@ namespace Telmera.Coworking.API.Connector.Data.Crm
             if (to_CrmOpportunity_wonon != null)
             {
                 sb.Append("to_CrmOpportunity_wonon=" + to_CrmOpportunity_wonon.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
+
+            if (loston != null)
+            {
+                sb.Append("CrmOpportunity_loston=" + loston.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             }
 
             if (from_CrmOpportunity_loston != null)

@@ -105,6 +105,11 @@ namespace Telmera.Coworking.API.Connector.Data.Crm
                 sb.Append("CrmOpportunityHistory_oldcrmboardcolumn=" + oldcrmboardcolumn + "&");
             }
 
+            if (fromtime != null)
+            {
+                sb.Append("CrmOpportunityHistory_fromtime=" + fromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
+
             if (from_CrmOpportunityHistory_fromtime != null)
             {
                 sb.Append("from_CrmOpportunityHistory_fromtime=" + from_CrmOpportunityHistory_fromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
@@ -113,6 +118,11 @@ namespace Telmera.Coworking.API.Connector.Data.Crm
             if (to_CrmOpportunityHistory_fromtime != null)
             {
                 sb.Append("to_CrmOpportunityHistory_fromtime=" + to_CrmOpportunityHistory_fromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
+
+            if (totime != null)
+            {
+                sb.Append("CrmOpportunityHistory_totime=" + totime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             }
 
             if (from_CrmOpportunityHistory_totime != null)

@@ -95,6 +95,9 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
             if (business.HasValue) {
                 sb.Append("FailedCheckin_business=" + business + "&");
             }
+            if (checkinattempttime.HasValue) {
+                sb.Append("FailedCheckin_checkinattempttime=" + checkinattempttime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
             if (from_FailedCheckin_checkinattempttime.HasValue) {
                 sb.Append("from_FailedCheckin_checkinattempttime=" + from_FailedCheckin_checkinattempttime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             }
@@ -115,6 +118,9 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
             }
             if (description != null) {
                 sb.Append("FailedCheckin_description=" + UrlUtils.UrlEncode(description) + "&");
+            }
+            if (checkinattempttimelocal.HasValue) {
+                sb.Append("FailedCheckin_checkinattempttimelocal=" + checkinattempttimelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             }
             if (from_FailedCheckin_checkinattempttimelocal.HasValue) {
                 sb.Append("from_FailedCheckin_checkinattempttimelocal=" + from_FailedCheckin_checkinattempttimelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");

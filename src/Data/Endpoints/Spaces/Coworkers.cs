@@ -92,6 +92,8 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces {
                 sb.Append("Coworker_mobilephone=" + Telmera.Coworking.API.Connector.Utils.UrlUtils.UrlEncode(mobilephone) + "&");
             if (landline != null)
                 sb.Append("Coworker_landline=" + Telmera.Coworking.API.Connector.Utils.UrlUtils.UrlEncode(landline) + "&");
+            if (dateofbirth.HasValue)
+                sb.Append("Coworker_dateofbirth=" + dateofbirth.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             if (from_Coworker_dateofbirth.HasValue)
                 sb.Append("from_Coworker_dateofbirth=" + from_Coworker_dateofbirth.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             if (to_Coworker_dateofbirth.HasValue)
@@ -180,10 +182,14 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces {
                 sb.Append("Coworker_usegocardlesspropayments=" + usegocardlesspropayments + "&");
             if (gocardlesscontractnumber != null)
                 sb.Append("Coworker_gocardlesscontractnumber=" + Telmera.Coworking.API.Connector.Utils.UrlUtils.UrlEncode(gocardlesscontractnumber) + "&");
+            if (lastoverdueinvoicereminder.HasValue)
+                sb.Append("Coworker_lastoverdueinvoicereminder=" + lastoverdueinvoicereminder.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             if (from_Coworker_lastoverdueinvoicereminder.HasValue)
                 sb.Append("from_Coworker_lastoverdueinvoicereminder=" + from_Coworker_lastoverdueinvoicereminder.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             if (to_Coworker_lastoverdueinvoicereminder.HasValue)
                 sb.Append("to_Coworker_lastoverdueinvoicereminder=" + to_Coworker_lastoverdueinvoicereminder.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            if (lastlowcreditreminder.HasValue)
+                sb.Append("Coworker_lastlowcreditreminder=" + lastlowcreditreminder.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             if (from_Coworker_lastlowcreditreminder.HasValue)
                 sb.Append("from_Coworker_lastlowcreditreminder=" + from_Coworker_lastlowcreditreminder.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             if (to_Coworker_lastlowcreditreminder.HasValue)
@@ -242,22 +248,30 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces {
                 sb.Append("Coworker_user=" + user + "&");
             if (active.HasValue)
                 sb.Append("Coworker_active=" + active + "&");
+            if (nextautoinvoice.HasValue)
+                sb.Append("Coworker_nextautoinvoice=" + nextautoinvoice.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             if (from_Coworker_nextautoinvoice.HasValue)
                 sb.Append("from_Coworker_nextautoinvoice=" + from_Coworker_nextautoinvoice.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             if (to_Coworker_nextautoinvoice.HasValue)
                 sb.Append("to_Coworker_nextautoinvoice=" + to_Coworker_nextautoinvoice.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             if (invoiceduedateperiod.HasValue)
                 sb.Append("Coworker_invoiceduedateperiod=" + invoiceduedateperiod + "&");
+            if (registrationdate.HasValue)
+                sb.Append("Coworker_registrationdate=" + registrationdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             if (from_Coworker_registrationdate.HasValue)
                 sb.Append("from_Coworker_registrationdate=" + from_Coworker_registrationdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             if (to_Coworker_registrationdate.HasValue)
                 sb.Append("to_Coworker_registrationdate=" + to_Coworker_registrationdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             if (generaltermsaccepted.HasValue)
                 sb.Append("Coworker_generaltermsaccepted=" + generaltermsaccepted + "&");
+            if (lastrenewal.HasValue)
+                sb.Append("Coworker_lastrenewal=" + lastrenewal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             if (from_Coworker_lastrenewal.HasValue)
                 sb.Append("from_Coworker_lastrenewal=" + from_Coworker_lastrenewal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             if (to_Coworker_lastrenewal.HasValue)
                 sb.Append("to_Coworker_lastrenewal=" + to_Coworker_lastrenewal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            if (lastinvoiceattempt.HasValue)
+                sb.Append("Coworker_lastinvoiceattempt=" + lastinvoiceattempt.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             if (from_Coworker_lastinvoiceattempt.HasValue)
                 sb.Append("from_Coworker_lastinvoiceattempt=" + from_Coworker_lastinvoiceattempt.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             if (to_Coworker_lastinvoiceattempt.HasValue)
@@ -322,18 +336,26 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces {
                 sb.Append("Coworker_custom29=" + Telmera.Coworking.API.Connector.Utils.UrlUtils.UrlEncode(custom29) + "&");
             if (custom30 != null)
                 sb.Append("Coworker_custom30=" + Telmera.Coworking.API.Connector.Utils.UrlUtils.UrlEncode(custom30) + "&");
+            if (nextinvoicelocal.HasValue)
+                sb.Append("Coworker_nextinvoicelocal=" + nextinvoicelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             if (from_Coworker_nextinvoicelocal.HasValue)
                 sb.Append("from_Coworker_nextinvoicelocal=" + from_Coworker_nextinvoicelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             if (to_Coworker_nextinvoicelocal.HasValue)
                 sb.Append("to_Coworker_nextinvoicelocal=" + to_Coworker_nextinvoicelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            if (nextautoinvoicelocal.HasValue)
+                sb.Append("Coworker_nextautoinvoicelocal=" + nextautoinvoicelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             if (from_Coworker_nextautoinvoicelocal.HasValue)
                 sb.Append("from_Coworker_nextautoinvoicelocal=" + from_Coworker_nextautoinvoicelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             if (to_Coworker_nextautoinvoicelocal.HasValue)
                 sb.Append("to_Coworker_nextautoinvoicelocal=" + to_Coworker_nextautoinvoicelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            if (registrationdatelocal.HasValue)
+                sb.Append("Coworker_registrationdatelocal=" + registrationdatelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             if (from_Coworker_registrationdatelocal.HasValue)
                 sb.Append("from_Coworker_registrationdatelocal=" + from_Coworker_registrationdatelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             if (to_Coworker_registrationdatelocal.HasValue)
                 sb.Append("to_Coworker_registrationdatelocal=" + to_Coworker_registrationdatelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            if (accesscontroldebouncetime.HasValue)
+                sb.Append("Coworker_accesscontroldebouncetime=" + accesscontroldebouncetime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             if (from_Coworker_accesscontroldebouncetime.HasValue)
                 sb.Append("from_Coworker_accesscontroldebouncetime=" + from_Coworker_accesscontroldebouncetime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             if (to_Coworker_accesscontroldebouncetime.HasValue)

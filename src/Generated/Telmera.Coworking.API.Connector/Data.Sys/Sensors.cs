@@ -349,6 +349,11 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
                 filterParameters.Append("Sensor_password=" + Telmera.Coworking.API.Connector.Utils.UrlUtils.UrlEncode(password)
                     + "&");
             }
+            if (receiveddataon != null)
+            {
+                filterParameters.Append("Sensor_receiveddataon=" + receiveddataon.Value.ToString("yyyy-MM-ddTHH:mm")
+                    + "&"); 
+            }
             if (from_Sensor_receiveddataon != null)
             {
                 filterParameters.Append("from_Sensor_receiveddataon=" + from_Sensor_receiveddataon.Value.ToString("yyyy-MM-ddTHH:mm")

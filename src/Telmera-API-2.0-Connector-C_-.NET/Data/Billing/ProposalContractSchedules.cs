@@ -147,6 +147,9 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
       if (price != null)
         sb.Append("ProposalContractSchedule_price=" + price + "&");
 
+      if (applyon != null)
+        sb.Append("ProposalContractSchedule_applyon=" + ((DateTime)applyon).ToString("yyyy-MM-ddTHH:mm") + "&");
+
       if (from_ProposalContractSchedule_applyon != null)
         sb.Append("from_ProposalContractSchedule_applyon=" + ((DateTime)from_ProposalContractSchedule_applyon).ToString("yyyy-MM-ddTHH:mm") + "&");
 

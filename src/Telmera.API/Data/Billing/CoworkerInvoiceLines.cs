@@ -122,6 +122,10 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			{
 				sb.Append($"CoworkerInvoiceLine_refunded={refunded}&");
 			}
+			if (refundedon != null)
+			{
+				sb.Append($"CoworkerInvoiceLine_refundedon={refundedon.Value.ToString("yyyy-MM-ddTHH:mm")}&");
+			}
 			if (from_CoworkerInvoiceLine_refundedon != null)
 			{
 				sb.Append($"from_CoworkerInvoiceLine_refundedon={from_CoworkerInvoiceLine_refundedon.Value.ToString("yyyy-MM-ddTHH:mm")}&");
@@ -129,6 +133,10 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			if (to_CoworkerInvoiceLine_refundedon != null)
 			{
 				sb.Append($"to_CoworkerInvoiceLine_refundedon={to_CoworkerInvoiceLine_refundedon.Value.ToString("yyyy-MM-ddTHH:mm")}&");
+			}
+			if (saledate != null)
+			{
+				sb.Append($"CoworkerInvoiceLine_saledate={saledate.Value.ToString("yyyy-MM-ddTHH:mm")}&");
 			}
 			if (from_CoworkerInvoiceLine_saledate != null)
 			{
@@ -174,6 +182,10 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			{
 				sb.Append($"CoworkerInvoiceLine_financialaccountname={UrlUtils.UrlEncode(financialaccountname)}&");
 			}
+			if (createdonlocal != null)
+			{
+				sb.Append($"CoworkerInvoiceLine_createdonlocal={createdonlocal.Value.ToString("yyyy-MM-ddTHH:mm")}&");
+			}
 			if (from_CoworkerInvoiceLine_createdonlocal != null)
 			{
 				sb.Append($"from_CoworkerInvoiceLine_createdonlocal={from_CoworkerInvoiceLine_createdonlocal.Value.ToString("yyyy-MM-ddTHH:mm")}&");
@@ -182,6 +194,10 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			{
 				sb.Append($"to_CoworkerInvoiceLine_createdonlocal={to_CoworkerInvoiceLine_createdonlocal.Value.ToString("yyyy-MM-ddTHH:mm")}&");
 			}
+			if (refundedonlocal != null)
+			{
+				sb.Append($"CoworkerInvoiceLine_refundedonlocal={refundedonlocal.Value.ToString("yyyy-MM-ddTHH:mm")}&");
+			}
 			if (from_CoworkerInvoiceLine_refundedonlocal != null)
 			{
 				sb.Append($"from_CoworkerInvoiceLine_refundedonlocal={from_CoworkerInvoiceLine_refundedonlocal.Value.ToString("yyyy-MM-ddTHH:mm")}&");
@@ -189,6 +205,10 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			if (to_CoworkerInvoiceLine_refundedonlocal != null)
 			{
 				sb.Append($"to_CoworkerInvoiceLine_refundedonlocal={to_CoworkerInvoiceLine_refundedonlocal.Value.ToString("yyyy-MM-ddTHH:mm")}&");
+			}
+			if (saledatelocal != null)
+			{
+				sb.Append($"CoworkerInvoiceLine_saledatelocal={saledatelocal.Value.ToString("yyyy-MM-ddTHH:mm")}&");
 			}
 			if (from_CoworkerInvoiceLine_saledatelocal != null)
 			{

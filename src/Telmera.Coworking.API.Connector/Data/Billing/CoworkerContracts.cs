@@ -169,6 +169,11 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
                 qString.Append("CoworkerContract_notes=" + UrlUtils.UrlEncode(notes) + "&");
             }
 
+            if (startdate.HasValue)
+            {
+                qString.Append("CoworkerContract_startdate=" + startdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
+
             if (from_CoworkerContract_startdate.HasValue)
             {
                 qString.Append("from_CoworkerContract_startdate=" + from_CoworkerContract_startdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
@@ -184,6 +189,11 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
                 qString.Append("CoworkerContract_billingday=" + billingday + "&");
             }
 
+            if (renewaldate.HasValue)
+            {
+                qString.Append("CoworkerContract_renewaldate=" + renewaldate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
+
             if (from_CoworkerContract_renewaldate.HasValue)
             {
                 qString.Append("from_CoworkerContract_renewaldate=" + from_CoworkerContract_renewaldate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
@@ -194,6 +204,11 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
                 qString.Append("to_CoworkerContract_renewaldate=" + to_CoworkerContract_renewaldate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             }
 
+            if (invoicedperiod.HasValue)
+            {
+                qString.Append("CoworkerContract_invoicedperiod=" + invoicedperiod.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
+
             if (from_CoworkerContract_invoicedperiod.HasValue)
             {
                 qString.Append("from_CoworkerContract_invoicedperiod=" + from_CoworkerContract_invoicedperiod.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
@@ -202,6 +217,11 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
             if (to_CoworkerContract_invoicedperiod.HasValue)
             {
                 qString.Append("to_CoworkerContract_invoicedperiod=" + to_CoworkerContract_invoicedperiod.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
+
+            if (contractterm.HasValue)
+            {
+                qString.Append("CoworkerContract_contractterm=" + contractterm.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             }
 
             if (from_CoworkerContract_contractterm.HasValue)
@@ -264,6 +284,11 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
                 qString.Append("CoworkerContract_applyprorating=" + applyprorating + "&");
             }
 
+            if (nextautoinvoice.HasValue)
+            {
+                qString.Append("CoworkerContract_nextautoinvoice=" + nextautoinvoice.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
+
             if (from_CoworkerContract_nextautoinvoice.HasValue)
             {
                 qString.Append("from_CoworkerContract_nextautoinvoice=" + from_CoworkerContract_nextautoinvoice.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
@@ -279,6 +304,11 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
                 qString.Append("CoworkerContract_priceplantermsaccepted=" + priceplantermsaccepted + "&");
             }
 
+            if (priceplantermsacceptedon.HasValue)
+            {
+                qString.Append("CoworkerContract_priceplantermsacceptedon=" + priceplantermsacceptedon.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
+
             if (from_CoworkerContract_priceplantermsacceptedon.HasValue)
             {
                 qString.Append("from_CoworkerContract_priceplantermsacceptedon=" + from_CoworkerContract_priceplantermsacceptedon.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
@@ -287,6 +317,11 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
             if (to_CoworkerContract_priceplantermsacceptedon.HasValue)
             {
                 qString.Append("to_CoworkerContract_priceplantermsacceptedon=" + to_CoworkerContract_priceplantermsacceptedon.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
+
+            if (cancellationdate.HasValue)
+            {
+                qString.Append("CoworkerContract_cancellationdate=" + cancellationdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             }
 
             if (from_CoworkerContract_cancellationdate.HasValue)
@@ -324,6 +359,11 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
                 qString.Append("CoworkerContract_cancellationnotes=" + UrlUtils.UrlEncode(cancellationnotes) + "&");
             }
 
+            if (startdatelocal.HasValue)
+            {
+                qString.Append("CoworkerContract_startdatelocal=" + startdatelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
+
             if (from_CoworkerContract_startdatelocal.HasValue)
             {
                 qString.Append("from_CoworkerContract_startdatelocal=" + from_CoworkerContract_startdatelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
@@ -332,6 +372,11 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
             if (to_CoworkerContract_startdatelocal.HasValue)
             {
                 qString.Append("to_CoworkerContract_startdatelocal=" + to_CoworkerContract_startdatelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
+
+            if (renewaldatelocal.HasValue)
+            {
+                qString.Append("CoworkerContract_renewaldatelocal=" + renewaldatelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             }
 
             if (from_CoworkerContract_renewaldatelocal.HasValue)
@@ -344,6 +389,11 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
                 qString.Append("to_CoworkerContract_renewaldatelocal=" + to_CoworkerContract_renewaldatelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             }
 
+            if (nextautoinvoicelocal.HasValue)
+            {
+                qString.Append("CoworkerContract_nextautoinvoicelocal=" + nextautoinvoicelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
+
             if (from_CoworkerContract_nextautoinvoicelocal.HasValue)
             {
                 qString.Append("from_CoworkerContract_nextautoinvoicelocal=" + from_CoworkerContract_nextautoinvoicelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
@@ -354,6 +404,11 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
                 qString.Append("to_CoworkerContract_nextautoinvoicelocal=" + to_CoworkerContract_nextautoinvoicelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             }
 
+            if (priceplantermsacceptedonlocal.HasValue)
+            {
+                qString.Append("CoworkerContract_priceplantermsacceptedonlocal=" + priceplantermsacceptedonlocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
+
             if (from_CoworkerContract_priceplantermsacceptedonlocal.HasValue)
             {
                 qString.Append("from_CoworkerContract_priceplantermsacceptedonlocal=" + from_CoworkerContract_priceplantermsacceptedonlocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
@@ -362,6 +417,11 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
             if (to_CoworkerContract_priceplantermsacceptedonlocal.HasValue)
             {
                 qString.Append("to_CoworkerContract_priceplantermsacceptedonlocal=" + to_CoworkerContract_priceplantermsacceptedonlocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
+
+            if (cancellationdatelocal.HasValue)
+            {
+                qString.Append("CoworkerContract_cancellationdatelocal=" + cancellationdatelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             }
 
             if (from_CoworkerContract_cancellationdatelocal.HasValue)
@@ -377,6 +437,11 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
             if (proposaluniqueid.HasValue)
             {
                 qString.Append("CoworkerContract_proposaluniqueid=" + proposaluniqueid + "&");
+            }
+
+            if (invoicedperiodlocal.HasValue)
+            {
+                qString.Append("CoworkerContract_invoicedperiodlocal=" + invoicedperiodlocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             }
 
             if (from_CoworkerContract_invoicedperiodlocal.HasValue)

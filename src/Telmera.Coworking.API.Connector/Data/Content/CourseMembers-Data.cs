@@ -153,6 +153,10 @@ using System;
 				if (lastcompletedlesson != null)
 					sb.Append("CourseMember_lastcompletedlesson=" + lastcompletedlesson + "&");
 
+				if (lastaccess != null) {
+					sb.Append("CourseMember_lastaccess=" + lastaccess.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				}
+
 				if (from_CourseMember_lastaccess != null) {
 					sb.Append("from_CourseMember_lastaccess=" + from_CourseMember_lastaccess.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
 				}

@@ -93,6 +93,11 @@ namespace Telmera.Coworking.API.Connector.Data.Support
                 url.Append("HelpDeskMessage_closed=" + closed + "&");
             }
 
+            if (closedon.HasValue)
+            {
+                url.Append("HelpDeskMessage_closedon=" + closedon.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
+
             if (from_HelpDeskMessage_closedon.HasValue)
             {
                 url.Append("from_HelpDeskMessage_closedon=" + from_HelpDeskMessage_closedon.Value.ToString("yyyy-MM-ddTHH:mm") + "&");

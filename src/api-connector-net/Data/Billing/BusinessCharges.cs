@@ -118,6 +118,10 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			{
 				filters.Append("BusinessCharge_callbackurl=" + UrlUtils.UrlEncode(callbackurl) + "&");
 			}
+			if (duedate.HasValue)
+			{
+				filters.Append("BusinessCharge_duedate=" + duedate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+			}
 			if (from_BusinessCharge_duedate.HasValue)
 			{
 				filters.Append("from_BusinessCharge_duedate=" + from_BusinessCharge_duedate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
@@ -137,6 +141,10 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			if (invoiced.HasValue)
 			{
 				filters.Append($"BusinessCharge_invoiced={invoiced}&");
+			}
+			if (invoicedon.HasValue)
+			{
+				filters.Append("BusinessCharge_invoicedon=" + invoicedon.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
 			}
 			if (from_BusinessCharge_invoicedon.HasValue)
 			{

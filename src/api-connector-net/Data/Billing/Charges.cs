@@ -196,6 +196,10 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			{
 				filters.Append($"Charge_discountamount={discountamount}&");
 			}
+			if (duedate.HasValue)
+			{
+				filters.Append("Charge_duedate=" + duedate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+			}
 			if (from_Charge_duedate.HasValue)
 			{
 				filters.Append("from_Charge_duedate=" + from_Charge_duedate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
@@ -219,6 +223,10 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			if (invoiced.HasValue)
 			{
 				filters.Append($"Charge_invoiced={invoiced}&");
+			}
+			if (invoicedon.HasValue)
+			{
+				filters.Append("Charge_invoicedon=" + invoicedon.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
 			}
 			if (from_Charge_invoicedon.HasValue)
 			{
@@ -276,6 +284,10 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			{
 				filters.Append($"Charge_eventattendeeuniqueid={eventattendeeuniqueid}&");
 			}
+			if (invoicefromdate.HasValue)
+			{
+				filters.Append("Charge_invoicefromdate=" + invoicefromdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+			}
 			if (from_Charge_invoicefromdate.HasValue)
 			{
 				filters.Append("from_Charge_invoicefromdate=" + from_Charge_invoicefromdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
@@ -283,6 +295,10 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			if (to_Charge_invoicefromdate.HasValue)
 			{
 				filters.Append("to_Charge_invoicefromdate=" + to_Charge_invoicefromdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+			}
+			if (invoicetodate.HasValue)
+			{
+				filters.Append("Charge_invoicetodate=" + invoicetodate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
 			}
 			if (from_Charge_invoicetodate.HasValue)
 			{

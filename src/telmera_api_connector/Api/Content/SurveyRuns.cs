@@ -71,6 +71,11 @@ namespace Telmera.Coworking.API.Connector.Data.Content
                 f.Append("SurveyRun_survey=" + survey + "&");
             };
 
+            if(mailingdate.HasValue)
+            {
+                f.Append("SurveyRun_mailingdate=" + mailingdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            };
+
             if(from_SurveyRun_mailingdate.HasValue)
             {
                 f.Append("from_SurveyRun_mailingdate=" + from_SurveyRun_mailingdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");

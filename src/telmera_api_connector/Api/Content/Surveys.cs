@@ -82,6 +82,11 @@ namespace Telmera.Coworking.API.Connector.Data.Content
                 f.Append("Survey_active=" + active + "&");
             };
 
+            if(nextdeliverydate.HasValue)
+            {
+                f.Append("Survey_nextdeliverydate=" + nextdeliverydate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            };
+
             if(from_Survey_nextdeliverydate.HasValue)
             {
                 f.Append("from_Survey_nextdeliverydate=" + from_Survey_nextdeliverydate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");

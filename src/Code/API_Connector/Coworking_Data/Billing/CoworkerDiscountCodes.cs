@@ -161,6 +161,9 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			if (timesused.HasValue) {
 				filter.Append("CoworkerDiscountCode_timesused="+timesused+"&");
 			}
+			if (expireson.HasValue) {
+				filter.Append("CoworkerDiscountCode_expireson=" + expireson.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+			}
 			if (from_CoworkerDiscountCode_expireson.HasValue) {
 				filter.Append("from_CoworkerDiscountCode_expireson=" + from_CoworkerDiscountCode_expireson.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
 			}

@@ -116,6 +116,10 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
             {
                 sb.Append("BookingAvailabilityException_resources=" + resources + "&");
             }
+            if (fromtime != null)
+            {
+                sb.Append("BookingAvailabilityException_fromtime=" + fromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
             if (from_BookingAvailabilityException_fromtime != null)
             {
                 sb.Append("from_BookingAvailabilityException_fromtime=" + from_BookingAvailabilityException_fromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
@@ -124,6 +128,10 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
             if (to_BookingAvailabilityException_fromtime != null)
             {
                 sb.Append("to_BookingAvailabilityException_fromtime=" + to_BookingAvailabilityException_fromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
+            if (totime != null)
+            {
+                sb.Append("BookingAvailabilityException_totime=" + totime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             }
             if (from_BookingAvailabilityException_totime != null)
             {

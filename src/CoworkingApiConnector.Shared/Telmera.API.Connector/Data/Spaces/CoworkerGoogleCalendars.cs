@@ -128,6 +128,10 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
             {
                 sb.Append("CoworkerGoogleCalendar_calendarid=" + Utils.UrlUtils.UrlEncode(calendarid) + "&");
             }
+            if (subscriptionexpiredate != null)
+            {
+                sb.Append("CoworkerGoogleCalendar_subscriptionexpiredate=" + subscriptionexpiredate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
             if (from_CoworkerGoogleCalendar_subscriptionexpiredate != null)
             {
                 sb.Append("from_CoworkerGoogleCalendar_subscriptionexpiredate=" + from_CoworkerGoogleCalendar_subscriptionexpiredate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");

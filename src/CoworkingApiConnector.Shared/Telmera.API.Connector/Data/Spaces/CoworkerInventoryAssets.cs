@@ -124,6 +124,10 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
             {
                 sb.Append("CoworkerInventoryAsset_notes=" + Utils.UrlUtils.UrlEncode(notes) + "&");
             }
+            if (assignedfrom != null)
+            {
+                sb.Append("CoworkerInventoryAsset_assignedfrom=" + assignedfrom.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
             if (from_CoworkerInventoryAsset_assignedfrom != null)
             {
                 sb.Append("from_CoworkerInventoryAsset_assignedfrom=" + from_CoworkerInventoryAsset_assignedfrom.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
@@ -132,6 +136,10 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
             if (to_CoworkerInventoryAsset_assignedfrom != null)
             {
                 sb.Append("to_CoworkerInventoryAsset_assignedfrom=" + to_CoworkerInventoryAsset_assignedfrom.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
+            if (assignedto != null)
+            {
+                sb.Append("CoworkerInventoryAsset_assignedto=" + assignedto.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             }
             if (from_CoworkerInventoryAsset_assignedto != null)
             {

@@ -294,6 +294,9 @@ namespace Telmera.Coworking.API.Connector.Data.Sys{
 			if (defaultpaymentgateway != null){
 				filters.Append("Business_defaultpaymentgateway=" + defaultpaymentgateway + "&");
 			}
+			if (nextinvoice != null) {
+				filters.Append("Business_nextinvoice=" + ((DateTime)nextinvoice).ToString("yyyy-MM-ddTHH:mm") + "&");
+			}
 			if (from_Business_nextinvoice != null) {
 				filters.Append("from_Business_nextinvoice=" + ((DateTime)from_Business_nextinvoice).ToString("yyyy-MM-ddTHH:mm") + "&");
 			}
@@ -336,17 +339,26 @@ namespace Telmera.Coworking.API.Connector.Data.Sys{
 			if (emailcontact!= null){
 				filters.Append("Business_emailcontact=" + UrlUtils.UrlEncode(emailcontact) + "&");
 			}
+			if (trialexpiredate != null) {
+				filters.Append("Business_trialexpiredate=" + ((DateTime)trialexpiredate).ToString("yyyy-MM-ddTHH:mm") + "&");
+			}
 			if (from_Business_trialexpiredate != null) {
 				filters.Append("from_Business_trialexpiredate=" + ((DateTime)from_Business_trialexpiredate).ToString("yyyy-MM-ddTHH:mm") + "&");
 			}
 			if (to_Business_trialexpiredate != null) {
 				filters.Append("to_Business_trialexpiredate=" + ((DateTime)to_Business_trialexpiredate).ToString("yyyy-MM-ddTHH:mm") + "&");
 			}
+			if (lastoverdueinvoicereminder != null) {
+				filters.Append("Business_lastoverdueinvoicereminder=" + ((DateTime)lastoverdueinvoicereminder).ToString("yyyy-MM-ddTHH:mm") + "&");
+			}
 			if (from_Business_lastoverdueinvoicereminder != null) {
 				filters.Append("from_Business_lastoverdueinvoicereminder=" + ((DateTime)from_Business_lastoverdueinvoicereminder).ToString("yyyy-MM-ddTHH:mm") + "&");
 			}
 			if (to_Business_lastoverdueinvoicereminder != null) {
 				filters.Append("to_Business_lastoverdueinvoicereminder=" + ((DateTime)to_Business_lastoverdueinvoicereminder).ToString("yyyy-MM-ddTHH:mm") + "&");
+			}
+			if (lastwelcomeemail != null) {
+				filters.Append("Business_lastwelcomeemail=" + ((DateTime)lastwelcomeemail).ToString("yyyy-MM-ddTHH:mm") + "&");
 			}
 			if (from_Business_lastwelcomeemail != null) {
 				filters.Append("from_Business_lastwelcomeemail=" + ((DateTime)from_Business_lastwelcomeemail).ToString("yyyy-MM-ddTHH:mm") + "&");
@@ -369,6 +381,9 @@ namespace Telmera.Coworking.API.Connector.Data.Sys{
 			if (discountamount != null){
 				filters.Append("Business_discountamount=" + discountamount + "&");
 			}
+			if (lastlanguagetokenupdate != null) {
+				filters.Append("Business_lastlanguagetokenupdate=" + ((DateTime)lastlanguagetokenupdate).ToString("yyyy-MM-ddTHH:mm") + "&");
+			}
 			if (from_Business_lastlanguagetokenupdate != null) {
 				filters.Append("from_Business_lastlanguagetokenupdate=" + ((DateTime)from_Business_lastlanguagetokenupdate).ToString("yyyy-MM-ddTHH:mm") + "&");
 			}
@@ -387,6 +402,9 @@ namespace Telmera.Coworking.API.Connector.Data.Sys{
 			if (custompassportapp != null){
 				filters.Append("Business_custompassportapp=" + custompassportapp + "&");
 			}
+			if (remindersprocessedon != null) {
+				filters.Append("Business_remindersprocessedon=" + ((DateTime)remindersprocessedon).ToString("yyyy-MM-ddTHH:mm") + "&");
+			}
 			if (from_Business_remindersprocessedon != null) {
 				filters.Append("from_Business_remindersprocessedon=" + ((DateTime)from_Business_remindersprocessedon).ToString("yyyy-MM-ddTHH:mm") + "&");
 			}
@@ -401,6 +419,9 @@ namespace Telmera.Coworking.API.Connector.Data.Sys{
 			}
 			if (preauthlasterror!= null){
 				filters.Append("Business_preauthlasterror=" + UrlUtils.UrlEncode(preauthlasterror) + "&");
+			}
+			if (preauthprocessedon != null) {
+				filters.Append("Business_preauthprocessedon=" + ((DateTime)preauthprocessedon).ToString("yyyy-MM-ddTHH:mm") + "&");
 			}
 			if (from_Business_preauthprocessedon != null) {
 				filters.Append("from_Business_preauthprocessedon=" + ((DateTime)from_Business_preauthprocessedon).ToString("yyyy-MM-ddTHH:mm") + "&");

@@ -307,6 +307,12 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
                 myString.Append("Booking_extraservice=" + extraservice + "&");
             }
 
+            if (fromtime.HasValue)
+            {
+                myString.Append("Booking_fromtime=" + fromtime.Value.ToString("yyyy-MM-ddTHH:mm") +
+                 "&");
+            }
+
             if (from_Booking_fromtime.HasValue)
             {
                 myString.Append("from_Booking_fromtime=" + from_Booking_fromtime.Value.ToString("yyyy-MM-ddTHH:mm") +
@@ -316,6 +322,12 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
             if (to_Booking_fromtime.HasValue)
             {
                 myString.Append("to_Booking_fromtime=" + to_Booking_fromtime.Value.ToString("yyyy-MM-ddTHH:mm") +
+                 "&");
+            }
+
+            if (totime.HasValue)
+            {
+                myString.Append("Booking_totime=" + totime.Value.ToString("yyyy-MM-ddTHH:mm") +
                  "&");
             }
 
@@ -364,6 +376,12 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
             if (discountcode != null)
             {
                 myString.Append("Booking_discountcode=" + UrlUtils.UrlEncode(discountcode) + "&");
+            }
+
+            if (lastnotificationtime.HasValue)
+            {
+                myString.Append("Booking_lastnotificationtime=" + lastnotificationtime.Value.ToString("yyyy-MM-ddTHH:mm") +
+                 "&");
             }
 
             if (from_Booking_lastnotificationtime.HasValue)
@@ -438,6 +456,12 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
                 myString.Append("Booking_repeatevery=" + repeatevery + "&");
             }
 
+            if (repeatuntil.HasValue)
+            {
+                myString.Append("Booking_repeatuntil=" + repeatuntil.Value.ToString("yyyy-MM-ddTHH:mm") +
+                 "&");
+            }
+
             if (from_Booking_repeatuntil.HasValue)
             {
                 myString.Append("from_Booking_repeatuntil=" + from_Booking_repeatuntil.Value.ToString("yyyy-MM-ddTHH:mm") +
@@ -505,6 +529,12 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
                 myString.Append("Booking_invoiced=" + invoiced + "&");
             }
 
+            if (invoicedate.HasValue)
+            {
+                myString.Append("Booking_invoicedate=" + invoicedate.Value.ToString("yyyy-MM-ddTHH:mm") +
+                 "&");
+            }
+
             if (from_Booking_invoicedate.HasValue)
             {
                 myString.Append("from_Booking_invoicedate=" + from_Booking_invoicedate.Value.ToString("yyyy-MM-ddTHH:mm") +
@@ -542,6 +572,12 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
                 myString.Append("Booking_billed=" + billed + "&");
             }
 
+            if (fromtimelocal.HasValue)
+            {
+                myString.Append("Booking_fromtimelocal=" + fromtimelocal.Value.ToString("yyyy-MM-ddTHH:mm") +
+                 "&");
+            }
+
             if (from_Booking_fromtimelocal.HasValue)
             {
                 myString.Append("from_Booking_fromtimelocal=" + from_Booking_fromtimelocal.Value.ToString("yyyy-MM-ddTHH:mm") +
@@ -554,6 +590,12 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
                  "&");
             }
 
+            if (totimelocal.HasValue)
+            {
+                myString.Append("Booking_totimelocal=" + totimelocal.Value.ToString("yyyy-MM-ddTHH:mm") +
+                 "&");
+            }
+
             if (from_Booking_totimelocal.HasValue)
             {
                 myString.Append("from_Booking_totimelocal=" + from_Booking_totimelocal.Value.ToString("yyyy-MM-ddTHH:mm") +
@@ -563,6 +605,12 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
             if (to_Booking_totimelocal.HasValue)
             {
                 myString.Append("to_Booking_totimelocal=" + to_Booking_totimelocal.Value.ToString("yyyy-MM-ddTHH:mm") +
+                 "&");
+            }
+
+            if (invoicedatelocal.HasValue)
+            {
+                myString.Append("Booking_invoicedatelocal=" + invoicedatelocal.Value.ToString("yyyy-MM-ddTHH:mm") +
                  "&");
             }
 

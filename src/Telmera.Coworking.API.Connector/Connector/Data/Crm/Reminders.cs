@@ -125,6 +125,10 @@ namespace Telmera.Coworking.API.Connector.Data.Crm{
 			{
 				outText.Append("Reminder_remindertype=" + remindertype + "&");
 			}
+			if (reminderdate != null) 
+			{
+				outText.Append("Reminder_reminderdate=" + ((DateTime)reminderdate).ToString("yyyy-MM-ddTHH:mm") + "&");
+			}
 			if (from_Reminder_reminderdate != null) 
 			{
 				outText.Append("from_Reminder_reminderdate=" + ((DateTime)from_Reminder_reminderdate).ToString("yyyy-MM-ddTHH:mm") + "&");
@@ -160,6 +164,10 @@ namespace Telmera.Coworking.API.Connector.Data.Crm{
 			if (cannedresponse != null) 
 			{
 				outText.Append("Reminder_cannedresponse=" + cannedresponse + "&");
+			}
+			if (nextprocesstime != null) 
+			{
+				outText.Append("Reminder_nextprocesstime=" + ((DateTime)nextprocesstime).ToString("yyyy-MM-ddTHH:mm") + "&");
 			}
 			if (from_Reminder_nextprocesstime != null) 
 			{

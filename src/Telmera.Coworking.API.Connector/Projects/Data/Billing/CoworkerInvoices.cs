@@ -90,17 +90,26 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
  				if (discountamount != null) {
 					filter.Append(@"CoworkerInvoice_discountamount=" + discountamount + @"&");
 				}
+ 				if (duedate != null) {
+					filter.Append(@"CoworkerInvoice_duedate="+duedate.Value.ToString(@"yyyy-MM-ddTHH:mm") + @"&");
+				}
  				if (from_CoworkerInvoice_duedate != null) {
 					filter.Append(@"from_CoworkerInvoice_duedate="+from_CoworkerInvoice_duedate.Value.ToString(@"yyyy-MM-ddTHH:mm") + @"&");
 				}
 				if (to_CoworkerInvoice_duedate != null) {
 					filter.Append(@"to_CoworkerInvoice_duedate=" + to_CoworkerInvoice_duedate.Value.ToString(@"yyyy-MM-ddTHH:mm") + @"&");
 				}
+ 				if (invoicefromdate != null) {
+					filter.Append(@"CoworkerInvoice_invoicefromdate="+invoicefromdate.Value.ToString(@"yyyy-MM-ddTHH:mm") + @"&");
+				}
  				if (from_CoworkerInvoice_invoicefromdate != null) {
 					filter.Append(@"from_CoworkerInvoice_invoicefromdate="+from_CoworkerInvoice_invoicefromdate.Value.ToString(@"yyyy-MM-ddTHH:mm") + @"&");
 				}
 				if (to_CoworkerInvoice_invoicefromdate != null) {
 					filter.Append(@"to_CoworkerInvoice_invoicefromdate=" + to_CoworkerInvoice_invoicefromdate.Value.ToString(@"yyyy-MM-ddTHH:mm") + @"&");
+				}
+ 				if (invoicetodate != null) {
+					filter.Append(@"CoworkerInvoice_invoicetodate="+invoicetodate.Value.ToString(@"yyyy-MM-ddTHH:mm") + @"&");
 				}
  				if (from_CoworkerInvoice_invoicetodate != null) {
 					filter.Append(@"from_CoworkerInvoice_invoicetodate="+from_CoworkerInvoice_invoicetodate.Value.ToString(@"yyyy-MM-ddTHH:mm") + @"&");
@@ -138,11 +147,17 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
  				if (sent != null) {
 					filter.Append(@"CoworkerInvoice_sent=" + sent + @"&");
 				}
+ 				if (senton != null) {
+					filter.Append(@"CoworkerInvoice_senton="+senton.Value.ToString(@"yyyy-MM-ddTHH:mm") + @"&");
+				}
  				if (from_CoworkerInvoice_senton != null) {
 					filter.Append(@"from_CoworkerInvoice_senton="+from_CoworkerInvoice_senton.Value.ToString(@"yyyy-MM-ddTHH:mm") + @"&");
 				}
 				if (to_CoworkerInvoice_senton != null) {
 					filter.Append(@"to_CoworkerInvoice_senton=" + to_CoworkerInvoice_senton.Value.ToString(@"yyyy-MM-ddTHH:mm") + @"&");
+				}
+ 				if (paidon != null) {
+					filter.Append(@"CoworkerInvoice_paidon="+paidon.Value.ToString(@"yyyy-MM-ddTHH:mm") + @"&");
 				}
  				if (from_CoworkerInvoice_paidon != null) {
 					filter.Append(@"from_CoworkerInvoice_paidon="+from_CoworkerInvoice_paidon.Value.ToString(@"yyyy-MM-ddTHH:mm") + @"&");
@@ -158,6 +173,9 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 				}
  				if (xeropaymenttransfered != null) {
 					filter.Append(@"CoworkerInvoice_xeropaymenttransfered=" + xeropaymenttransfered + @"&");
+				}
+ 				if (refundedon != null) {
+					filter.Append(@"CoworkerInvoice_refundedon="+refundedon.Value.ToString(@"yyyy-MM-ddTHH:mm") + @"&");
 				}
  				if (from_CoworkerInvoice_refundedon != null) {
 					filter.Append(@"from_CoworkerInvoice_refundedon="+from_CoworkerInvoice_refundedon.Value.ToString(@"yyyy-MM-ddTHH:mm") + @"&");
@@ -180,6 +198,9 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
  				if (spreedlytoken != null) {
 					filter.Append(@"CoworkerInvoice_spreedlytoken=" + UrlUtils.UrlEncode(spreedlytoken) + @"&");
 				}
+ 				if (lastpaymentattempt != null) {
+					filter.Append(@"CoworkerInvoice_lastpaymentattempt="+lastpaymentattempt.Value.ToString(@"yyyy-MM-ddTHH:mm") + @"&");
+				}
  				if (from_CoworkerInvoice_lastpaymentattempt != null) {
 					filter.Append(@"from_CoworkerInvoice_lastpaymentattempt="+from_CoworkerInvoice_lastpaymentattempt.Value.ToString(@"yyyy-MM-ddTHH:mm") + @"&");
 				}
@@ -189,11 +210,17 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
  				if (billed != null) {
 					filter.Append(@"CoworkerInvoice_billed=" + billed + @"&");
 				}
+ 				if (createdonlocal != null) {
+					filter.Append(@"CoworkerInvoice_createdonlocal="+createdonlocal.Value.ToString(@"yyyy-MM-ddTHH:mm") + @"&");
+				}
  				if (from_CoworkerInvoice_createdonlocal != null) {
 					filter.Append(@"from_CoworkerInvoice_createdonlocal="+from_CoworkerInvoice_createdonlocal.Value.ToString(@"yyyy-MM-ddTHH:mm") + @"&");
 				}
 				if (to_CoworkerInvoice_createdonlocal != null) {
 					filter.Append(@"to_CoworkerInvoice_createdonlocal=" + to_CoworkerInvoice_createdonlocal.Value.ToString(@"yyyy-MM-ddTHH:mm") + @"&");
+				}
+ 				if (duedatelocal != null) {
+					filter.Append(@"CoworkerInvoice_duedatelocal="+duedatelocal.Value.ToString(@"yyyy-MM-ddTHH:mm") + @"&");
 				}
  				if (from_CoworkerInvoice_duedatelocal != null) {
 					filter.Append(@"from_CoworkerInvoice_duedatelocal="+from_CoworkerInvoice_duedatelocal.Value.ToString(@"yyyy-MM-ddTHH:mm") + @"&");
@@ -201,11 +228,17 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 				if (to_CoworkerInvoice_duedatelocal != null) {
 					filter.Append(@"to_CoworkerInvoice_duedatelocal=" + to_CoworkerInvoice_duedatelocal.Value.ToString(@"yyyy-MM-ddTHH:mm") + @"&");
 				}
+ 				if (invoicefromdatelocal != null) {
+					filter.Append(@"CoworkerInvoice_invoicefromdatelocal="+invoicefromdatelocal.Value.ToString(@"yyyy-MM-ddTHH:mm") + @"&");
+				}
  				if (from_CoworkerInvoice_invoicefromdatelocal != null) {
 					filter.Append(@"from_CoworkerInvoice_invoicefromdatelocal="+from_CoworkerInvoice_invoicefromdatelocal.Value.ToString(@"yyyy-MM-ddTHH:mm") + @"&");
 				}
 				if (to_CoworkerInvoice_invoicefromdatelocal != null) {
 					filter.Append(@"to_CoworkerInvoice_invoicefromdatelocal=" + to_CoworkerInvoice_invoicefromdatelocal.Value.ToString(@"yyyy-MM-ddTHH:mm") + @"&");
+				}
+ 				if (invoicetodatelocal != null) {
+					filter.Append(@"CoworkerInvoice_invoicetodatelocal="+invoicetodatelocal.Value.ToString(@"yyyy-MM-ddTHH:mm") + @"&");
 				}
  				if (from_CoworkerInvoice_invoicetodatelocal != null) {
 					filter.Append(@"from_CoworkerInvoice_invoicetodatelocal="+from_CoworkerInvoice_invoicetodatelocal.Value.ToString(@"yyyy-MM-ddTHH:mm") + @"&");
@@ -213,17 +246,26 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 				if (to_CoworkerInvoice_invoicetodatelocal != null) {
 					filter.Append(@"to_CoworkerInvoice_invoicetodatelocal=" + to_CoworkerInvoice_invoicetodatelocal.Value.ToString(@"yyyy-MM-ddTHH:mm") + @"&");
 				}
+ 				if (paidonlocal != null) {
+					filter.Append(@"CoworkerInvoice_paidonlocal="+paidonlocal.Value.ToString(@"yyyy-MM-ddTHH:mm") + @"&");
+				}
  				if (from_CoworkerInvoice_paidonlocal != null) {
 					filter.Append(@"from_CoworkerInvoice_paidonlocal="+from_CoworkerInvoice_paidonlocal.Value.ToString(@"yyyy-MM-ddTHH:mm") + @"&");
 				}
 				if (to_CoworkerInvoice_paidonlocal != null) {
 					filter.Append(@"to_CoworkerInvoice_paidonlocal=" + to_CoworkerInvoice_paidonlocal.Value.ToString(@"yyyy-MM-ddTHH:mm") + @"&");
 				}
+ 				if (refundedonlocal != null) {
+					filter.Append(@"CoworkerInvoice_refundedonlocal="+refundedonlocal.Value.ToString(@"yyyy-MM-ddTHH:mm") + @"&");
+				}
  				if (from_CoworkerInvoice_refundedonlocal != null) {
 					filter.Append(@"from_CoworkerInvoice_refundedonlocal="+from_CoworkerInvoice_refundedonlocal.Value.ToString(@"yyyy-MM-ddTHH:mm") + @"&");
 				}
 				if (to_CoworkerInvoice_refundedonlocal != null) {
 					filter.Append(@"to_CoworkerInvoice_refundedonlocal=" + to_CoworkerInvoice_refundedonlocal.Value.ToString(@"yyyy-MM-ddTHH:mm") + @"&");
+				}
+ 				if (lastpaymentattemptlocal != null) {
+					filter.Append(@"CoworkerInvoice_lastpaymentattemptlocal="+lastpaymentattemptlocal.Value.ToString(@"yyyy-MM-ddTHH:mm") + @"&");
 				}
  				if (from_CoworkerInvoice_lastpaymentattemptlocal != null) {
 					filter.Append(@"from_CoworkerInvoice_lastpaymentattemptlocal="+from_CoworkerInvoice_lastpaymentattemptlocal.Value.ToString(@"yyyy-MM-ddTHH:mm") + @"&");

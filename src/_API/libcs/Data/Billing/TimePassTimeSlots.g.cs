@@ -115,6 +115,10 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
             {
                 sb.Append($"TimePassTimeSlot_timepass=" + timepass + "&");
             }
+            if (fromtime != null)
+            {
+                sb.Append($"TimePassTimeSlot_fromtime=" + fromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
             if (from_TimePassTimeSlot_fromtime != null)
             {
                 sb.Append($"from_TimePassTimeSlot_fromtime=" + from_TimePassTimeSlot_fromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
@@ -122,6 +126,10 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
             if (to_TimePassTimeSlot_fromtime != null)
             {
                 sb.Append($"to_TimePassTimeSlot_fromtime=" + to_TimePassTimeSlot_fromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
+            if (totime != null)
+            {
+                sb.Append($"TimePassTimeSlot_totime=" + totime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             }
             if (from_TimePassTimeSlot_totime != null)
             {

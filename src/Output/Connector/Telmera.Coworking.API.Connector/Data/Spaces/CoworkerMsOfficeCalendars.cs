@@ -174,6 +174,10 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
             {
                 filters.Append("CoworkerMsOfficeCalendar_calendarid=" + UrlUtils.UrlEncode(calendarid) + "&");
             }
+            if (subscriptionexpiredate != null)
+            {
+                filters.Append("CoworkerMsOfficeCalendar_subscriptionexpiredate=" + subscriptionexpiredate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+            }
             if (from_CoworkerMsOfficeCalendar_subscriptionexpiredate != null)
             {
                 filters.Append("from_CoworkerMsOfficeCalendar_subscriptionexpiredate=" + from_CoworkerMsOfficeCalendar_subscriptionexpiredate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
