@@ -63,7 +63,7 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
          if (notes != null)
              filters.Append("ContractSchedule_notes=" + Utils.UrlUtils.UrlEncode(notes) + "&");
          if (price != null)
-             filters.Append("ContractSchedule_price=" + price.ToString() + "&");
+             filters.Append("ContractSchedule_price=" + price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
          if (applyon != null)
              filters.Append("ContractSchedule_applyon=" + ((DateTime)(applyon)).ToString("yyyy-MM-ddTHH:mm") + "&");
          if (from_ContractSchedule_applyon != null)

@@ -160,7 +160,7 @@ namespace Telmera.Coworking.API.Connector.Data.Billing {
 			}
 
             if (price != null) {
-				filterUrl.Append("CoworkerTimePass_price=" + price + "&");
+				filterUrl.Append("CoworkerTimePass_price=" + price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
             if (createmultiple != null) {

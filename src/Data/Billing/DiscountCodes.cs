@@ -152,11 +152,11 @@ namespace Telmera.Coworking.API.Connector.Data.Billing {
 			}
 
             if (discountpercentage != null) {
-				filterUrl.Append("DiscountCode_discountpercentage=" + discountpercentage + "&");
+				filterUrl.Append("DiscountCode_discountpercentage=" + discountpercentage.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
             if (discountamount != null) {
-				filterUrl.Append("DiscountCode_discountamount=" + discountamount + "&");
+				filterUrl.Append("DiscountCode_discountamount=" + discountamount.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
             if (referraldiscount != null) {

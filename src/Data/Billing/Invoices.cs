@@ -90,7 +90,7 @@
   if (description != null)
    query.Append($"Invoice_description={UrlUtils.UrlEncode(description)}&");
   if (discountamount != null)
-   query.Append($"Invoice_discountamount={discountamount}&");
+   query.Append($"Invoice_discountamount={discountamount.Value.ToString(System.Globalization.CultureInfo.InvariantCulture)}&");
   if (duedate != null)
    query.Append($"Invoice_duedate={((DateTime)duedate).ToString("yyyy-MM-ddTHH:mm")}&");
   if (from_Invoice_duedate != null)
@@ -110,11 +110,11 @@
   if (to_Invoice_invoicetodate != null)
    query.Append($"to_Invoice_invoicetodate={((DateTime)to_Invoice_invoicetodate).ToString("yyyy-MM-ddTHH:mm")}&");
   if (totalamount != null)
-   query.Append($"Invoice_totalamount={totalamount}&");
+   query.Append($"Invoice_totalamount={totalamount.Value.ToString(System.Globalization.CultureInfo.InvariantCulture)}&");
   if (currency != null)
    query.Append($"Invoice_currency={currency}&");
   if (taxamount != null)
-   query.Append($"Invoice_taxamount={taxamount}&");
+   query.Append($"Invoice_taxamount={taxamount.Value.ToString(System.Globalization.CultureInfo.InvariantCulture)}&");
   if (paid != null)
    query.Append($"Invoice_paid={paid}&");
   if (paidon != null)

@@ -72,11 +72,11 @@
   if (description != null)
    query.Append($"LedgerEntry_description={UrlUtils.UrlEncode(description)}&");
   if (debit != null)
-   query.Append($"LedgerEntry_debit={debit}&");
+   query.Append($"LedgerEntry_debit={debit.Value.ToString(System.Globalization.CultureInfo.InvariantCulture)}&");
   if (credit != null)
-   query.Append($"LedgerEntry_credit={credit}&");
+   query.Append($"LedgerEntry_credit={credit.Value.ToString(System.Globalization.CultureInfo.InvariantCulture)}&");
   if (balance != null)
-   query.Append($"LedgerEntry_balance={balance}&");
+   query.Append($"LedgerEntry_balance={balance.Value.ToString(System.Globalization.CultureInfo.InvariantCulture)}&");
   if (from_LedgerEntry_CreatedOn != null)
    query.Append($"from_LedgerEntry_CreatedOn={((DateTime)from_LedgerEntry_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss")}&");
   if (to_LedgerEntry_CreatedOn != null)

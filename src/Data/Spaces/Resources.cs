@@ -308,12 +308,12 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
 
             if (longitude.HasValue)
             {
-                    result.Append("Resource_longitude=" + longitude + "&");
+                    result.Append("Resource_longitude=" + longitude.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
             }    
 
             if (latitude.HasValue)
             {
-                    result.Append("Resource_latitude=" + latitude + "&");
+                    result.Append("Resource_latitude=" + latitude.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
             }    
 
             if (hideincalendar.HasValue)

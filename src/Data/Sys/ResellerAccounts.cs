@@ -184,7 +184,7 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
             }
             if (comissionpercentage != null)
             {
-                additionalRouteInfo.Append("ResellerAccount_comissionpercentage=" + comissionpercentage + "&");
+                additionalRouteInfo.Append("ResellerAccount_comissionpercentage=" + comissionpercentage.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (nextpayoutdate != null)
             {
@@ -224,11 +224,11 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
             }
             if (lastinvoiceamount != null)
             {
-                additionalRouteInfo.Append("ResellerAccount_lastinvoiceamount=" + lastinvoiceamount + "&");
+                additionalRouteInfo.Append("ResellerAccount_lastinvoiceamount=" + lastinvoiceamount.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (averageinvoiceamount != null)
             {
-                additionalRouteInfo.Append("ResellerAccount_averageinvoiceamount=" + averageinvoiceamount + "&");
+                additionalRouteInfo.Append("ResellerAccount_averageinvoiceamount=" + averageinvoiceamount.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (canmanageaccount != null)
             {

@@ -188,7 +188,7 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
             }
             if (amount != null)
             {
-                additionalRouteInfo.Append("ResellerPayout_amount=" + amount + "&");
+                additionalRouteInfo.Append("ResellerPayout_amount=" + amount.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (errordescription != null)
             {

@@ -180,14 +180,14 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
             if (coworkerinvoice.HasValue) { strFilters.Append("CoworkerLedgerEntry_coworkerinvoice=" + coworkerinvoice + "&"); }
             if (description != null) { strFilters.Append("CoworkerLedgerEntry_description=" + UrlUtils.UrlEncode(description) + "&"); }
             if (code != null) { strFilters.Append("CoworkerLedgerEntry_code=" + UrlUtils.UrlEncode(code) + "&"); }
-            if (debit.HasValue) { strFilters.Append("CoworkerLedgerEntry_debit=" + debit + "&"); }
-            if (credit.HasValue) { strFilters.Append("CoworkerLedgerEntry_credit=" + credit + "&"); }
+            if (debit.HasValue) { strFilters.Append("CoworkerLedgerEntry_debit=" + debit.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (credit.HasValue) { strFilters.Append("CoworkerLedgerEntry_credit=" + credit.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&"); }
             if (paymentgatewayname != null) { strFilters.Append("CoworkerLedgerEntry_paymentgatewayname=" + paymentgatewayname + "&"); }
             if (paymentmethodnumber != null) { strFilters.Append("CoworkerLedgerEntry_paymentmethodnumber=" + UrlUtils.UrlEncode(paymentmethodnumber) + "&"); }
             if (transactiondate.HasValue) { strFilters.Append("CoworkerLedgerEntry_transactiondate=" + transactiondate.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
             if (from_CoworkerLedgerEntry_transactiondate.HasValue) { strFilters.Append("from_CoworkerLedgerEntry_transactiondate=" + from_CoworkerLedgerEntry_transactiondate.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
             if (to_CoworkerLedgerEntry_transactiondate.HasValue) { strFilters.Append("to_CoworkerLedgerEntry_transactiondate=" + to_CoworkerLedgerEntry_transactiondate.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
-            if (balance.HasValue) { strFilters.Append("CoworkerLedgerEntry_balance=" + balance + "&"); }
+            if (balance.HasValue) { strFilters.Append("CoworkerLedgerEntry_balance=" + balance.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&"); }
             if (billed.HasValue) { strFilters.Append("CoworkerLedgerEntry_billed=" + billed + "&"); }
             if (transactiondatelocal.HasValue) { strFilters.Append("CoworkerLedgerEntry_transactiondatelocal=" + transactiondatelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
             if (from_CoworkerLedgerEntry_transactiondatelocal.HasValue) { strFilters.Append("from_CoworkerLedgerEntry_transactiondatelocal=" + from_CoworkerLedgerEntry_transactiondatelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }

@@ -214,7 +214,7 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
             if (activated.HasValue) { strFilters.Append("CoworkerProduct_activated=" + activated + "&"); }
             if (activatenow.HasValue) { strFilters.Append("CoworkerProduct_activatenow=" + activatenow + "&"); }
             if (invoicethiscoworker.HasValue) { strFilters.Append("CoworkerProduct_invoicethiscoworker=" + invoicethiscoworker + "&"); }
-            if (price.HasValue) { strFilters.Append("CoworkerProduct_price=" + price + "&"); }
+            if (price.HasValue) { strFilters.Append("CoworkerProduct_price=" + price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&"); }
             if (quantity.HasValue) { strFilters.Append("CoworkerProduct_quantity=" + quantity + "&"); }
             if (regularcharge.HasValue) { strFilters.Append("CoworkerProduct_regularcharge=" + regularcharge + "&"); }
             if (repeatcycle != null) { strFilters.Append("CoworkerProduct_repeatcycle=" + repeatcycle + "&"); }

@@ -203,7 +203,7 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			if (null != sku) nvc.Append($"Product_sku=" + UrlUtils.UrlEncode(sku) + "&");
 			if (null != tags) nvc.Append($"Product_tags=" + UrlUtils.UrlEncode(tags) + "&");
 			if (displayorder.HasValue) nvc.Append($"Product_displayorder={displayorder}&");
-			if (price.HasValue) nvc.Append($"Product_price={price}&");
+			if (price.HasValue) nvc.Append($"Product_price={price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture)}&");
 			if (visible.HasValue) nvc.Append($"Product_visible={visible}&");
 			if (currency.HasValue) nvc.Append($"Product_currency={currency}&");
 			if (taxrate.HasValue) nvc.Append($"Product_taxrate={taxrate}&");

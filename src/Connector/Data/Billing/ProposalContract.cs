@@ -194,7 +194,7 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			if (proposal.HasValue) nvc.Append($"ProposalContract_proposal={proposal}&");
 			if (tariff.HasValue) nvc.Append($"ProposalContract_tariff={tariff}&");
 			if (desks.HasValue) nvc.Append($"ProposalContract_desks={desks}&");
-			if (price.HasValue) nvc.Append($"ProposalContract_price={price}&");
+			if (price.HasValue) nvc.Append($"ProposalContract_price={price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture)}&");
 
             if (startdate.HasValue) nvc.Append("ProposalContract_startdate=" + startdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
             if (from_ProposalContract_startdate.HasValue) nvc.Append("from_ProposalContract_startdate=" + from_ProposalContract_startdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");

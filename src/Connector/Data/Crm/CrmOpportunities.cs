@@ -157,7 +157,7 @@ namespace Telmera.Coworking.API.Connector.Data.Crm
 
             if (value != null)
             {
-                sb.Append("CrmOpportunity_value=" + value + "&");
+                sb.Append("CrmOpportunity_value=" + value.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (reminded != null)

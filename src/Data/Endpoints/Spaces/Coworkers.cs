@@ -159,7 +159,7 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces {
             if (billingsimpletimezone.HasValue)
                 sb.Append("Coworker_billingsimpletimezone=" + billingsimpletimezone + "&");
             if (taxrate.HasValue)
-                sb.Append("Coworker_taxrate=" + taxrate + "&");
+                sb.Append("Coworker_taxrate=" + taxrate.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
             if (taxidnumber != null)
                 sb.Append("Coworker_taxidnumber=" + Telmera.Coworking.API.Connector.Utils.UrlUtils.UrlEncode(taxidnumber) + "&");
             if (bankname != null)

@@ -147,7 +147,7 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
             }
             if (maxteammembercount != null)
             {
-                r.Append("Team_maxteammembercount=" + maxteammembercount + "&");
+                r.Append("Team_maxteammembercount=" + maxteammembercount.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (transfercreditstopayingmember != null)
             {
@@ -167,19 +167,19 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
             }
             if (discountextraservices != null)
             {
-                r.Append("Team_discountextraservices=" + discountextraservices + "&");
+                r.Append("Team_discountextraservices=" + discountextraservices.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (discounttimepasses != null)
             {
-                r.Append("Team_discounttimepasses=" + discounttimepasses + "&");
+                r.Append("Team_discounttimepasses=" + discounttimepasses.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (discountcharges != null)
             {
-                r.Append("Team_discountcharges=" + discountcharges + "&");
+                r.Append("Team_discountcharges=" + discountcharges.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (discounttariffs != null)
             {
-                r.Append("Team_discounttariffs=" + discounttariffs + "&");
+                r.Append("Team_discounttariffs=" + discounttariffs.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (profilesummary != null)
             {

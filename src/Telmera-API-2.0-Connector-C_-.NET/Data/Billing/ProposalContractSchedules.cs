@@ -145,7 +145,7 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
         sb.Append("ProposalContractSchedule_notes=" + UrlUtils.UrlEncode(notes) + "&");
 
       if (price != null)
-        sb.Append("ProposalContractSchedule_price=" + price + "&");
+        sb.Append("ProposalContractSchedule_price=" + price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
 
       if (applyon != null)
         sb.Append("ProposalContractSchedule_applyon=" + ((DateTime)applyon).ToString("yyyy-MM-ddTHH:mm") + "&");

@@ -72,15 +72,15 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			}
 			if (subtotal != null)
 			{
-				sb.Append($"CoworkerInvoiceLine_subtotal={subtotal}&");
+				sb.Append($"CoworkerInvoiceLine_subtotal={subtotal.Value.ToString(System.Globalization.CultureInfo.InvariantCulture)}&");
 			}
 			if (taxamount != null)
 			{
-				sb.Append($"CoworkerInvoiceLine_taxamount={taxamount}&");
+				sb.Append($"CoworkerInvoiceLine_taxamount={taxamount.Value.ToString(System.Globalization.CultureInfo.InvariantCulture)}&");
 			}
 			if (taxrate != null)
 			{
-				sb.Append($"CoworkerInvoiceLine_taxrate={taxrate}&");
+				sb.Append($"CoworkerInvoiceLine_taxrate={taxrate.Value.ToString(System.Globalization.CultureInfo.InvariantCulture)}&");
 			}
 			if (coworkercontractuniqueid != null)
 			{
@@ -116,7 +116,7 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			}
 			if (refundedamount != null)
 			{
-				sb.Append($"CoworkerInvoiceLine_refundedamount={refundedamount}&");
+				sb.Append($"CoworkerInvoiceLine_refundedamount={refundedamount.Value.ToString(System.Globalization.CultureInfo.InvariantCulture)}&");
 			}
 			if (refunded != null)
 			{
@@ -152,7 +152,7 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			}
 			if (discountamount != null)
 			{
-				sb.Append($"CoworkerInvoiceLine_discountamount={discountamount}&");
+				sb.Append($"CoworkerInvoiceLine_discountamount={discountamount.Value.ToString(System.Globalization.CultureInfo.InvariantCulture)}&");
 			}
 			if (coworkerextraservicename != null)
 			{

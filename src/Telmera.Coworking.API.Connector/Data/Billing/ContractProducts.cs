@@ -135,7 +135,7 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
             }
             if (price != null)
             {
-                filters.Append("ContractProduct_price=" + price.ToString() + "&");
+                filters.Append("ContractProduct_price=" + price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (repeatfrom != null)
             {

@@ -236,12 +236,12 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 
             if (price.HasValue)
             {
-                qString.Append("CoworkerContract_price=" + price + "&");
+                qString.Append("CoworkerContract_price=" + price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (value.HasValue)
             {
-                qString.Append("CoworkerContract_value=" + value + "&");
+                qString.Append("CoworkerContract_value=" + value.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (desks.HasValue)

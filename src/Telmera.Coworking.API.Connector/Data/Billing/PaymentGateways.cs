@@ -119,7 +119,7 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 
 			if (transactionfee != null)
 			{
-				sb.Append("PaymentGateway_transactionfee=" + transactionfee + "&");
+				sb.Append("PaymentGateway_transactionfee=" + transactionfee.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
 			if (financialaccount != null)

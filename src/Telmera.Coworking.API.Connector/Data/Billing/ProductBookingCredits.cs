@@ -106,7 +106,7 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 
 			if (credit != null)
 			{
-				sb.Append("ProductBookingCredit_credit=" + credit + "&");
+				sb.Append("ProductBookingCredit_credit=" + credit.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
 			if (expiretimeinmonths != null)

@@ -102,7 +102,7 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
             }
             if (credit != null)
             {
-                q.Append("TariffBookingCredit_credit=" + credit + "&");
+                q.Append("TariffBookingCredit_credit=" + credit.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (canebeusedforevents != null)
             {

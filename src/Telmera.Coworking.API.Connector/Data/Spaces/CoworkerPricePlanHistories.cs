@@ -128,11 +128,11 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces {
             }
             if (oldvalue != null)
             {
-                service.Append("CoworkerPricePlanHistory_oldvalue=" + oldvalue + "&");
+                service.Append("CoworkerPricePlanHistory_oldvalue=" + oldvalue.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (newvalue != null)
             {
-                service.Append("CoworkerPricePlanHistory_newvalue=" + newvalue + "&");
+                service.Append("CoworkerPricePlanHistory_newvalue=" + newvalue.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (oldquantity != null)
             {

@@ -159,7 +159,7 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
 
             if (monthlycost != null)
             {
-                retVal.Append("RadiusServer_monthlycost=" + monthlycost + "&");
+                retVal.Append("RadiusServer_monthlycost=" + monthlycost.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_RadiusServer_CreatedOn != null)

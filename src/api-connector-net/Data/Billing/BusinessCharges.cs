@@ -132,11 +132,11 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			}
 			if (totalamount.HasValue)
 			{
-				filters.Append($"BusinessCharge_totalamount={totalamount}&");
+				filters.Append($"BusinessCharge_totalamount={totalamount.Value.ToString(System.Globalization.CultureInfo.InvariantCulture)}&");
 			}
 			if (taxamount.HasValue)
 			{
-				filters.Append($"BusinessCharge_taxamount={taxamount}&");
+				filters.Append($"BusinessCharge_taxamount={taxamount.Value.ToString(System.Globalization.CultureInfo.InvariantCulture)}&");
 			}
 			if (invoiced.HasValue)
 			{

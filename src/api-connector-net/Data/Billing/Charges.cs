@@ -194,7 +194,7 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			}
 			if (discountamount.HasValue)
 			{
-				filters.Append($"Charge_discountamount={discountamount}&");
+				filters.Append($"Charge_discountamount={discountamount.Value.ToString(System.Globalization.CultureInfo.InvariantCulture)}&");
 			}
 			if (duedate.HasValue)
 			{
@@ -210,7 +210,7 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			}
 			if (totalamount.HasValue)
 			{
-				filters.Append($"Charge_totalamount={totalamount}&");
+				filters.Append($"Charge_totalamount={totalamount.Value.ToString(System.Globalization.CultureInfo.InvariantCulture)}&");
 			}
 			if (taxrate.HasValue)
 			{

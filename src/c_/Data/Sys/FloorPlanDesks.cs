@@ -199,13 +199,13 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
             if (itemtype != null) parms.Append("FloorPlanDesk_itemtype=" + itemtype + "&");
 
             if (size.HasValue)
-				parms.Append("FloorPlanDesk_size=" + size + "&");
+				parms.Append("FloorPlanDesk_size=" + size.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
 
 			if (capacity.HasValue)
-				parms.Append("FloorPlanDesk_capacity=" + capacity + "&");
+				parms.Append("FloorPlanDesk_capacity=" + capacity.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
 
 			if (price.HasValue)
-				parms.Append("FloorPlanDesk_price=" + price + "&");
+				parms.Append("FloorPlanDesk_price=" + price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
 
             if (area != null) parms.Append("FloorPlanDesk_area=" + UrlUtils.UrlEncode(area) + "&");
 

@@ -173,7 +173,7 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
 				parms.Append("FloorPlan_positiony=" + positiony + "&");
 
 			if (scale.HasValue)
-				parms.Append("FloorPlan_scale=" + scale + "&");
+				parms.Append("FloorPlan_scale=" + scale.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
 
 			if (from_FloorPlan_CreatedOn.HasValue)
 				parms.Append("from_FloorPlan_CreatedOn=" + from_FloorPlan_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");

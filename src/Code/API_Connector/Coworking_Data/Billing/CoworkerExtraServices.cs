@@ -252,7 +252,7 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 				filter.Append("CoworkerExtraService_free="+free+"&");
 			}
 			if (price.HasValue) {
-				filter.Append("CoworkerExtraService_price="+price+"&");
+				filter.Append("CoworkerExtraService_price="+price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture)+"&");
 			}
 			if (expiredate.HasValue) {
 				filter.Append("CoworkerExtraService_expiredate=" + expiredate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
@@ -309,7 +309,7 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 				filter.Append("CoworkerExtraService_discountcode=" + UrlUtils.UrlEncode(discountcode) + "&");
 			}
 			if (discountamount.HasValue) {
-				filter.Append("CoworkerExtraService_discountamount="+discountamount+"&");
+				filter.Append("CoworkerExtraService_discountamount="+discountamount.Value.ToString(System.Globalization.CultureInfo.InvariantCulture)+"&");
 			}
 			if (bookingid.HasValue) {
 				filter.Append("CoworkerExtraService_bookingid="+bookingid+"&");

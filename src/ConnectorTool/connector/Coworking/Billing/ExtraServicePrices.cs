@@ -137,11 +137,11 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			}
 			if (price != default)
 			{
-				s.Append("ExtraServicePrice_price=" + price + "&");
+				s.Append("ExtraServicePrice_price=" + price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (maximumprice != default)
 			{
-				s.Append("ExtraServicePrice_maximumprice=" + maximumprice + "&");
+				s.Append("ExtraServicePrice_maximumprice=" + maximumprice.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_ExtraServicePrice_CreatedOn != default)
 			{

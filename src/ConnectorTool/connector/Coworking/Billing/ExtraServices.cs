@@ -242,11 +242,11 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			}
 			if (price != default)
 			{
-				s.Append("ExtraService_price=" + price + "&");
+				s.Append("ExtraService_price=" + price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (creditprice != default)
 			{
-				s.Append("ExtraService_creditprice=" + creditprice + "&");
+				s.Append("ExtraService_creditprice=" + creditprice.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (chargeperiod != default)
 			{
@@ -254,7 +254,7 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			}
 			if (maximumprice != default)
 			{
-				s.Append("ExtraService_maximumprice=" + maximumprice + "&");
+				s.Append("ExtraService_maximumprice=" + maximumprice.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (isdefaultprice != default)
 			{
@@ -298,7 +298,7 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			}
 			if (fixedcostprice != default)
 			{
-				s.Append("ExtraService_fixedcostprice=" + fixedcostprice + "&");
+				s.Append("ExtraService_fixedcostprice=" + fixedcostprice.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (tariffs != default)
 			{

@@ -111,7 +111,7 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
 			if (name != null)
 				sb.Append("FloorPlanLayout_name=" + UrlUtils.UrlEncode(name) + "&");
 			if (size.HasValue)
-				sb.Append("FloorPlanLayout_size=" + size.ToString() + "&");
+				sb.Append("FloorPlanLayout_size=" + size.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
 			if (backgroundimagescale.HasValue)
 				sb.Append("FloorPlanLayout_backgroundimagescale=" + backgroundimagescale.ToString() + "&");
 			if (tracingimagescale.HasValue)

@@ -130,7 +130,7 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
 			if (transitionto != null)
 				sb.Append("FloorplanLayoutTransition_transitionto=" + UrlUtils.UrlEncode(transitionto) + "&");
 			if (angle.HasValue)
-				sb.Append("FloorplanLayoutTransition_angle=" + angle.ToString() + "&");
+				sb.Append("FloorplanLayoutTransition_angle=" + angle.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
 			if (height.HasValue)
 				sb.Append("FloorplanLayoutTransition_height=" + height.ToString() + "&");
 			if (length.HasValue)

@@ -113,7 +113,7 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
 			}
 			if (size != null)
 			{
-				url.Append("FloorPlanLayoutArea_size=" + size + "&" );
+				url.Append("FloorPlanLayoutArea_size=" + size.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&" );
 			}
 			if (color != null)
 			{

@@ -117,7 +117,7 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
 			}
 			if (angle != null)
 			{
-				url.Append("FloorPlanLayoutAsset_angle=" + angle + "&" );
+				url.Append("FloorPlanLayoutAsset_angle=" + angle.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&" );
 			}
 			if (height != null)
 			{

@@ -376,10 +376,10 @@ namespace Telmera.Coworking.API.Connector.Data.Sys{
 				filters.Append("Business_simpletimezone=" + simpletimezone + "&");
 			}
 			if (discountpercentage != null){
-				filters.Append("Business_discountpercentage=" + discountpercentage + "&");
+				filters.Append("Business_discountpercentage=" + discountpercentage.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (discountamount != null){
-				filters.Append("Business_discountamount=" + discountamount + "&");
+				filters.Append("Business_discountamount=" + discountamount.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (lastlanguagetokenupdate != null) {
 				filters.Append("Business_lastlanguagetokenupdate=" + ((DateTime)lastlanguagetokenupdate).ToString("yyyy-MM-ddTHH:mm") + "&");
@@ -469,10 +469,10 @@ namespace Telmera.Coworking.API.Connector.Data.Sys{
 				filters.Append("Business_floorspaceunit=" + floorspaceunit + "&");
 			}
 			if (longitude != null){
-				filters.Append("Business_longitude=" + longitude + "&");
+				filters.Append("Business_longitude=" + longitude.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (latitude != null){
-				filters.Append("Business_latitude=" + latitude + "&");
+				filters.Append("Business_latitude=" + latitude.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (passportdescription!= null){
 				filters.Append("Business_passportdescription=" + UrlUtils.UrlEncode(passportdescription) + "&");

@@ -521,7 +521,7 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
 
             if (overrideprice.HasValue)
             {
-                myString.Append("Booking_overrideprice=" + overrideprice + "&");
+                myString.Append("Booking_overrideprice=" + overrideprice.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (invoiced.HasValue)
@@ -648,7 +648,7 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
 
             if (coworkerextraserviceprice.HasValue)
             {
-                myString.Append("Booking_coworkerextraserviceprice=" + coworkerextraserviceprice + "&");
+                myString.Append("Booking_coworkerextraserviceprice=" + coworkerextraserviceprice.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (coworkerextraservicecurrencycode != null)

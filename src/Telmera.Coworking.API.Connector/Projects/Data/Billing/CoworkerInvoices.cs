@@ -88,7 +88,7 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 					filter.Append(@"CoworkerInvoice_description=" + UrlUtils.UrlEncode(description) + @"&");
 				}
  				if (discountamount != null) {
-					filter.Append(@"CoworkerInvoice_discountamount=" + discountamount + @"&");
+					filter.Append(@"CoworkerInvoice_discountamount=" + discountamount.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"&");
 				}
  				if (duedate != null) {
 					filter.Append(@"CoworkerInvoice_duedate="+duedate.Value.ToString(@"yyyy-MM-ddTHH:mm") + @"&");
@@ -118,25 +118,25 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 					filter.Append(@"to_CoworkerInvoice_invoicetodate=" + to_CoworkerInvoice_invoicetodate.Value.ToString(@"yyyy-MM-ddTHH:mm") + @"&");
 				}
  				if (totalamount != null) {
-					filter.Append(@"CoworkerInvoice_totalamount=" + totalamount + @"&");
+					filter.Append(@"CoworkerInvoice_totalamount=" + totalamount.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"&");
 				}
  				if (paidamount != null) {
-					filter.Append(@"CoworkerInvoice_paidamount=" + paidamount + @"&");
+					filter.Append(@"CoworkerInvoice_paidamount=" + paidamount.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"&");
 				}
  				if (transactiontotalamount != null) {
-					filter.Append(@"CoworkerInvoice_transactiontotalamount=" + transactiontotalamount + @"&");
+					filter.Append(@"CoworkerInvoice_transactiontotalamount=" + transactiontotalamount.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"&");
 				}
  				if (transactioncurrency != null) {
 					filter.Append(@"CoworkerInvoice_transactioncurrency=" + transactioncurrency + @"&");
 				}
  				if (transactionexchangerate != null) {
-					filter.Append(@"CoworkerInvoice_transactionexchangerate=" + transactionexchangerate + @"&");
+					filter.Append(@"CoworkerInvoice_transactionexchangerate=" + transactionexchangerate.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"&");
 				}
  				if (currency != null) {
 					filter.Append(@"CoworkerInvoice_currency=" + currency + @"&");
 				}
  				if (taxamount != null) {
-					filter.Append(@"CoworkerInvoice_taxamount=" + taxamount + @"&");
+					filter.Append(@"CoworkerInvoice_taxamount=" + taxamount.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"&");
 				}
  				if (draft != null) {
 					filter.Append(@"CoworkerInvoice_draft=" + draft + @"&");
@@ -274,13 +274,13 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 					filter.Append(@"to_CoworkerInvoice_lastpaymentattemptlocal=" + to_CoworkerInvoice_lastpaymentattemptlocal.Value.ToString(@"yyyy-MM-ddTHH:mm") + @"&");
 				}
  				if (receivedamount != null) {
-					filter.Append(@"CoworkerInvoice_receivedamount=" + receivedamount + @"&");
+					filter.Append(@"CoworkerInvoice_receivedamount=" + receivedamount.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"&");
 				}
  				if (creditedamount != null) {
-					filter.Append(@"CoworkerInvoice_creditedamount=" + creditedamount + @"&");
+					filter.Append(@"CoworkerInvoice_creditedamount=" + creditedamount.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"&");
 				}
  				if (refundedamount != null) {
-					filter.Append(@"CoworkerInvoice_refundedamount=" + refundedamount + @"&");
+					filter.Append(@"CoworkerInvoice_refundedamount=" + refundedamount.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"&");
 				}
  				if (from_CoworkerInvoice_CreatedOn != null) {
 					filter.Append(@"from_CoworkerInvoice_CreatedOn="+from_CoworkerInvoice_CreatedOn.Value.ToString(@"yyyy-MM-ddTHH:mm:ss") + @"&");

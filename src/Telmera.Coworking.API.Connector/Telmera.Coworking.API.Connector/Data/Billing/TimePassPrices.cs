@@ -104,7 +104,7 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
             }
             if (price != null)
             {
-                SB.Append("TimePassPrice_price=" + price + "&");
+                SB.Append("TimePassPrice_price=" + price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_TimePassPrice_CreatedOn != null)
             {

@@ -114,7 +114,7 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
             }
             if (price != null)
             {
-                SB.Append("TimePass_price=" + price + "&");
+                SB.Append("TimePass_price=" + price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (minutesincluded != null)
             {

@@ -72,7 +72,7 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
             }
 
             if (price != null) {
-                sb.Append("ContractDeposit_price=" + price + "&");
+                sb.Append("ContractDeposit_price=" + price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (refundable != null) {

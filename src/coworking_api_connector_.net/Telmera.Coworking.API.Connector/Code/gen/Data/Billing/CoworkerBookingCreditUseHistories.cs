@@ -65,7 +65,7 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
             }
 
             if (creditused != null) {
-                sb.Append("CoworkerBookingCreditUseHistory_creditused=" + creditused + "&");
+                sb.Append("CoworkerBookingCreditUseHistory_creditused=" + creditused.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_CoworkerBookingCreditUseHistory_CreatedOn != null)

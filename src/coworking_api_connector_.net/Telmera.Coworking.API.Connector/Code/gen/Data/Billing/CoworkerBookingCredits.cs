@@ -80,11 +80,11 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
             }
 
             if (remainingcredit != null) {
-                sb.Append("CoworkerBookingCredit_remainingcredit=" + remainingcredit + "&");
+                sb.Append("CoworkerBookingCredit_remainingcredit=" + remainingcredit.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (totalcredit != null) {
-                sb.Append("CoworkerBookingCredit_totalcredit=" + totalcredit + "&");
+                sb.Append("CoworkerBookingCredit_totalcredit=" + totalcredit.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (expiredate != null)
