@@ -81,10 +81,10 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
             if (newvalue != null) filter.Append("AuditTrailEntry_newvalue=" + UrlUtils.UrlEncode(newvalue.ToString()) + "&");
             if (actionby != null) filter.Append("AuditTrailEntry_actionby=" + UrlUtils.UrlEncode(actionby.ToString()) + "&");
             if (entityid != null) filter.Append("AuditTrailEntry_entityid=" + entityid + "&");
-            if (from_AuditTrailEntry_CreatedOn != null) filter.Append("from_AuditTrailEntry_CreatedOn=" + from_AuditTrailEntry_CreatedOn?.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
-            if (to_AuditTrailEntry_CreatedOn != null) filter.Append("to_AuditTrailEntry_CreatedOn=" + to_AuditTrailEntry_CreatedOn?.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
-            if (from_AuditTrailEntry_UpdatedOn != null) filter.Append("from_AuditTrailEntry_UpdatedOn=" + from_AuditTrailEntry_UpdatedOn?.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
-            if (to_AuditTrailEntry_UpdatedOn != null) filter.Append("to_AuditTrailEntry_UpdatedOn=" + to_AuditTrailEntry_UpdatedOn?.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+            if (from_AuditTrailEntry_CreatedOn != null) filter.Append("from_AuditTrailEntry_CreatedOn=" + from_AuditTrailEntry_CreatedOn?.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+            if (to_AuditTrailEntry_CreatedOn != null) filter.Append("to_AuditTrailEntry_CreatedOn=" + to_AuditTrailEntry_CreatedOn?.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+            if (from_AuditTrailEntry_UpdatedOn != null) filter.Append("from_AuditTrailEntry_UpdatedOn=" + from_AuditTrailEntry_UpdatedOn?.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+            if (to_AuditTrailEntry_UpdatedOn != null) filter.Append("to_AuditTrailEntry_UpdatedOn=" + to_AuditTrailEntry_UpdatedOn?.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             return filter.ToString();
         }
     }

@@ -101,16 +101,16 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
             if (domainurl != null) filter.Append("BusinessDomain_domainurl=" + UrlUtils.UrlEncode(domainurl.ToString()) + "&");
             if (active != null) filter.Append("BusinessDomain_active=" + active + "&");
             if (sslproxy != null) filter.Append("BusinessDomain_sslproxy=" + sslproxy + "&");
-            if (activefrom != null) filter.Append("BusinessDomain_activefrom=" + activefrom?.ToString("yyyy-MM-ddTHH:mm") + "&");
-            if (from_BusinessDomain_activefrom != null) filter.Append("from_BusinessDomain_activefrom=" + from_BusinessDomain_activefrom?.ToString("yyyy-MM-ddTHH:mm") + "&");
-            if (to_BusinessDomain_activefrom != null) filter.Append("to_BusinessDomain_activefrom=" + to_BusinessDomain_activefrom?.ToString("yyyy-MM-ddTHH:mm") + "&");
-            if (activeto != null) filter.Append("BusinessDomain_activeto=" + activeto?.ToString("yyyy-MM-ddTHH:mm") + "&");
-            if (from_BusinessDomain_activeto != null) filter.Append("from_BusinessDomain_activeto=" + from_BusinessDomain_activeto?.ToString("yyyy-MM-ddTHH:mm") + "&");
-            if (to_BusinessDomain_activeto != null) filter.Append("to_BusinessDomain_activeto=" + to_BusinessDomain_activeto?.ToString("yyyy-MM-ddTHH:mm") + "&");
-            if (from_BusinessDomain_CreatedOn != null) filter.Append("from_BusinessDomain_CreatedOn=" + from_BusinessDomain_CreatedOn?.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
-            if (to_BusinessDomain_CreatedOn != null) filter.Append("to_BusinessDomain_CreatedOn=" + to_BusinessDomain_CreatedOn?.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
-            if (from_BusinessDomain_UpdatedOn != null) filter.Append("from_BusinessDomain_UpdatedOn=" + from_BusinessDomain_UpdatedOn?.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
-            if (to_BusinessDomain_UpdatedOn != null) filter.Append("to_BusinessDomain_UpdatedOn=" + to_BusinessDomain_UpdatedOn?.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+            if (activefrom != null) filter.Append("BusinessDomain_activefrom=" + activefrom?.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
+            if (from_BusinessDomain_activefrom != null) filter.Append("from_BusinessDomain_activefrom=" + from_BusinessDomain_activefrom?.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
+            if (to_BusinessDomain_activefrom != null) filter.Append("to_BusinessDomain_activefrom=" + to_BusinessDomain_activefrom?.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
+            if (activeto != null) filter.Append("BusinessDomain_activeto=" + activeto?.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
+            if (from_BusinessDomain_activeto != null) filter.Append("from_BusinessDomain_activeto=" + from_BusinessDomain_activeto?.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
+            if (to_BusinessDomain_activeto != null) filter.Append("to_BusinessDomain_activeto=" + to_BusinessDomain_activeto?.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
+            if (from_BusinessDomain_CreatedOn != null) filter.Append("from_BusinessDomain_CreatedOn=" + from_BusinessDomain_CreatedOn?.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+            if (to_BusinessDomain_CreatedOn != null) filter.Append("to_BusinessDomain_CreatedOn=" + to_BusinessDomain_CreatedOn?.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+            if (from_BusinessDomain_UpdatedOn != null) filter.Append("from_BusinessDomain_UpdatedOn=" + from_BusinessDomain_UpdatedOn?.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+            if (to_BusinessDomain_UpdatedOn != null) filter.Append("to_BusinessDomain_UpdatedOn=" + to_BusinessDomain_UpdatedOn?.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             return filter.ToString();
         }
     }

@@ -133,46 +133,46 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
             }
             if (activefrom != null)
             {
-                filters.Append("BusinessRedirection_activefrom=" + activefrom.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                filters.Append("BusinessRedirection_activefrom=" + activefrom.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_BusinessRedirection_activefrom != null)
             {
-                filters.Append("from_BusinessRedirection_activefrom=" + from_BusinessRedirection_activefrom.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                filters.Append("from_BusinessRedirection_activefrom=" + from_BusinessRedirection_activefrom.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_BusinessRedirection_activefrom != null)
             {
-                filters.Append("to_BusinessRedirection_activefrom=" + to_BusinessRedirection_activefrom.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                filters.Append("to_BusinessRedirection_activefrom=" + to_BusinessRedirection_activefrom.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
              
             if (activeto != null)
             {
-                filters.Append("BusinessRedirection_activeto=" + activeto.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                filters.Append("BusinessRedirection_activeto=" + activeto.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_BusinessRedirection_activeto != null)
             {
-                filters.Append("from_BusinessRedirection_activeto=" + from_BusinessRedirection_activeto.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                filters.Append("from_BusinessRedirection_activeto=" + from_BusinessRedirection_activeto.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_BusinessRedirection_activeto != null)
             {
-                filters.Append("to_BusinessRedirection_activeto=" + to_BusinessRedirection_activeto.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                filters.Append("to_BusinessRedirection_activeto=" + to_BusinessRedirection_activeto.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
          
             if (from_BusinessRedirection_CreatedOn != null)
             {
-                filters.Append("from_BusinessRedirection_CreatedOn=" + from_BusinessRedirection_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                filters.Append("from_BusinessRedirection_CreatedOn=" + from_BusinessRedirection_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }         
             if (to_BusinessRedirection_CreatedOn != null)
             {
-                filters.Append("to_BusinessRedirection_CreatedOn=" + to_BusinessRedirection_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                filters.Append("to_BusinessRedirection_CreatedOn=" + to_BusinessRedirection_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_BusinessRedirection_UpdatedOn != null)
             {
-                filters.Append("from_BusinessRedirection_UpdatedOn=" + from_BusinessRedirection_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                filters.Append("from_BusinessRedirection_UpdatedOn=" + from_BusinessRedirection_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }            
             if (to_BusinessRedirection_UpdatedOn != null)
             {
-                filters.Append("to_BusinessRedirection_UpdatedOn=" + to_BusinessRedirection_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                filters.Append("to_BusinessRedirection_UpdatedOn=" + to_BusinessRedirection_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             return filters.ToString();
         }

@@ -122,19 +122,19 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
             }
             if (from_BusinessSetting_CreatedOn != null)
             {
-                filters.Append("from_BusinessSetting_CreatedOn=" + from_BusinessSetting_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                filters.Append("from_BusinessSetting_CreatedOn=" + from_BusinessSetting_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }            
             if (to_BusinessSetting_CreatedOn != null)
             {
-                filters.Append("to_BusinessSetting_CreatedOn=" + to_BusinessSetting_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                filters.Append("to_BusinessSetting_CreatedOn=" + to_BusinessSetting_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_BusinessSetting_UpdatedOn != null)
             {
-                filters.Append("from_BusinessSetting_UpdatedOn=" + from_BusinessSetting_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                filters.Append("from_BusinessSetting_UpdatedOn=" + from_BusinessSetting_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }            
             if (to_BusinessSetting_UpdatedOn != null)
             {
-                filters.Append("to_BusinessSetting_UpdatedOn=" + to_BusinessSetting_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                filters.Append("to_BusinessSetting_UpdatedOn=" + to_BusinessSetting_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             return filters.ToString();
         }

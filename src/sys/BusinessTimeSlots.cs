@@ -119,27 +119,27 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
             }
             if (fromtime != null)
             {
-                filters.Append("BusinessTimeSlot_fromtime=" + fromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                filters.Append("BusinessTimeSlot_fromtime=" + fromtime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_BusinessTimeSlot_fromtime != null)
             {
-                filters.Append("from_BusinessTimeSlot_fromtime=" + from_BusinessTimeSlot_fromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                filters.Append("from_BusinessTimeSlot_fromtime=" + from_BusinessTimeSlot_fromtime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_BusinessTimeSlot_fromtime != null)
             {
-                filters.Append("to_BusinessTimeSlot_fromtime=" + to_BusinessTimeSlot_fromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                filters.Append("to_BusinessTimeSlot_fromtime=" + to_BusinessTimeSlot_fromtime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (totime != null)
             {
-                filters.Append("BusinessTimeSlot_totime=" + totime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                filters.Append("BusinessTimeSlot_totime=" + totime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_BusinessTimeSlot_totime != null)
             {
-                filters.Append("from_BusinessTimeSlot_totime=" + from_BusinessTimeSlot_totime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                filters.Append("from_BusinessTimeSlot_totime=" + from_BusinessTimeSlot_totime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_BusinessTimeSlot_totime != null)
             {
-                filters.Append("to_BusinessTimeSlot_totime=" + to_BusinessTimeSlot_totime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                filters.Append("to_BusinessTimeSlot_totime=" + to_BusinessTimeSlot_totime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (dayofweek != null)
             {
@@ -147,19 +147,19 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
             }
             if (from_BusinessTimeSlot_CreatedOn != null)
             {
-                filters.Append("from_BusinessTimeSlot_CreatedOn=" + from_BusinessTimeSlot_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                filters.Append("from_BusinessTimeSlot_CreatedOn=" + from_BusinessTimeSlot_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }            
             if (to_BusinessTimeSlot_CreatedOn != null)
             {
-                filters.Append("to_BusinessTimeSlot_CreatedOn=" + to_BusinessTimeSlot_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                filters.Append("to_BusinessTimeSlot_CreatedOn=" + to_BusinessTimeSlot_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_BusinessTimeSlot_UpdatedOn != null)
             {
-                filters.Append("from_BusinessTimeSlot_UpdatedOn=" + from_BusinessTimeSlot_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                filters.Append("from_BusinessTimeSlot_UpdatedOn=" + from_BusinessTimeSlot_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }            
             if (to_BusinessTimeSlot_UpdatedOn != null)
             {
-                filters.Append("to_BusinessTimeSlot_UpdatedOn=" + to_BusinessTimeSlot_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                filters.Append("to_BusinessTimeSlot_UpdatedOn=" + to_BusinessTimeSlot_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             return filters.ToString();
         }

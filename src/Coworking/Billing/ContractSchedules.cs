@@ -65,21 +65,21 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
          if (price != null)
              filters.Append("ContractSchedule_price=" + price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
          if (applyon != null)
-             filters.Append("ContractSchedule_applyon=" + ((DateTime)(applyon)).ToString("yyyy-MM-ddTHH:mm") + "&");
+             filters.Append("ContractSchedule_applyon=" + ((DateTime)(applyon)).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
          if (from_ContractSchedule_applyon != null)
-             filters.Append("from_ContractSchedule_applyon=" + ((DateTime)(from_ContractSchedule_applyon)).ToString("yyyy-MM-ddTHH:mm") + "&");
+             filters.Append("from_ContractSchedule_applyon=" + ((DateTime)(from_ContractSchedule_applyon)).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
          if (to_ContractSchedule_applyon != null)
-             filters.Append("to_ContractSchedule_applyon=" + ((DateTime)(to_ContractSchedule_applyon)).ToString("yyyy-MM-ddTHH:mm") + "&");
+             filters.Append("to_ContractSchedule_applyon=" + ((DateTime)(to_ContractSchedule_applyon)).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
          if (applied != null)
              filters.Append("ContractSchedule_applied=" + applied.ToString() + "&");
          if (from_ContractSchedule_CreatedOn != null)
-             filters.Append("from_ContractSchedule_CreatedOn=" + ((DateTime)(from_ContractSchedule_CreatedOn)).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+             filters.Append("from_ContractSchedule_CreatedOn=" + ((DateTime)(from_ContractSchedule_CreatedOn)).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
          if (to_ContractSchedule_CreatedOn != null)
-             filters.Append("to_ContractSchedule_CreatedOn=" + ((DateTime)(to_ContractSchedule_CreatedOn)).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+             filters.Append("to_ContractSchedule_CreatedOn=" + ((DateTime)(to_ContractSchedule_CreatedOn)).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
          if (from_ContractSchedule_UpdatedOn != null)
-             filters.Append("from_ContractSchedule_UpdatedOn=" + ((DateTime)(from_ContractSchedule_UpdatedOn)).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+             filters.Append("from_ContractSchedule_UpdatedOn=" + ((DateTime)(from_ContractSchedule_UpdatedOn)).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
          if (to_ContractSchedule_UpdatedOn != null)
-             filters.Append("to_ContractSchedule_UpdatedOn=" + ((DateTime)(to_ContractSchedule_UpdatedOn)).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+             filters.Append("to_ContractSchedule_UpdatedOn=" + ((DateTime)(to_ContractSchedule_UpdatedOn)).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
          return filters.ToString();
       }      
    }

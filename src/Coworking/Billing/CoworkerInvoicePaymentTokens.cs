@@ -67,13 +67,13 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
          if (notes != null)
              filters.Append("CoworkerInvoicePaymentToken_notes=" + Utils.UrlUtils.UrlEncode(notes) + "&");
          if (from_CoworkerInvoicePaymentToken_CreatedOn != null)
-             filters.Append("from_CoworkerInvoicePaymentToken_CreatedOn=" + ((DateTime)(from_CoworkerInvoicePaymentToken_CreatedOn)).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+             filters.Append("from_CoworkerInvoicePaymentToken_CreatedOn=" + ((DateTime)(from_CoworkerInvoicePaymentToken_CreatedOn)).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
          if (to_CoworkerInvoicePaymentToken_CreatedOn != null)
-             filters.Append("to_CoworkerInvoicePaymentToken_CreatedOn=" + ((DateTime)(to_CoworkerInvoicePaymentToken_CreatedOn)).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+             filters.Append("to_CoworkerInvoicePaymentToken_CreatedOn=" + ((DateTime)(to_CoworkerInvoicePaymentToken_CreatedOn)).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
          if (from_CoworkerInvoicePaymentToken_UpdatedOn != null)
-             filters.Append("from_CoworkerInvoicePaymentToken_UpdatedOn=" + ((DateTime)(from_CoworkerInvoicePaymentToken_UpdatedOn)).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+             filters.Append("from_CoworkerInvoicePaymentToken_UpdatedOn=" + ((DateTime)(from_CoworkerInvoicePaymentToken_UpdatedOn)).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
          if (to_CoworkerInvoicePaymentToken_UpdatedOn != null)
-             filters.Append("to_CoworkerInvoicePaymentToken_UpdatedOn=" + ((DateTime)(to_CoworkerInvoicePaymentToken_UpdatedOn)).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+             filters.Append("to_CoworkerInvoicePaymentToken_UpdatedOn=" + ((DateTime)(to_CoworkerInvoicePaymentToken_UpdatedOn)).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
          return filters.ToString();
       }      
    }

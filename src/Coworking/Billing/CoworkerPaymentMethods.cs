@@ -75,13 +75,13 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
          if (notes != null)
              filters.Append("CoworkerPaymentMethod_notes=" + Utils.UrlUtils.UrlEncode(notes) + "&");
          if (from_CoworkerPaymentMethod_CreatedOn != null)
-             filters.Append("from_CoworkerPaymentMethod_CreatedOn=" + ((DateTime)(from_CoworkerPaymentMethod_CreatedOn)).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+             filters.Append("from_CoworkerPaymentMethod_CreatedOn=" + ((DateTime)(from_CoworkerPaymentMethod_CreatedOn)).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
          if (to_CoworkerPaymentMethod_CreatedOn != null)
-             filters.Append("to_CoworkerPaymentMethod_CreatedOn=" + ((DateTime)(to_CoworkerPaymentMethod_CreatedOn)).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+             filters.Append("to_CoworkerPaymentMethod_CreatedOn=" + ((DateTime)(to_CoworkerPaymentMethod_CreatedOn)).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
          if (from_CoworkerPaymentMethod_UpdatedOn != null)
-             filters.Append("from_CoworkerPaymentMethod_UpdatedOn=" + ((DateTime)(from_CoworkerPaymentMethod_UpdatedOn)).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+             filters.Append("from_CoworkerPaymentMethod_UpdatedOn=" + ((DateTime)(from_CoworkerPaymentMethod_UpdatedOn)).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
          if (to_CoworkerPaymentMethod_UpdatedOn != null)
-             filters.Append("to_CoworkerPaymentMethod_UpdatedOn=" + ((DateTime)(to_CoworkerPaymentMethod_UpdatedOn)).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+             filters.Append("to_CoworkerPaymentMethod_UpdatedOn=" + ((DateTime)(to_CoworkerPaymentMethod_UpdatedOn)).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
          return filters.ToString();
       }      
    }

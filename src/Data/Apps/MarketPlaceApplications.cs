@@ -90,10 +90,10 @@ namespace Telmera.Coworking.API.Connector.Data.Apps
             if (description != null) { FiltersBuilder.Append("MarketPlaceApplication_description=" + UrlUtils.UrlEncode(description) + "&"); }
             if (notificationemail != null) { FiltersBuilder.Append("MarketPlaceApplication_notificationemail=" + UrlUtils.UrlEncode(notificationemail) + "&"); }
             if (notificationurl != null) { FiltersBuilder.Append("MarketPlaceApplication_notificationurl=" + UrlUtils.UrlEncode(notificationurl) + "&"); }
-            if (from_MarketPlaceApplication_CreatedOn != null) { FiltersBuilder.Append("from_MarketPlaceApplication_CreatedOn=" + from_MarketPlaceApplication_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (to_MarketPlaceApplication_CreatedOn != null) { FiltersBuilder.Append("to_MarketPlaceApplication_CreatedOn=" + to_MarketPlaceApplication_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (from_MarketPlaceApplication_UpdatedOn != null) { FiltersBuilder.Append("from_MarketPlaceApplication_UpdatedOn=" + from_MarketPlaceApplication_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (to_MarketPlaceApplication_UpdatedOn != null) { FiltersBuilder.Append("to_MarketPlaceApplication_UpdatedOn=" + to_MarketPlaceApplication_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
+            if (from_MarketPlaceApplication_CreatedOn != null) { FiltersBuilder.Append("from_MarketPlaceApplication_CreatedOn=" + from_MarketPlaceApplication_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_MarketPlaceApplication_CreatedOn != null) { FiltersBuilder.Append("to_MarketPlaceApplication_CreatedOn=" + to_MarketPlaceApplication_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (from_MarketPlaceApplication_UpdatedOn != null) { FiltersBuilder.Append("from_MarketPlaceApplication_UpdatedOn=" + from_MarketPlaceApplication_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_MarketPlaceApplication_UpdatedOn != null) { FiltersBuilder.Append("to_MarketPlaceApplication_UpdatedOn=" + to_MarketPlaceApplication_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
 
             return FiltersBuilder.ToString();
         }

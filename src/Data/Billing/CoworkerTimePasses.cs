@@ -136,15 +136,15 @@ namespace Telmera.Coworking.API.Connector.Data.Billing {
 			}
 
             if (useddate != null) {
-				filterUrl.Append("CoworkerTimePass_useddate=" + ((DateTime) useddate).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filterUrl.Append("CoworkerTimePass_useddate=" + ((DateTime) useddate).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
             if (from_CoworkerTimePass_useddate != null) {
-				filterUrl.Append("from_CoworkerTimePass_useddate=" + ((DateTime) from_CoworkerTimePass_useddate).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filterUrl.Append("from_CoworkerTimePass_useddate=" + ((DateTime) from_CoworkerTimePass_useddate).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
             if (to_CoworkerTimePass_useddate != null) {
-				filterUrl.Append("to_CoworkerTimePass_useddate=" + ((DateTime) to_CoworkerTimePass_useddate).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filterUrl.Append("to_CoworkerTimePass_useddate=" + ((DateTime) to_CoworkerTimePass_useddate).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
             if (remaininguses != null) {
@@ -168,15 +168,15 @@ namespace Telmera.Coworking.API.Connector.Data.Billing {
 			}
 
             if (expiredate != null) {
-				filterUrl.Append("CoworkerTimePass_expiredate=" + ((DateTime) expiredate).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filterUrl.Append("CoworkerTimePass_expiredate=" + ((DateTime) expiredate).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
             if (from_CoworkerTimePass_expiredate != null) {
-				filterUrl.Append("from_CoworkerTimePass_expiredate=" + ((DateTime) from_CoworkerTimePass_expiredate).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filterUrl.Append("from_CoworkerTimePass_expiredate=" + ((DateTime) from_CoworkerTimePass_expiredate).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
             if (to_CoworkerTimePass_expiredate != null) {
-				filterUrl.Append("to_CoworkerTimePass_expiredate=" + ((DateTime) to_CoworkerTimePass_expiredate).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filterUrl.Append("to_CoworkerTimePass_expiredate=" + ((DateTime) to_CoworkerTimePass_expiredate).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
             if (invoiced != null) {
@@ -184,15 +184,15 @@ namespace Telmera.Coworking.API.Connector.Data.Billing {
 			}
 
             if (invoicedate != null) {
-				filterUrl.Append("CoworkerTimePass_invoicedate=" + ((DateTime) invoicedate).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filterUrl.Append("CoworkerTimePass_invoicedate=" + ((DateTime) invoicedate).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
             if (from_CoworkerTimePass_invoicedate != null) {
-				filterUrl.Append("from_CoworkerTimePass_invoicedate=" + ((DateTime) from_CoworkerTimePass_invoicedate).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filterUrl.Append("from_CoworkerTimePass_invoicedate=" + ((DateTime) from_CoworkerTimePass_invoicedate).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
             if (to_CoworkerTimePass_invoicedate != null) {
-				filterUrl.Append("to_CoworkerTimePass_invoicedate=" + ((DateTime) to_CoworkerTimePass_invoicedate).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filterUrl.Append("to_CoworkerTimePass_invoicedate=" + ((DateTime) to_CoworkerTimePass_invoicedate).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
             if (isfromtariff != null) {
@@ -208,19 +208,19 @@ namespace Telmera.Coworking.API.Connector.Data.Billing {
 			}
 
 			if (from_CoworkerTimePass_CreatedOn != null) {
-				filterUrl.Append("from_CoworkerTimePass_CreatedOn=" + ((DateTime) from_CoworkerTimePass_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				filterUrl.Append("from_CoworkerTimePass_CreatedOn=" + ((DateTime) from_CoworkerTimePass_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
 			if (to_CoworkerTimePass_CreatedOn != null) {
-				filterUrl.Append("to_CoworkerTimePass_CreatedOn=" + ((DateTime) to_CoworkerTimePass_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				filterUrl.Append("to_CoworkerTimePass_CreatedOn=" + ((DateTime) to_CoworkerTimePass_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
 			if (from_CoworkerTimePass_UpdatedOn != null) {
-				filterUrl.Append("from_CoworkerTimePass_UpdatedOn=" + ((DateTime) from_CoworkerTimePass_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				filterUrl.Append("from_CoworkerTimePass_UpdatedOn=" + ((DateTime) from_CoworkerTimePass_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
 			if (to_CoworkerTimePass_UpdatedOn != null) {
-				filterUrl.Append("to_CoworkerTimePass_UpdatedOn=" + ((DateTime) to_CoworkerTimePass_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				filterUrl.Append("to_CoworkerTimePass_UpdatedOn=" + ((DateTime) to_CoworkerTimePass_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
 			return filterUrl.ToString();

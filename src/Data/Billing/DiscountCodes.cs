@@ -128,27 +128,27 @@ namespace Telmera.Coworking.API.Connector.Data.Billing {
 			}
 
             if (publishfrom != null) {
-				filterUrl.Append("DiscountCode_publishfrom=" + ((DateTime) publishfrom).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filterUrl.Append("DiscountCode_publishfrom=" + ((DateTime) publishfrom).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
             if (from_DiscountCode_publishfrom != null) {
-				filterUrl.Append("from_DiscountCode_publishfrom=" + ((DateTime) from_DiscountCode_publishfrom).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filterUrl.Append("from_DiscountCode_publishfrom=" + ((DateTime) from_DiscountCode_publishfrom).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
             if (to_DiscountCode_publishfrom != null) {
-				filterUrl.Append("to_DiscountCode_publishfrom=" + ((DateTime) to_DiscountCode_publishfrom).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filterUrl.Append("to_DiscountCode_publishfrom=" + ((DateTime) to_DiscountCode_publishfrom).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
             if (publishto != null) {
-				filterUrl.Append("DiscountCode_publishto=" + ((DateTime) publishto).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filterUrl.Append("DiscountCode_publishto=" + ((DateTime) publishto).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
             if (from_DiscountCode_publishto != null) {
-				filterUrl.Append("from_DiscountCode_publishto=" + ((DateTime) from_DiscountCode_publishto).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filterUrl.Append("from_DiscountCode_publishto=" + ((DateTime) from_DiscountCode_publishto).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
             if (to_DiscountCode_publishto != null) {
-				filterUrl.Append("to_DiscountCode_publishto=" + ((DateTime) to_DiscountCode_publishto).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filterUrl.Append("to_DiscountCode_publishto=" + ((DateTime) to_DiscountCode_publishto).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
             if (discountpercentage != null) {
@@ -212,27 +212,27 @@ namespace Telmera.Coworking.API.Connector.Data.Billing {
 			}
 
             if (validfrom != null) {
-				filterUrl.Append("DiscountCode_validfrom=" + ((DateTime) validfrom).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filterUrl.Append("DiscountCode_validfrom=" + ((DateTime) validfrom).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
             if (from_DiscountCode_validfrom != null) {
-				filterUrl.Append("from_DiscountCode_validfrom=" + ((DateTime) from_DiscountCode_validfrom).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filterUrl.Append("from_DiscountCode_validfrom=" + ((DateTime) from_DiscountCode_validfrom).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
             if (to_DiscountCode_validfrom != null) {
-				filterUrl.Append("to_DiscountCode_validfrom=" + ((DateTime) to_DiscountCode_validfrom).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filterUrl.Append("to_DiscountCode_validfrom=" + ((DateTime) to_DiscountCode_validfrom).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
             if (validto != null) {
-				filterUrl.Append("DiscountCode_validto=" + ((DateTime) validto).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filterUrl.Append("DiscountCode_validto=" + ((DateTime) validto).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
             if (from_DiscountCode_validto != null) {
-				filterUrl.Append("from_DiscountCode_validto=" + ((DateTime) from_DiscountCode_validto).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filterUrl.Append("from_DiscountCode_validto=" + ((DateTime) from_DiscountCode_validto).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
             if (to_DiscountCode_validto != null) {
-				filterUrl.Append("to_DiscountCode_validto=" + ((DateTime) to_DiscountCode_validto).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filterUrl.Append("to_DiscountCode_validto=" + ((DateTime) to_DiscountCode_validto).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
             if (expirationtype != null) {
@@ -244,19 +244,19 @@ namespace Telmera.Coworking.API.Connector.Data.Billing {
 			}
 
 			if (from_DiscountCode_CreatedOn != null) {
-				filterUrl.Append("from_DiscountCode_CreatedOn=" + ((DateTime) from_DiscountCode_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				filterUrl.Append("from_DiscountCode_CreatedOn=" + ((DateTime) from_DiscountCode_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
 			if (to_DiscountCode_CreatedOn != null) {
-				filterUrl.Append("to_DiscountCode_CreatedOn=" + ((DateTime) to_DiscountCode_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				filterUrl.Append("to_DiscountCode_CreatedOn=" + ((DateTime) to_DiscountCode_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
 			if (from_DiscountCode_UpdatedOn != null) {
-				filterUrl.Append("from_DiscountCode_UpdatedOn=" + ((DateTime) from_DiscountCode_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				filterUrl.Append("from_DiscountCode_UpdatedOn=" + ((DateTime) from_DiscountCode_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
 			if (to_DiscountCode_UpdatedOn != null) {
-				filterUrl.Append("to_DiscountCode_UpdatedOn=" + ((DateTime) to_DiscountCode_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				filterUrl.Append("to_DiscountCode_UpdatedOn=" + ((DateTime) to_DiscountCode_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
 			return filterUrl.ToString();

@@ -115,13 +115,13 @@
   if (accounttype != null)
    query.Append($"FinancialAccount_accounttype={accounttype}&");
   if (from_FinancialAccount_CreatedOn != null)
-   query.Append($"from_FinancialAccount_CreatedOn={((DateTime)from_FinancialAccount_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss")}&");
+   query.Append($"from_FinancialAccount_CreatedOn={((DateTime)from_FinancialAccount_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)}&");
   if (to_FinancialAccount_CreatedOn != null)
-   query.Append($"to_FinancialAccount_CreatedOn={((DateTime)to_FinancialAccount_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss")}&");
+   query.Append($"to_FinancialAccount_CreatedOn={((DateTime)to_FinancialAccount_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)}&");
   if (from_FinancialAccount_UpdatedOn != null)
-   query.Append($"from_FinancialAccount_UpdatedOn={((DateTime)from_FinancialAccount_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss")}&");
+   query.Append($"from_FinancialAccount_UpdatedOn={((DateTime)from_FinancialAccount_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)}&");
   if (to_FinancialAccount_UpdatedOn != null)
-   query.Append($"to_FinancialAccount_UpdatedOn={((DateTime)to_FinancialAccount_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss")}&");
+   query.Append($"to_FinancialAccount_UpdatedOn={((DateTime)to_FinancialAccount_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)}&");
   return query.ToString();
   }
   }

@@ -78,13 +78,13 @@
   if (balance != null)
    query.Append($"LedgerEntry_balance={balance.Value.ToString(System.Globalization.CultureInfo.InvariantCulture)}&");
   if (from_LedgerEntry_CreatedOn != null)
-   query.Append($"from_LedgerEntry_CreatedOn={((DateTime)from_LedgerEntry_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss")}&");
+   query.Append($"from_LedgerEntry_CreatedOn={((DateTime)from_LedgerEntry_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)}&");
   if (to_LedgerEntry_CreatedOn != null)
-   query.Append($"to_LedgerEntry_CreatedOn={((DateTime)to_LedgerEntry_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss")}&");
+   query.Append($"to_LedgerEntry_CreatedOn={((DateTime)to_LedgerEntry_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)}&");
   if (from_LedgerEntry_UpdatedOn != null)
-   query.Append($"from_LedgerEntry_UpdatedOn={((DateTime)from_LedgerEntry_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss")}&");
+   query.Append($"from_LedgerEntry_UpdatedOn={((DateTime)from_LedgerEntry_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)}&");
   if (to_LedgerEntry_UpdatedOn != null)
-   query.Append($"to_LedgerEntry_UpdatedOn={((DateTime)to_LedgerEntry_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss")}&");
+   query.Append($"to_LedgerEntry_UpdatedOn={((DateTime)to_LedgerEntry_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)}&");
   return query.ToString();
   }
   }

@@ -97,13 +97,13 @@ namespace Telmera.Coworking.API.Connector.Data.Crm
             if (nameinsearch != null)
                 sb.Append($"CustomField_nameinsearch={UrlUtils.UrlEncode(nameinsearch)}&");
             if (from_CustomField_CreatedOn != null)
-                sb.Append($"from_CustomField_CreatedOn={from_CustomField_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")}&");
+                sb.Append($"from_CustomField_CreatedOn={from_CustomField_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)}&");
             if (to_CustomField_CreatedOn != null)
-                sb.Append($"to_CustomField_CreatedOn={to_CustomField_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")}&");
+                sb.Append($"to_CustomField_CreatedOn={to_CustomField_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)}&");
             if (from_CustomField_UpdatedOn != null)
-                sb.Append($"from_CustomField_UpdatedOn={from_CustomField_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")}&");
+                sb.Append($"from_CustomField_UpdatedOn={from_CustomField_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)}&");
             if (to_CustomField_UpdatedOn != null)
-                sb.Append($"to_CustomField_UpdatedOn={to_CustomField_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")}&");
+                sb.Append($"to_CustomField_UpdatedOn={to_CustomField_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)}&");
             return sb.ToString();
 		}
     }

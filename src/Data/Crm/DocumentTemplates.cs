@@ -71,13 +71,13 @@ namespace Telmera.Coworking.API.Connector.Data.Crm
             if (templateoutputformat != null)
                 sb.Append($"DocumentTemplate_templateoutputformat={templateoutputformat}&");
             if (from_DocumentTemplate_CreatedOn != null)
-                sb.Append($"from_DocumentTemplate_CreatedOn={from_DocumentTemplate_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")}&");
+                sb.Append($"from_DocumentTemplate_CreatedOn={from_DocumentTemplate_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)}&");
             if (to_DocumentTemplate_CreatedOn != null)
-                sb.Append($"to_DocumentTemplate_CreatedOn={to_DocumentTemplate_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")}&");
+                sb.Append($"to_DocumentTemplate_CreatedOn={to_DocumentTemplate_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)}&");
             if (from_DocumentTemplate_UpdatedOn != null)
-                sb.Append($"from_DocumentTemplate_UpdatedOn={from_DocumentTemplate_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")}&");
+                sb.Append($"from_DocumentTemplate_UpdatedOn={from_DocumentTemplate_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)}&");
             if (to_DocumentTemplate_UpdatedOn != null)
-                sb.Append($"to_DocumentTemplate_UpdatedOn={to_DocumentTemplate_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")}&");
+                sb.Append($"to_DocumentTemplate_UpdatedOn={to_DocumentTemplate_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)}&");
             return sb.ToString();
 		}
     }

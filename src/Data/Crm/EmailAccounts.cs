@@ -101,23 +101,23 @@ namespace Telmera.Coworking.API.Connector.Data.Crm
             if (replytoemail != null)
                 sb.Append($"EmailAccount_replytoemail={UrlUtils.UrlEncode(replytoemail)}&");
             if (lastchecktime != null)
-                sb.Append($"EmailAccount_lastchecktime={lastchecktime.Value.ToString("yyyy-MM-ddTHH:mm")}&");
+                sb.Append($"EmailAccount_lastchecktime={lastchecktime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)}&");
             if (from_EmailAccount_lastchecktime != null)
-                sb.Append($"from_EmailAccount_lastchecktime={from_EmailAccount_lastchecktime.Value.ToString("yyyy-MM-ddTHH:mm")}&");
+                sb.Append($"from_EmailAccount_lastchecktime={from_EmailAccount_lastchecktime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)}&");
             if (to_EmailAccount_lastchecktime != null)
-                sb.Append($"to_EmailAccount_lastchecktime={to_EmailAccount_lastchecktime.Value.ToString("yyyy-MM-ddTHH:mm")}&");
+                sb.Append($"to_EmailAccount_lastchecktime={to_EmailAccount_lastchecktime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)}&");
             if (lastmessageid != null)
                 sb.Append($"EmailAccount_lastmessageid={lastmessageid}&");
             if (errorcount != null)
                 sb.Append($"EmailAccount_errorcount={errorcount}&");
             if (from_EmailAccount_CreatedOn != null)
-                sb.Append($"from_EmailAccount_CreatedOn={from_EmailAccount_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")}&");
+                sb.Append($"from_EmailAccount_CreatedOn={from_EmailAccount_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)}&");
             if (to_EmailAccount_CreatedOn != null)
-                sb.Append($"to_EmailAccount_CreatedOn={to_EmailAccount_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")}&");
+                sb.Append($"to_EmailAccount_CreatedOn={to_EmailAccount_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)}&");
             if (from_EmailAccount_UpdatedOn != null)
-                sb.Append($"from_EmailAccount_UpdatedOn={from_EmailAccount_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")}&");
+                sb.Append($"from_EmailAccount_UpdatedOn={from_EmailAccount_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)}&");
             if (to_EmailAccount_UpdatedOn != null)
-                sb.Append($"to_EmailAccount_UpdatedOn={to_EmailAccount_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")}&");
+                sb.Append($"to_EmailAccount_UpdatedOn={to_EmailAccount_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)}&");
             return sb.ToString();
 		}
     }

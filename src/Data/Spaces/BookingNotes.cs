@@ -167,22 +167,22 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
 
       if (from_BookingNote_CreatedOn != null)
       {
-        filterBuilder.Append("from_BookingNote_CreatedOn=" + from_BookingNote_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+        filterBuilder.Append("from_BookingNote_CreatedOn=" + from_BookingNote_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
       }
 
       if (to_BookingNote_CreatedOn != null)
       {
-        filterBuilder.Append("to_BookingNote_CreatedOn=" + to_BookingNote_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+        filterBuilder.Append("to_BookingNote_CreatedOn=" + to_BookingNote_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
       }
 
       if (from_BookingNote_UpdatedOn != null)
       {
-        filterBuilder.Append("from_BookingNote_UpdatedOn=" + from_BookingNote_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+        filterBuilder.Append("from_BookingNote_UpdatedOn=" + from_BookingNote_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
       }
 
       if (to_BookingNote_UpdatedOn != null)
       {
-        filterBuilder.Append("to_BookingNote_UpdatedOn=" + to_BookingNote_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+        filterBuilder.Append("to_BookingNote_UpdatedOn=" + to_BookingNote_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
       }
 
       return filterBuilder.ToString();

@@ -181,22 +181,22 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
 
       if (from_BookingProduct_CreatedOn != null)
       {
-        filterBuilder.Append("from_BookingProduct_CreatedOn=" + from_BookingProduct_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+        filterBuilder.Append("from_BookingProduct_CreatedOn=" + from_BookingProduct_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
       }
 
       if (to_BookingProduct_CreatedOn != null)
       {
-        filterBuilder.Append("to_BookingProduct_CreatedOn=" + to_BookingProduct_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+        filterBuilder.Append("to_BookingProduct_CreatedOn=" + to_BookingProduct_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
       }
 
       if (from_BookingProduct_UpdatedOn != null)
       {
-        filterBuilder.Append("from_BookingProduct_UpdatedOn=" + from_BookingProduct_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+        filterBuilder.Append("from_BookingProduct_UpdatedOn=" + from_BookingProduct_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
       }
 
       if (to_BookingProduct_UpdatedOn != null)
       {
-        filterBuilder.Append("to_BookingProduct_UpdatedOn=" + to_BookingProduct_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+        filterBuilder.Append("to_BookingProduct_UpdatedOn=" + to_BookingProduct_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
       }
 
       return filterBuilder.ToString();

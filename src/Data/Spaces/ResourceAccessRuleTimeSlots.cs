@@ -109,32 +109,32 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
 
             if (fromtime.HasValue)
             {
-                result.Append("ResourceAccessRuleTimeSlot_fromtime=" + fromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                result.Append("ResourceAccessRuleTimeSlot_fromtime=" + fromtime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_ResourceAccessRuleTimeSlot_fromtime.HasValue)
             {
-                result.Append("from_ResourceAccessRuleTimeSlot_fromtime=" + from_ResourceAccessRuleTimeSlot_fromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                result.Append("from_ResourceAccessRuleTimeSlot_fromtime=" + from_ResourceAccessRuleTimeSlot_fromtime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_ResourceAccessRuleTimeSlot_fromtime.HasValue)
             {
-                result.Append("to_ResourceAccessRuleTimeSlot_fromtime=" + to_ResourceAccessRuleTimeSlot_fromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                result.Append("to_ResourceAccessRuleTimeSlot_fromtime=" + to_ResourceAccessRuleTimeSlot_fromtime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (totime.HasValue)
             {
-                result.Append("ResourceAccessRuleTimeSlot_totime=" + totime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                result.Append("ResourceAccessRuleTimeSlot_totime=" + totime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_ResourceAccessRuleTimeSlot_totime.HasValue)
             {
-                result.Append("from_ResourceAccessRuleTimeSlot_totime=" + from_ResourceAccessRuleTimeSlot_totime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                result.Append("from_ResourceAccessRuleTimeSlot_totime=" + from_ResourceAccessRuleTimeSlot_totime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_ResourceAccessRuleTimeSlot_totime.HasValue)
             {
-                result.Append("to_ResourceAccessRuleTimeSlot_totime=" + to_ResourceAccessRuleTimeSlot_totime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                result.Append("to_ResourceAccessRuleTimeSlot_totime=" + to_ResourceAccessRuleTimeSlot_totime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }    
 
             if (dayofweek != null)
@@ -144,22 +144,22 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
 
             if (from_ResourceAccessRuleTimeSlot_CreatedOn.HasValue)
             {
-                result.Append("from_ResourceAccessRuleTimeSlot_CreatedOn=" + from_ResourceAccessRuleTimeSlot_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                result.Append("from_ResourceAccessRuleTimeSlot_CreatedOn=" + from_ResourceAccessRuleTimeSlot_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_ResourceAccessRuleTimeSlot_CreatedOn.HasValue)
             {
-                result.Append("to_ResourceAccessRuleTimeSlot_CreatedOn=" + to_ResourceAccessRuleTimeSlot_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                result.Append("to_ResourceAccessRuleTimeSlot_CreatedOn=" + to_ResourceAccessRuleTimeSlot_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_ResourceAccessRuleTimeSlot_UpdatedOn.HasValue)
             {
-                result.Append("from_ResourceAccessRuleTimeSlot_UpdatedOn=" + from_ResourceAccessRuleTimeSlot_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                result.Append("from_ResourceAccessRuleTimeSlot_UpdatedOn=" + from_ResourceAccessRuleTimeSlot_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_ResourceAccessRuleTimeSlot_UpdatedOn.HasValue)
             {
-                result.Append("to_ResourceAccessRuleTimeSlot_UpdatedOn=" + to_ResourceAccessRuleTimeSlot_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                result.Append("to_ResourceAccessRuleTimeSlot_UpdatedOn=" + to_ResourceAccessRuleTimeSlot_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             return result.ToString();

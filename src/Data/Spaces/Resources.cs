@@ -328,22 +328,22 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
 
             if (from_Resource_CreatedOn.HasValue)
             {
-                result.Append("from_Resource_CreatedOn=" + from_Resource_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                result.Append("from_Resource_CreatedOn=" + from_Resource_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_Resource_CreatedOn.HasValue)
             {
-                result.Append("to_Resource_CreatedOn=" + to_Resource_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                result.Append("to_Resource_CreatedOn=" + to_Resource_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_Resource_UpdatedOn.HasValue)
             {
-                result.Append("from_Resource_UpdatedOn=" + from_Resource_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                result.Append("from_Resource_UpdatedOn=" + from_Resource_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_Resource_UpdatedOn.HasValue)
             {
-                result.Append("to_Resource_UpdatedOn=" + to_Resource_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                result.Append("to_Resource_UpdatedOn=" + to_Resource_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             return result.ToString();

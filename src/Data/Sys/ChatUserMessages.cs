@@ -74,10 +74,10 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
             if (tousers != null) { queryFilter.Append("ChatUserMessage_tousers="+tousers+"&");}
             if (chattext != null) { queryFilter.Append("ChatUserMessage_chattext=" + UrlUtils.UrlEncode(chattext) + "&"); }
             if (delievered != null) { queryFilter.Append("ChatUserMessage_delievered="+delievered+"&");}
-            if (from_ChatUserMessage_CreatedOn != null) { queryFilter.Append("from_ChatUserMessage_CreatedOn=" + from_ChatUserMessage_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (to_ChatUserMessage_CreatedOn != null) { queryFilter.Append("to_ChatUserMessage_CreatedOn=" + to_ChatUserMessage_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (from_ChatUserMessage_UpdatedOn != null) { queryFilter.Append("from_ChatUserMessage_UpdatedOn=" + from_ChatUserMessage_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (to_ChatUserMessage_UpdatedOn != null) { queryFilter.Append("to_ChatUserMessage_UpdatedOn=" + to_ChatUserMessage_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
+            if (from_ChatUserMessage_CreatedOn != null) { queryFilter.Append("from_ChatUserMessage_CreatedOn=" + from_ChatUserMessage_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_ChatUserMessage_CreatedOn != null) { queryFilter.Append("to_ChatUserMessage_CreatedOn=" + to_ChatUserMessage_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (from_ChatUserMessage_UpdatedOn != null) { queryFilter.Append("from_ChatUserMessage_UpdatedOn=" + from_ChatUserMessage_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_ChatUserMessage_UpdatedOn != null) { queryFilter.Append("to_ChatUserMessage_UpdatedOn=" + to_ChatUserMessage_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
             return queryFilter.ToString();
         }
     }

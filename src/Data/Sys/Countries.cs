@@ -44,10 +44,10 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
             if (name != null) { queryFilter.Append("Country_name=" + UrlUtils.UrlEncode(name) + "&"); }
             if (twodigitscode != null) { queryFilter.Append("Country_twodigitscode=" + UrlUtils.UrlEncode(twodigitscode) + "&"); }
             if (culture != null) { queryFilter.Append("Country_culture=" + UrlUtils.UrlEncode(culture) + "&"); }
-            if (from_Country_CreatedOn != null) { queryFilter.Append("from_Country_CreatedOn=" + from_Country_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (to_Country_CreatedOn != null) { queryFilter.Append("to_Country_CreatedOn=" + to_Country_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (from_Country_UpdatedOn != null) { queryFilter.Append("from_Country_UpdatedOn=" + from_Country_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (to_Country_UpdatedOn != null) { queryFilter.Append("to_Country_UpdatedOn=" + to_Country_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
+            if (from_Country_CreatedOn != null) { queryFilter.Append("from_Country_CreatedOn=" + from_Country_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_Country_CreatedOn != null) { queryFilter.Append("to_Country_CreatedOn=" + to_Country_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (from_Country_UpdatedOn != null) { queryFilter.Append("from_Country_UpdatedOn=" + from_Country_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_Country_UpdatedOn != null) { queryFilter.Append("to_Country_UpdatedOn=" + to_Country_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
             return queryFilter.ToString();
         }
     }

@@ -44,10 +44,10 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
             if (name != null) { queryFilter.Append("Currency_name=" + UrlUtils.UrlEncode(name) + "&"); }
             if (code != null) { queryFilter.Append("Currency_code=" + UrlUtils.UrlEncode(code) + "&"); }
             if (format != null) { queryFilter.Append("Currency_format=" + UrlUtils.UrlEncode(format) + "&"); }
-            if (from_Currency_CreatedOn != null) { queryFilter.Append("from_Currency_CreatedOn=" + from_Currency_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (to_Currency_CreatedOn != null) { queryFilter.Append("to_Currency_CreatedOn=" + to_Currency_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (from_Currency_UpdatedOn != null) { queryFilter.Append("from_Currency_UpdatedOn=" + from_Currency_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (to_Currency_UpdatedOn != null) { queryFilter.Append("to_Currency_UpdatedOn=" + to_Currency_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
+            if (from_Currency_CreatedOn != null) { queryFilter.Append("from_Currency_CreatedOn=" + from_Currency_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_Currency_CreatedOn != null) { queryFilter.Append("to_Currency_CreatedOn=" + to_Currency_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (from_Currency_UpdatedOn != null) { queryFilter.Append("from_Currency_UpdatedOn=" + from_Currency_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_Currency_UpdatedOn != null) { queryFilter.Append("to_Currency_UpdatedOn=" + to_Currency_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
             return queryFilter.ToString();
         }
     }

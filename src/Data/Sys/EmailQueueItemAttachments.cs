@@ -53,10 +53,10 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
             if (emailqueueitem != null) { queryFilter.Append("EmailQueueItemAttachment_emailqueueitem="+emailqueueitem+"&");}
             if (name != null) { queryFilter.Append("EmailQueueItemAttachment_name=" + UrlUtils.UrlEncode(name) + "&"); }
             if (extension != null) { queryFilter.Append("EmailQueueItemAttachment_extension=" + UrlUtils.UrlEncode(extension) + "&"); }
-            if (from_EmailQueueItemAttachment_CreatedOn != null) { queryFilter.Append("from_EmailQueueItemAttachment_CreatedOn=" + from_EmailQueueItemAttachment_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (to_EmailQueueItemAttachment_CreatedOn != null) { queryFilter.Append("to_EmailQueueItemAttachment_CreatedOn=" + to_EmailQueueItemAttachment_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (from_EmailQueueItemAttachment_UpdatedOn != null) { queryFilter.Append("from_EmailQueueItemAttachment_UpdatedOn=" + from_EmailQueueItemAttachment_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (to_EmailQueueItemAttachment_UpdatedOn != null) { queryFilter.Append("to_EmailQueueItemAttachment_UpdatedOn=" + to_EmailQueueItemAttachment_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
+            if (from_EmailQueueItemAttachment_CreatedOn != null) { queryFilter.Append("from_EmailQueueItemAttachment_CreatedOn=" + from_EmailQueueItemAttachment_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_EmailQueueItemAttachment_CreatedOn != null) { queryFilter.Append("to_EmailQueueItemAttachment_CreatedOn=" + to_EmailQueueItemAttachment_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (from_EmailQueueItemAttachment_UpdatedOn != null) { queryFilter.Append("from_EmailQueueItemAttachment_UpdatedOn=" + from_EmailQueueItemAttachment_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_EmailQueueItemAttachment_UpdatedOn != null) { queryFilter.Append("to_EmailQueueItemAttachment_UpdatedOn=" + to_EmailQueueItemAttachment_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
             return queryFilter.ToString();
         }
     }

@@ -54,14 +54,14 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
             if (sentattempts != null) { queryFilter.Append("EmailQueueItem_sentattempts="+sentattempts+"&");}
             if (delivered != null) { queryFilter.Append("EmailQueueItem_delivered="+delivered+"&");}
             if (lastsenderror != null) { queryFilter.Append("EmailQueueItem_lastsenderror=" + UrlUtils.UrlEncode(lastsenderror) + "&"); }
-            if (senddate != null) { queryFilter.Append("EmailQueueItem_senddate=" + senddate.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
-            if (from_EmailQueueItem_senddate != null) { queryFilter.Append("from_EmailQueueItem_senddate=" + from_EmailQueueItem_senddate.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
-            if (to_EmailQueueItem_senddate != null) { queryFilter.Append("to_EmailQueueItem_senddate=" + to_EmailQueueItem_senddate.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
+            if (senddate != null) { queryFilter.Append("EmailQueueItem_senddate=" + senddate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (from_EmailQueueItem_senddate != null) { queryFilter.Append("from_EmailQueueItem_senddate=" + from_EmailQueueItem_senddate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_EmailQueueItem_senddate != null) { queryFilter.Append("to_EmailQueueItem_senddate=" + to_EmailQueueItem_senddate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
             if (queued != null) { queryFilter.Append("EmailQueueItem_queued="+queued+"&");}
-            if (from_EmailQueueItem_CreatedOn != null) { queryFilter.Append("from_EmailQueueItem_CreatedOn=" + from_EmailQueueItem_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (to_EmailQueueItem_CreatedOn != null) { queryFilter.Append("to_EmailQueueItem_CreatedOn=" + to_EmailQueueItem_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (from_EmailQueueItem_UpdatedOn != null) { queryFilter.Append("from_EmailQueueItem_UpdatedOn=" + from_EmailQueueItem_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (to_EmailQueueItem_UpdatedOn != null) { queryFilter.Append("to_EmailQueueItem_UpdatedOn=" + to_EmailQueueItem_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
+            if (from_EmailQueueItem_CreatedOn != null) { queryFilter.Append("from_EmailQueueItem_CreatedOn=" + from_EmailQueueItem_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_EmailQueueItem_CreatedOn != null) { queryFilter.Append("to_EmailQueueItem_CreatedOn=" + to_EmailQueueItem_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (from_EmailQueueItem_UpdatedOn != null) { queryFilter.Append("from_EmailQueueItem_UpdatedOn=" + from_EmailQueueItem_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_EmailQueueItem_UpdatedOn != null) { queryFilter.Append("to_EmailQueueItem_UpdatedOn=" + to_EmailQueueItem_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
             return queryFilter.ToString();
         }
     }

@@ -221,10 +221,10 @@ floorplanlayout, edgekey, source, target, angle, width, height, length, ispartit
             if (height != null) parameters.Append("FloorPlanLayoutEdge_height=" + height + "&");
             if (length != null) parameters.Append("FloorPlanLayoutEdge_length=" + length + "&");
             if (ispartition != null) parameters.Append("FloorPlanLayoutEdge_ispartition=" + ispartition + "&");
-            if (from_FloorPlanLayoutEdge_CreatedOn != null) parameters.Append("from_FloorPlanLayoutEdge_CreatedOn=" + from_FloorPlanLayoutEdge_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
-            if (to_FloorPlanLayoutEdge_CreatedOn != null) parameters.Append("to_FloorPlanLayoutEdge_CreatedOn=" + to_FloorPlanLayoutEdge_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
-            if (from_FloorPlanLayoutEdge_UpdatedOn != null) parameters.Append("from_FloorPlanLayoutEdge_UpdatedOn=" + from_FloorPlanLayoutEdge_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
-            if (to_FloorPlanLayoutEdge_UpdatedOn != null) parameters.Append("to_FloorPlanLayoutEdge_UpdatedOn=" + to_FloorPlanLayoutEdge_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+            if (from_FloorPlanLayoutEdge_CreatedOn != null) parameters.Append("from_FloorPlanLayoutEdge_CreatedOn=" + from_FloorPlanLayoutEdge_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+            if (to_FloorPlanLayoutEdge_CreatedOn != null) parameters.Append("to_FloorPlanLayoutEdge_CreatedOn=" + to_FloorPlanLayoutEdge_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+            if (from_FloorPlanLayoutEdge_UpdatedOn != null) parameters.Append("from_FloorPlanLayoutEdge_UpdatedOn=" + from_FloorPlanLayoutEdge_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+            if (to_FloorPlanLayoutEdge_UpdatedOn != null) parameters.Append("to_FloorPlanLayoutEdge_UpdatedOn=" + to_FloorPlanLayoutEdge_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             return parameters.ToString();
         }
     }

@@ -201,10 +201,10 @@ floorplanlayout, nodekey, x, y, from_FloorPlanLayoutNode_CreatedOn, from_FloorPl
             if (nodekey != null) parameters.Append("FloorPlanLayoutNode_nodekey=" + UrlUtils.UrlEncode(nodekey) + "&"); 
             if (x != null) parameters.Append("FloorPlanLayoutNode_x=" + x + "&");
             if (y != null) parameters.Append("FloorPlanLayoutNode_y=" + y + "&");
-            if (from_FloorPlanLayoutNode_CreatedOn != null) parameters.Append("from_FloorPlanLayoutNode_CreatedOn=" + from_FloorPlanLayoutNode_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
-            if (to_FloorPlanLayoutNode_CreatedOn != null) parameters.Append("to_FloorPlanLayoutNode_CreatedOn=" + to_FloorPlanLayoutNode_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
-            if (from_FloorPlanLayoutNode_UpdatedOn != null) parameters.Append("from_FloorPlanLayoutNode_UpdatedOn=" + from_FloorPlanLayoutNode_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
-            if (to_FloorPlanLayoutNode_UpdatedOn != null) parameters.Append("to_FloorPlanLayoutNode_UpdatedOn=" + to_FloorPlanLayoutNode_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+            if (from_FloorPlanLayoutNode_CreatedOn != null) parameters.Append("from_FloorPlanLayoutNode_CreatedOn=" + from_FloorPlanLayoutNode_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+            if (to_FloorPlanLayoutNode_CreatedOn != null) parameters.Append("to_FloorPlanLayoutNode_CreatedOn=" + to_FloorPlanLayoutNode_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+            if (from_FloorPlanLayoutNode_UpdatedOn != null) parameters.Append("from_FloorPlanLayoutNode_UpdatedOn=" + from_FloorPlanLayoutNode_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+            if (to_FloorPlanLayoutNode_UpdatedOn != null) parameters.Append("to_FloorPlanLayoutNode_UpdatedOn=" + to_FloorPlanLayoutNode_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             return parameters.ToString();
         }
     }

@@ -233,10 +233,10 @@ floorplanlayoutedge, openingtype, flooroffset, start, height, length, hinge, doo
             if (doorislocked != null) parameters.Append("FloorPlanLayoutOpening_doorislocked=" + doorislocked + "&");
             if (windowpanecount != null) parameters.Append("FloorPlanLayoutOpening_windowpanecount=" + windowpanecount + "&");
             if (direction != null) parameters.Append("FloorPlanLayoutOpening_direction=" + UrlUtils.UrlEncode(direction) + "&"); 
-            if (from_FloorPlanLayoutOpening_CreatedOn != null) parameters.Append("from_FloorPlanLayoutOpening_CreatedOn=" + from_FloorPlanLayoutOpening_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
-            if (to_FloorPlanLayoutOpening_CreatedOn != null) parameters.Append("to_FloorPlanLayoutOpening_CreatedOn=" + to_FloorPlanLayoutOpening_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
-            if (from_FloorPlanLayoutOpening_UpdatedOn != null) parameters.Append("from_FloorPlanLayoutOpening_UpdatedOn=" + from_FloorPlanLayoutOpening_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
-            if (to_FloorPlanLayoutOpening_UpdatedOn != null) parameters.Append("to_FloorPlanLayoutOpening_UpdatedOn=" + to_FloorPlanLayoutOpening_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+            if (from_FloorPlanLayoutOpening_CreatedOn != null) parameters.Append("from_FloorPlanLayoutOpening_CreatedOn=" + from_FloorPlanLayoutOpening_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+            if (to_FloorPlanLayoutOpening_CreatedOn != null) parameters.Append("to_FloorPlanLayoutOpening_CreatedOn=" + to_FloorPlanLayoutOpening_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+            if (from_FloorPlanLayoutOpening_UpdatedOn != null) parameters.Append("from_FloorPlanLayoutOpening_UpdatedOn=" + from_FloorPlanLayoutOpening_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+            if (to_FloorPlanLayoutOpening_UpdatedOn != null) parameters.Append("to_FloorPlanLayoutOpening_UpdatedOn=" + to_FloorPlanLayoutOpening_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             return parameters.ToString();
         }
     }

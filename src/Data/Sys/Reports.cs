@@ -166,19 +166,19 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
             }
             if (from_Report_CreatedOn != null)
             {
-                additionalRouteInfo.Append("from_Report_CreatedOn=" + from_Report_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                additionalRouteInfo.Append("from_Report_CreatedOn=" + from_Report_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_Report_CreatedOn != null)
             {
-                additionalRouteInfo.Append("to_Report_CreatedOn=" + to_Report_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                additionalRouteInfo.Append("to_Report_CreatedOn=" + to_Report_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_Report_UpdatedOn != null)
             {
-                additionalRouteInfo.Append("from_Report_UpdatedOn=" + from_Report_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                additionalRouteInfo.Append("from_Report_UpdatedOn=" + from_Report_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_Report_UpdatedOn != null)
             {
-                additionalRouteInfo.Append("to_Report_UpdatedOn=" + to_Report_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                additionalRouteInfo.Append("to_Report_UpdatedOn=" + to_Report_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             return additionalRouteInfo.ToString();

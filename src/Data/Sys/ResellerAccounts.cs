@@ -188,39 +188,39 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
             }
             if (nextpayoutdate != null)
             {
-                additionalRouteInfo.Append("ResellerAccount_nextpayoutdate=" + nextpayoutdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                additionalRouteInfo.Append("ResellerAccount_nextpayoutdate=" + nextpayoutdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_ResellerAccount_nextpayoutdate != null)
             {
-                additionalRouteInfo.Append("from_ResellerAccount_nextpayoutdate=" + from_ResellerAccount_nextpayoutdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                additionalRouteInfo.Append("from_ResellerAccount_nextpayoutdate=" + from_ResellerAccount_nextpayoutdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_ResellerAccount_nextpayoutdate != null)
             {
-                additionalRouteInfo.Append("to_ResellerAccount_nextpayoutdate=" + to_ResellerAccount_nextpayoutdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                additionalRouteInfo.Append("to_ResellerAccount_nextpayoutdate=" + to_ResellerAccount_nextpayoutdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (expirationdate != null)
             {
-                additionalRouteInfo.Append("ResellerAccount_expirationdate=" + expirationdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                additionalRouteInfo.Append("ResellerAccount_expirationdate=" + expirationdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_ResellerAccount_expirationdate != null)
             {
-                additionalRouteInfo.Append("from_ResellerAccount_expirationdate=" + from_ResellerAccount_expirationdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                additionalRouteInfo.Append("from_ResellerAccount_expirationdate=" + from_ResellerAccount_expirationdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_ResellerAccount_expirationdate != null)
             {
-                additionalRouteInfo.Append("to_ResellerAccount_expirationdate=" + to_ResellerAccount_expirationdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                additionalRouteInfo.Append("to_ResellerAccount_expirationdate=" + to_ResellerAccount_expirationdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (lastaccess != null)
             {
-                additionalRouteInfo.Append("ResellerAccount_lastaccess=" + lastaccess.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                additionalRouteInfo.Append("ResellerAccount_lastaccess=" + lastaccess.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_ResellerAccount_lastaccess != null)
             {
-                additionalRouteInfo.Append("from_ResellerAccount_lastaccess=" + from_ResellerAccount_lastaccess.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                additionalRouteInfo.Append("from_ResellerAccount_lastaccess=" + from_ResellerAccount_lastaccess.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_ResellerAccount_lastaccess != null)
             {
-                additionalRouteInfo.Append("to_ResellerAccount_lastaccess=" + to_ResellerAccount_lastaccess.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                additionalRouteInfo.Append("to_ResellerAccount_lastaccess=" + to_ResellerAccount_lastaccess.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (lastinvoiceamount != null)
             {
@@ -244,19 +244,19 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
             }
             if (from_ResellerAccount_CreatedOn != null)
             {
-                additionalRouteInfo.Append("from_ResellerAccount_CreatedOn=" + from_ResellerAccount_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                additionalRouteInfo.Append("from_ResellerAccount_CreatedOn=" + from_ResellerAccount_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_ResellerAccount_CreatedOn != null)
             {
-                additionalRouteInfo.Append("to_ResellerAccount_CreatedOn=" + to_ResellerAccount_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                additionalRouteInfo.Append("to_ResellerAccount_CreatedOn=" + to_ResellerAccount_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_ResellerAccount_UpdatedOn != null)
             {
-                additionalRouteInfo.Append("from_ResellerAccount_UpdatedOn=" + from_ResellerAccount_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                additionalRouteInfo.Append("from_ResellerAccount_UpdatedOn=" + from_ResellerAccount_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_ResellerAccount_UpdatedOn != null)
             {
-                additionalRouteInfo.Append("to_ResellerAccount_UpdatedOn=" + to_ResellerAccount_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                additionalRouteInfo.Append("to_ResellerAccount_UpdatedOn=" + to_ResellerAccount_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             return additionalRouteInfo.ToString();

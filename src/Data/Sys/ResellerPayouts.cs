@@ -172,15 +172,15 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
             }
             if (paidoutdate != null)
             {
-                additionalRouteInfo.Append("ResellerPayout_paidoutdate=" + paidoutdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                additionalRouteInfo.Append("ResellerPayout_paidoutdate=" + paidoutdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_ResellerPayout_paidoutdate != null)
             {
-                additionalRouteInfo.Append("from_ResellerPayout_paidoutdate=" + from_ResellerPayout_paidoutdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                additionalRouteInfo.Append("from_ResellerPayout_paidoutdate=" + from_ResellerPayout_paidoutdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_ResellerPayout_paidoutdate != null)
             {
-                additionalRouteInfo.Append("to_ResellerPayout_paidoutdate=" + to_ResellerPayout_paidoutdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                additionalRouteInfo.Append("to_ResellerPayout_paidoutdate=" + to_ResellerPayout_paidoutdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (paidoutreference != null)
             {
@@ -196,31 +196,31 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
             }
             if (lastpaymentattempt != null)
             {
-                additionalRouteInfo.Append("ResellerPayout_lastpaymentattempt=" + lastpaymentattempt.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                additionalRouteInfo.Append("ResellerPayout_lastpaymentattempt=" + lastpaymentattempt.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_ResellerPayout_lastpaymentattempt != null)
             {
-                additionalRouteInfo.Append("from_ResellerPayout_lastpaymentattempt=" + from_ResellerPayout_lastpaymentattempt.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                additionalRouteInfo.Append("from_ResellerPayout_lastpaymentattempt=" + from_ResellerPayout_lastpaymentattempt.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_ResellerPayout_lastpaymentattempt != null)
             {
-                additionalRouteInfo.Append("to_ResellerPayout_lastpaymentattempt=" + to_ResellerPayout_lastpaymentattempt.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                additionalRouteInfo.Append("to_ResellerPayout_lastpaymentattempt=" + to_ResellerPayout_lastpaymentattempt.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_ResellerPayout_CreatedOn != null)
             {
-                additionalRouteInfo.Append("from_ResellerPayout_CreatedOn=" + from_ResellerPayout_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                additionalRouteInfo.Append("from_ResellerPayout_CreatedOn=" + from_ResellerPayout_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_ResellerPayout_CreatedOn != null)
             {
-                additionalRouteInfo.Append("to_ResellerPayout_CreatedOn=" + to_ResellerPayout_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                additionalRouteInfo.Append("to_ResellerPayout_CreatedOn=" + to_ResellerPayout_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_ResellerPayout_UpdatedOn != null)
             {
-                additionalRouteInfo.Append("from_ResellerPayout_UpdatedOn=" + from_ResellerPayout_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                additionalRouteInfo.Append("from_ResellerPayout_UpdatedOn=" + from_ResellerPayout_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_ResellerPayout_UpdatedOn != null)
             {
-                additionalRouteInfo.Append("to_ResellerPayout_UpdatedOn=" + to_ResellerPayout_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                additionalRouteInfo.Append("to_ResellerPayout_UpdatedOn=" + to_ResellerPayout_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             return additionalRouteInfo.ToString();

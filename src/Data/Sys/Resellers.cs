@@ -92,15 +92,15 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
 		    }
 		    if (agreedtermson != null)
 		    {
-		    	filters.Append("Reseller_agreedtermson=" + agreedtermson.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+		    	filters.Append("Reseller_agreedtermson=" + agreedtermson.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 		    }
 		    if (from_Reseller_agreedtermson != null)
 		    {
-		    	filters.Append("from_Reseller_agreedtermson=" + from_Reseller_agreedtermson.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+		    	filters.Append("from_Reseller_agreedtermson=" + from_Reseller_agreedtermson.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 		    }
 		    if (to_Reseller_agreedtermson != null)
 		    {
-		    	filters.Append("to_Reseller_agreedtermson=" + to_Reseller_agreedtermson.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+		    	filters.Append("to_Reseller_agreedtermson=" + to_Reseller_agreedtermson.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 		    }
 		    if (approved != null)
 		    {
@@ -108,15 +108,15 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
 		    }
 		    if (nextpayoutdate != null)
 		    {
-		    	filters.Append("Reseller_nextpayoutdate=" + nextpayoutdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+		    	filters.Append("Reseller_nextpayoutdate=" + nextpayoutdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 		    }
 		    if (from_Reseller_nextpayoutdate != null)
 		    {
-		    	filters.Append("from_Reseller_nextpayoutdate=" + from_Reseller_nextpayoutdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+		    	filters.Append("from_Reseller_nextpayoutdate=" + from_Reseller_nextpayoutdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 		    }
 		    if (to_Reseller_nextpayoutdate != null)
 		    {
-		    	filters.Append("to_Reseller_nextpayoutdate=" + to_Reseller_nextpayoutdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+		    	filters.Append("to_Reseller_nextpayoutdate=" + to_Reseller_nextpayoutdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 		    }
 		    if (profileispublic != null)
 		    {
@@ -168,19 +168,19 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
 		    }
 		    if (from_Reseller_CreatedOn != null)
 		    {
-		    	filters.Append("from_Reseller_CreatedOn=" + from_Reseller_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+		    	filters.Append("from_Reseller_CreatedOn=" + from_Reseller_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 		    }
 		    if (to_Reseller_CreatedOn != null)
 		    {
-		    	filters.Append("to_Reseller_CreatedOn=" + to_Reseller_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+		    	filters.Append("to_Reseller_CreatedOn=" + to_Reseller_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 		    }
 		    if (from_Reseller_UpdatedOn != null)
 		    {
-		    	filters.Append("from_Reseller_UpdatedOn=" + from_Reseller_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+		    	filters.Append("from_Reseller_UpdatedOn=" + from_Reseller_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 		    }
 		    if (to_Reseller_UpdatedOn != null)
 		    {
-		    	filters.Append("to_Reseller_UpdatedOn=" + to_Reseller_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+		    	filters.Append("to_Reseller_UpdatedOn=" + to_Reseller_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 		    }
 
 		    return filters.ToString();

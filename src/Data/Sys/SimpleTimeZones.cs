@@ -77,19 +77,19 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
 		    }
 		    if (from_SimpleTimeZone_CreatedOn != null)
 		    {
-		    	filters.Append("from_SimpleTimeZone_CreatedOn=" + from_SimpleTimeZone_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+		    	filters.Append("from_SimpleTimeZone_CreatedOn=" + from_SimpleTimeZone_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 		    }
 		    if (to_SimpleTimeZone_CreatedOn != null)
 		    {
-		    	filters.Append("to_SimpleTimeZone_CreatedOn=" + to_SimpleTimeZone_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+		    	filters.Append("to_SimpleTimeZone_CreatedOn=" + to_SimpleTimeZone_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 		    }
 		    if (from_SimpleTimeZone_UpdatedOn != null)
 		    {
-		    	filters.Append("from_SimpleTimeZone_UpdatedOn=" + from_SimpleTimeZone_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+		    	filters.Append("from_SimpleTimeZone_UpdatedOn=" + from_SimpleTimeZone_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 		    }
 		    if (to_SimpleTimeZone_UpdatedOn != null)
 		    {
-		    	filters.Append("to_SimpleTimeZone_UpdatedOn=" + to_SimpleTimeZone_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+		    	filters.Append("to_SimpleTimeZone_UpdatedOn=" + to_SimpleTimeZone_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 		    }
 
 		    return filters.ToString();

@@ -92,19 +92,19 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
 		    }
 		    if (from_TaxRate_CreatedOn != null)
 		    {
-		    	filters.Append("from_TaxRate_CreatedOn=" + from_TaxRate_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+		    	filters.Append("from_TaxRate_CreatedOn=" + from_TaxRate_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 		    }
 		    if (to_TaxRate_CreatedOn != null)
 		    {
-		    	filters.Append("to_TaxRate_CreatedOn=" + to_TaxRate_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+		    	filters.Append("to_TaxRate_CreatedOn=" + to_TaxRate_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 		    }
 		    if (from_TaxRate_UpdatedOn != null)
 		    {
-		    	filters.Append("from_TaxRate_UpdatedOn=" + from_TaxRate_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+		    	filters.Append("from_TaxRate_UpdatedOn=" + from_TaxRate_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 		    }
 		    if (to_TaxRate_UpdatedOn != null)
 		    {
-		    	filters.Append("to_TaxRate_UpdatedOn=" + to_TaxRate_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+		    	filters.Append("to_TaxRate_UpdatedOn=" + to_TaxRate_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 		    }
 
 		    return filters.ToString();

@@ -69,19 +69,19 @@ namespace Telmera.Coworking.API.Connector.Data.Community
             }
             if (from_CommunityThreadLike_CreatedOn.HasValue)
             {
-                uri.Append("from_CommunityThreadLike_CreatedOn=" + from_CommunityThreadLike_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                uri.Append("from_CommunityThreadLike_CreatedOn=" + from_CommunityThreadLike_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_CommunityThreadLike_CreatedOn.HasValue)
             {
-                uri.Append("to_CommunityThreadLike_CreatedOn=" + to_CommunityThreadLike_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                uri.Append("to_CommunityThreadLike_CreatedOn=" + to_CommunityThreadLike_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_CommunityThreadLike_UpdatedOn.HasValue)
             {
-                uri.Append("from_CommunityThreadLike_UpdatedOn=" + from_CommunityThreadLike_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                uri.Append("from_CommunityThreadLike_UpdatedOn=" + from_CommunityThreadLike_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_CommunityThreadLike_UpdatedOn.HasValue)
             {
-                uri.Append("to_CommunityThreadLike_UpdatedOn=" + to_CommunityThreadLike_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                uri.Append("to_CommunityThreadLike_UpdatedOn=" + to_CommunityThreadLike_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             return uri.ToString();
         }

@@ -69,19 +69,19 @@ namespace Telmera.Coworking.API.Connector.Data.Community
             }
             if (from_CommunityThreadMute_CreatedOn.HasValue)
             {
-                uri.Append("from_CommunityThreadMute_CreatedOn=" + from_CommunityThreadMute_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                uri.Append("from_CommunityThreadMute_CreatedOn=" + from_CommunityThreadMute_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_CommunityThreadMute_CreatedOn.HasValue)
             {
-                uri.Append("to_CommunityThreadMute_CreatedOn=" + to_CommunityThreadMute_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                uri.Append("to_CommunityThreadMute_CreatedOn=" + to_CommunityThreadMute_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_CommunityThreadMute_UpdatedOn.HasValue)
             {
-                uri.Append("from_CommunityThreadMute_UpdatedOn=" + from_CommunityThreadMute_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                uri.Append("from_CommunityThreadMute_UpdatedOn=" + from_CommunityThreadMute_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_CommunityThreadMute_UpdatedOn.HasValue)
             {
-                uri.Append("to_CommunityThreadMute_UpdatedOn=" + to_CommunityThreadMute_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                uri.Append("to_CommunityThreadMute_UpdatedOn=" + to_CommunityThreadMute_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             return uri.ToString();
         }

@@ -97,31 +97,31 @@ namespace Telmera.Coworking.API.Connector.Data.Community
             }
             if (lastmessagedate.HasValue)
             {
-                uri.Append("CommunityThread_lastmessagedate=" + lastmessagedate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                uri.Append("CommunityThread_lastmessagedate=" + lastmessagedate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_CommunityThread_lastmessagedate.HasValue)
             {
-                uri.Append("from_CommunityThread_lastmessagedate=" + from_CommunityThread_lastmessagedate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                uri.Append("from_CommunityThread_lastmessagedate=" + from_CommunityThread_lastmessagedate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_CommunityThread_lastmessagedate.HasValue)
             {
-                uri.Append("to_CommunityThread_lastmessagedate=" + to_CommunityThread_lastmessagedate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                uri.Append("to_CommunityThread_lastmessagedate=" + to_CommunityThread_lastmessagedate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_CommunityThread_CreatedOn.HasValue)
             {
-                uri.Append("from_CommunityThread_CreatedOn=" + from_CommunityThread_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                uri.Append("from_CommunityThread_CreatedOn=" + from_CommunityThread_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_CommunityThread_CreatedOn.HasValue)
             {
-                uri.Append("to_CommunityThread_CreatedOn=" + to_CommunityThread_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                uri.Append("to_CommunityThread_CreatedOn=" + to_CommunityThread_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_CommunityThread_UpdatedOn.HasValue)
             {
-                uri.Append("from_CommunityThread_UpdatedOn=" + from_CommunityThread_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                uri.Append("from_CommunityThread_UpdatedOn=" + from_CommunityThread_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_CommunityThread_UpdatedOn.HasValue)
             {
-                uri.Append("to_CommunityThread_UpdatedOn=" + to_CommunityThread_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                uri.Append("to_CommunityThread_UpdatedOn=" + to_CommunityThread_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             return uri.ToString();
         }

@@ -93,19 +93,19 @@ namespace Telmera.Coworking.API.Connector.Data.Collaboration
             }
             if (from_Workspace_CreatedOn.HasValue)
             {
-                uri.Append("from_Workspace_CreatedOn=" + from_Workspace_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                uri.Append("from_Workspace_CreatedOn=" + from_Workspace_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_Workspace_CreatedOn.HasValue)
             {
-                uri.Append("to_Workspace_CreatedOn=" + to_Workspace_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                uri.Append("to_Workspace_CreatedOn=" + to_Workspace_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_Workspace_UpdatedOn.HasValue)
             {
-                uri.Append("from_Workspace_UpdatedOn=" + from_Workspace_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                uri.Append("from_Workspace_UpdatedOn=" + from_Workspace_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_Workspace_UpdatedOn.HasValue)
             {
-                uri.Append("to_Workspace_UpdatedOn=" + to_Workspace_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                uri.Append("to_Workspace_UpdatedOn=" + to_Workspace_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             return uri.ToString();
         }

@@ -184,19 +184,19 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
             if (credit.HasValue) { strFilters.Append("CoworkerLedgerEntry_credit=" + credit.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&"); }
             if (paymentgatewayname != null) { strFilters.Append("CoworkerLedgerEntry_paymentgatewayname=" + paymentgatewayname + "&"); }
             if (paymentmethodnumber != null) { strFilters.Append("CoworkerLedgerEntry_paymentmethodnumber=" + UrlUtils.UrlEncode(paymentmethodnumber) + "&"); }
-            if (transactiondate.HasValue) { strFilters.Append("CoworkerLedgerEntry_transactiondate=" + transactiondate.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
-            if (from_CoworkerLedgerEntry_transactiondate.HasValue) { strFilters.Append("from_CoworkerLedgerEntry_transactiondate=" + from_CoworkerLedgerEntry_transactiondate.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
-            if (to_CoworkerLedgerEntry_transactiondate.HasValue) { strFilters.Append("to_CoworkerLedgerEntry_transactiondate=" + to_CoworkerLedgerEntry_transactiondate.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
+            if (transactiondate.HasValue) { strFilters.Append("CoworkerLedgerEntry_transactiondate=" + transactiondate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (from_CoworkerLedgerEntry_transactiondate.HasValue) { strFilters.Append("from_CoworkerLedgerEntry_transactiondate=" + from_CoworkerLedgerEntry_transactiondate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_CoworkerLedgerEntry_transactiondate.HasValue) { strFilters.Append("to_CoworkerLedgerEntry_transactiondate=" + to_CoworkerLedgerEntry_transactiondate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
             if (balance.HasValue) { strFilters.Append("CoworkerLedgerEntry_balance=" + balance.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&"); }
             if (billed.HasValue) { strFilters.Append("CoworkerLedgerEntry_billed=" + billed + "&"); }
-            if (transactiondatelocal.HasValue) { strFilters.Append("CoworkerLedgerEntry_transactiondatelocal=" + transactiondatelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
-            if (from_CoworkerLedgerEntry_transactiondatelocal.HasValue) { strFilters.Append("from_CoworkerLedgerEntry_transactiondatelocal=" + from_CoworkerLedgerEntry_transactiondatelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
-            if (to_CoworkerLedgerEntry_transactiondatelocal.HasValue) { strFilters.Append("to_CoworkerLedgerEntry_transactiondatelocal=" + to_CoworkerLedgerEntry_transactiondatelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
+            if (transactiondatelocal.HasValue) { strFilters.Append("CoworkerLedgerEntry_transactiondatelocal=" + transactiondatelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (from_CoworkerLedgerEntry_transactiondatelocal.HasValue) { strFilters.Append("from_CoworkerLedgerEntry_transactiondatelocal=" + from_CoworkerLedgerEntry_transactiondatelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_CoworkerLedgerEntry_transactiondatelocal.HasValue) { strFilters.Append("to_CoworkerLedgerEntry_transactiondatelocal=" + to_CoworkerLedgerEntry_transactiondatelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
             if (connectedtransactionguid.HasValue) { strFilters.Append("CoworkerLedgerEntry_connectedtransactionguid=" + connectedtransactionguid + "&"); }
-            if (from_CoworkerLedgerEntry_CreatedOn.HasValue) { strFilters.Append("from_CoworkerLedgerEntry_CreatedOn=" + from_CoworkerLedgerEntry_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (to_CoworkerLedgerEntry_CreatedOn.HasValue) { strFilters.Append("to_CoworkerLedgerEntry_CreatedOn=" + to_CoworkerLedgerEntry_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (from_CoworkerLedgerEntry_UpdatedOn.HasValue) { strFilters.Append("from_CoworkerLedgerEntry_UpdatedOn=" + from_CoworkerLedgerEntry_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (to_CoworkerLedgerEntry_UpdatedOn.HasValue) { strFilters.Append("to_CoworkerLedgerEntry_UpdatedOn=" + to_CoworkerLedgerEntry_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }            
+            if (from_CoworkerLedgerEntry_CreatedOn.HasValue) { strFilters.Append("from_CoworkerLedgerEntry_CreatedOn=" + from_CoworkerLedgerEntry_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_CoworkerLedgerEntry_CreatedOn.HasValue) { strFilters.Append("to_CoworkerLedgerEntry_CreatedOn=" + to_CoworkerLedgerEntry_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (from_CoworkerLedgerEntry_UpdatedOn.HasValue) { strFilters.Append("from_CoworkerLedgerEntry_UpdatedOn=" + from_CoworkerLedgerEntry_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_CoworkerLedgerEntry_UpdatedOn.HasValue) { strFilters.Append("to_CoworkerLedgerEntry_UpdatedOn=" + to_CoworkerLedgerEntry_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }            
             
             return strFilters.ToString();
         }

@@ -219,31 +219,31 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
             if (regularcharge.HasValue) { strFilters.Append("CoworkerProduct_regularcharge=" + regularcharge + "&"); }
             if (repeatcycle != null) { strFilters.Append("CoworkerProduct_repeatcycle=" + repeatcycle + "&"); }
             if (repeatunit.HasValue) { strFilters.Append("CoworkerProduct_repeatunit=" + repeatunit + "&"); }
-            if (invoiceon.HasValue) { strFilters.Append("CoworkerProduct_invoiceon=" + invoiceon.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
-            if (from_CoworkerProduct_invoiceon.HasValue) { strFilters.Append("from_CoworkerProduct_invoiceon=" + from_CoworkerProduct_invoiceon.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
-            if (to_CoworkerProduct_invoiceon.HasValue) { strFilters.Append("to_CoworkerProduct_invoiceon=" + to_CoworkerProduct_invoiceon.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
-            if (repeatfrom.HasValue) { strFilters.Append("CoworkerProduct_repeatfrom=" + repeatfrom.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
-            if (from_CoworkerProduct_repeatfrom.HasValue) { strFilters.Append("from_CoworkerProduct_repeatfrom=" + from_CoworkerProduct_repeatfrom.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
-            if (to_CoworkerProduct_repeatfrom.HasValue) { strFilters.Append("to_CoworkerProduct_repeatfrom=" + to_CoworkerProduct_repeatfrom.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
-            if (repeatuntil.HasValue) { strFilters.Append("CoworkerProduct_repeatuntil=" + repeatuntil.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
-            if (from_CoworkerProduct_repeatuntil.HasValue) { strFilters.Append("from_CoworkerProduct_repeatuntil=" + from_CoworkerProduct_repeatuntil.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
-            if (to_CoworkerProduct_repeatuntil.HasValue) { strFilters.Append("to_CoworkerProduct_repeatuntil=" + to_CoworkerProduct_repeatuntil.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
-            if (duedate.HasValue) { strFilters.Append("CoworkerProduct_duedate=" + duedate.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
-            if (from_CoworkerProduct_duedate.HasValue) { strFilters.Append("from_CoworkerProduct_duedate=" + from_CoworkerProduct_duedate.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
-            if (to_CoworkerProduct_duedate.HasValue) { strFilters.Append("to_CoworkerProduct_duedate=" + to_CoworkerProduct_duedate.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
+            if (invoiceon.HasValue) { strFilters.Append("CoworkerProduct_invoiceon=" + invoiceon.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (from_CoworkerProduct_invoiceon.HasValue) { strFilters.Append("from_CoworkerProduct_invoiceon=" + from_CoworkerProduct_invoiceon.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_CoworkerProduct_invoiceon.HasValue) { strFilters.Append("to_CoworkerProduct_invoiceon=" + to_CoworkerProduct_invoiceon.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (repeatfrom.HasValue) { strFilters.Append("CoworkerProduct_repeatfrom=" + repeatfrom.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (from_CoworkerProduct_repeatfrom.HasValue) { strFilters.Append("from_CoworkerProduct_repeatfrom=" + from_CoworkerProduct_repeatfrom.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_CoworkerProduct_repeatfrom.HasValue) { strFilters.Append("to_CoworkerProduct_repeatfrom=" + to_CoworkerProduct_repeatfrom.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (repeatuntil.HasValue) { strFilters.Append("CoworkerProduct_repeatuntil=" + repeatuntil.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (from_CoworkerProduct_repeatuntil.HasValue) { strFilters.Append("from_CoworkerProduct_repeatuntil=" + from_CoworkerProduct_repeatuntil.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_CoworkerProduct_repeatuntil.HasValue) { strFilters.Append("to_CoworkerProduct_repeatuntil=" + to_CoworkerProduct_repeatuntil.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (duedate.HasValue) { strFilters.Append("CoworkerProduct_duedate=" + duedate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (from_CoworkerProduct_duedate.HasValue) { strFilters.Append("from_CoworkerProduct_duedate=" + from_CoworkerProduct_duedate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_CoworkerProduct_duedate.HasValue) { strFilters.Append("to_CoworkerProduct_duedate=" + to_CoworkerProduct_duedate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
             if (invoiced.HasValue) { strFilters.Append("CoworkerProduct_invoiced=" + invoiced + "&"); }
-            if (invoicedon.HasValue) { strFilters.Append("CoworkerProduct_invoicedon=" + invoicedon.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
-            if (from_CoworkerProduct_invoicedon.HasValue) { strFilters.Append("from_CoworkerProduct_invoicedon=" + from_CoworkerProduct_invoicedon.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
-            if (to_CoworkerProduct_invoicedon.HasValue) { strFilters.Append("to_CoworkerProduct_invoicedon=" + to_CoworkerProduct_invoicedon.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
+            if (invoicedon.HasValue) { strFilters.Append("CoworkerProduct_invoicedon=" + invoicedon.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (from_CoworkerProduct_invoicedon.HasValue) { strFilters.Append("from_CoworkerProduct_invoicedon=" + from_CoworkerProduct_invoicedon.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_CoworkerProduct_invoicedon.HasValue) { strFilters.Append("to_CoworkerProduct_invoicedon=" + to_CoworkerProduct_invoicedon.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
             if (fromtariff.HasValue) { strFilters.Append("CoworkerProduct_fromtariff=" + fromtariff + "&"); }
             if (bookinguniqueid.HasValue) { strFilters.Append("CoworkerProduct_bookinguniqueid=" + bookinguniqueid + "&"); }
             if (mrmreminded.HasValue) { strFilters.Append("CoworkerProduct_mrmreminded=" + mrmreminded + "&"); }
             if (contractdeposituniqueid.HasValue) { strFilters.Append("CoworkerProduct_contractdeposituniqueid=" + contractdeposituniqueid + "&"); }
             if (proposaluniqueid.HasValue) { strFilters.Append("CoworkerProduct_proposaluniqueid=" + proposaluniqueid + "&"); }
-            if (from_CoworkerProduct_CreatedOn.HasValue) { strFilters.Append("from_CoworkerProduct_CreatedOn=" + from_CoworkerProduct_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (to_CoworkerProduct_CreatedOn.HasValue) { strFilters.Append("to_CoworkerProduct_CreatedOn=" + to_CoworkerProduct_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (from_CoworkerProduct_UpdatedOn.HasValue) { strFilters.Append("from_CoworkerProduct_UpdatedOn=" + from_CoworkerProduct_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (to_CoworkerProduct_UpdatedOn.HasValue) { strFilters.Append("to_CoworkerProduct_UpdatedOn=" + to_CoworkerProduct_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }            
+            if (from_CoworkerProduct_CreatedOn.HasValue) { strFilters.Append("from_CoworkerProduct_CreatedOn=" + from_CoworkerProduct_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_CoworkerProduct_CreatedOn.HasValue) { strFilters.Append("to_CoworkerProduct_CreatedOn=" + to_CoworkerProduct_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (from_CoworkerProduct_UpdatedOn.HasValue) { strFilters.Append("from_CoworkerProduct_UpdatedOn=" + from_CoworkerProduct_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_CoworkerProduct_UpdatedOn.HasValue) { strFilters.Append("to_CoworkerProduct_UpdatedOn=" + to_CoworkerProduct_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }            
             
             return strFilters.ToString();
         }

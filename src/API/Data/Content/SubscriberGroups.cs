@@ -108,19 +108,19 @@ namespace Telmera.Coworking.API.Connector.Data.Content
             }
             if (from_SubscriberGroup_CreatedOn != null)
             {
-                urlFilters.Append("from_SubscriberGroup_CreatedOn=" + from_SubscriberGroup_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                urlFilters.Append("from_SubscriberGroup_CreatedOn=" + from_SubscriberGroup_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_SubscriberGroup_CreatedOn != null)
             {
-                urlFilters.Append("to_SubscriberGroup_CreatedOn=" + to_SubscriberGroup_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                urlFilters.Append("to_SubscriberGroup_CreatedOn=" + to_SubscriberGroup_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_SubscriberGroup_UpdatedOn != null)
             {
-                urlFilters.Append("from_SubscriberGroup_UpdatedOn=" + from_SubscriberGroup_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                urlFilters.Append("from_SubscriberGroup_UpdatedOn=" + from_SubscriberGroup_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_SubscriberGroup_UpdatedOn != null)
             {
-                urlFilters.Append("to_SubscriberGroup_UpdatedOn=" + to_SubscriberGroup_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                urlFilters.Append("to_SubscriberGroup_UpdatedOn=" + to_SubscriberGroup_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             return urlFilters.ToString();
         }

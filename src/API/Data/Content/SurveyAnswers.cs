@@ -84,19 +84,19 @@ namespace Telmera.Coworking.API.Connector.Data.Content
             }
             if (from_SurveyAnswer_CreatedOn != null)
             {
-                urlFilters.Append("from_SurveyAnswer_CreatedOn=" + from_SurveyAnswer_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                urlFilters.Append("from_SurveyAnswer_CreatedOn=" + from_SurveyAnswer_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_SurveyAnswer_CreatedOn != null)
             {
-                urlFilters.Append("to_SurveyAnswer_CreatedOn=" + to_SurveyAnswer_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                urlFilters.Append("to_SurveyAnswer_CreatedOn=" + to_SurveyAnswer_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_SurveyAnswer_UpdatedOn != null)
             {
-                urlFilters.Append("from_SurveyAnswer_UpdatedOn=" + from_SurveyAnswer_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                urlFilters.Append("from_SurveyAnswer_UpdatedOn=" + from_SurveyAnswer_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_SurveyAnswer_UpdatedOn != null)
             {
-                urlFilters.Append("to_SurveyAnswer_UpdatedOn=" + to_SurveyAnswer_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                urlFilters.Append("to_SurveyAnswer_UpdatedOn=" + to_SurveyAnswer_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             return urlFilters.ToString();
         }

@@ -104,19 +104,19 @@ namespace Telmera.Coworking.API.Connector.Data.Content
             }
             if (from_SurveyQuestion_CreatedOn != null)
             {
-                urlFilters.Append("from_SurveyQuestion_CreatedOn=" + from_SurveyQuestion_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                urlFilters.Append("from_SurveyQuestion_CreatedOn=" + from_SurveyQuestion_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_SurveyQuestion_CreatedOn != null)
             {
-                urlFilters.Append("to_SurveyQuestion_CreatedOn=" + to_SurveyQuestion_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                urlFilters.Append("to_SurveyQuestion_CreatedOn=" + to_SurveyQuestion_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_SurveyQuestion_UpdatedOn != null)
             {
-                urlFilters.Append("from_SurveyQuestion_UpdatedOn=" + from_SurveyQuestion_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                urlFilters.Append("from_SurveyQuestion_UpdatedOn=" + from_SurveyQuestion_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_SurveyQuestion_UpdatedOn != null)
             {
-                urlFilters.Append("to_SurveyQuestion_UpdatedOn=" + to_SurveyQuestion_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                urlFilters.Append("to_SurveyQuestion_UpdatedOn=" + to_SurveyQuestion_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             return urlFilters.ToString();
         }

@@ -86,16 +86,16 @@ namespace Telmera.Coworking.API.Connector.Data.Crm {
 				options.Append("CannedResponse_messagetext=" + Utils.UrlUtils.UrlEncode(messagetext) + "&");
 			}
 			if (from_CannedResponse_CreatedOn != null) {
-				options.Append("from_CannedResponse_CreatedOn=" + (from_CannedResponse_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")) + "&");
+				options.Append("from_CannedResponse_CreatedOn=" + (from_CannedResponse_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
 			if (to_CannedResponse_CreatedOn != null) {
-				options.Append("to_CannedResponse_CreatedOn=" + (to_CannedResponse_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")) + "&");
+				options.Append("to_CannedResponse_CreatedOn=" + (to_CannedResponse_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
 			if (from_CannedResponse_UpdatedOn != null) {
-				options.Append("from_CannedResponse_UpdatedOn=" + (from_CannedResponse_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")) + "&");
+				options.Append("from_CannedResponse_UpdatedOn=" + (from_CannedResponse_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
 			if (to_CannedResponse_UpdatedOn != null) {
-				options.Append("to_CannedResponse_UpdatedOn=" + (to_CannedResponse_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")) + "&");
+				options.Append("to_CannedResponse_UpdatedOn=" + (to_CannedResponse_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
 			return options.ToString();
 		}

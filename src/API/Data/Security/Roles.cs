@@ -54,16 +54,16 @@ namespace Telmera.Coworking.API.Connector.Data.Security {
 				options.Append("Role_userroles=" + userroles + "&");
 			}
 			if (from_Role_CreatedOn != null) {
-				options.Append("from_Role_CreatedOn=" + (from_Role_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")) + "&");
+				options.Append("from_Role_CreatedOn=" + (from_Role_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
 			if (to_Role_CreatedOn != null) {
-				options.Append("to_Role_CreatedOn=" + (to_Role_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")) + "&");
+				options.Append("to_Role_CreatedOn=" + (to_Role_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
 			if (from_Role_UpdatedOn != null) {
-				options.Append("from_Role_UpdatedOn=" + (from_Role_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")) + "&");
+				options.Append("from_Role_UpdatedOn=" + (from_Role_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
 			if (to_Role_UpdatedOn != null) {
-				options.Append("to_Role_UpdatedOn=" + (to_Role_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")) + "&");
+				options.Append("to_Role_UpdatedOn=" + (to_Role_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
 			return options.ToString();
 		}

@@ -91,16 +91,16 @@ namespace Telmera.Coworking.API.Connector.Data.Security {
 				options.Append("UserRole_users=" + users + "&");
 			}
 			if (from_UserRole_CreatedOn != null) {
-				options.Append("from_UserRole_CreatedOn=" + (from_UserRole_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")) + "&");
+				options.Append("from_UserRole_CreatedOn=" + (from_UserRole_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
 			if (to_UserRole_CreatedOn != null) {
-				options.Append("to_UserRole_CreatedOn=" + (to_UserRole_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")) + "&");
+				options.Append("to_UserRole_CreatedOn=" + (to_UserRole_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
 			if (from_UserRole_UpdatedOn != null) {
-				options.Append("from_UserRole_UpdatedOn=" + (from_UserRole_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")) + "&");
+				options.Append("from_UserRole_UpdatedOn=" + (from_UserRole_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
 			if (to_UserRole_UpdatedOn != null) {
-				options.Append("to_UserRole_UpdatedOn=" + (to_UserRole_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")) + "&");
+				options.Append("to_UserRole_UpdatedOn=" + (to_UserRole_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
 			return options.ToString();
 		}

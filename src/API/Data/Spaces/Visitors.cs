@@ -141,25 +141,25 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces {
 				options.Append("Visitor_companyname=" + Utils.UrlUtils.UrlEncode(companyname) + "&");
 			}
 			if (expectedarrival != null) {
-				options.Append("Visitor_expectedarrival=" + (expectedarrival.Value.ToString("yyyy-MM-ddTHH:mm")) + "&");
+				options.Append("Visitor_expectedarrival=" + (expectedarrival.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
 			if (from_Visitor_expectedarrival != null) {
-				options.Append("from_Visitor_expectedarrival=" + (from_Visitor_expectedarrival.Value.ToString("yyyy-MM-ddTHH:mm")) + "&");
+				options.Append("from_Visitor_expectedarrival=" + (from_Visitor_expectedarrival.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
 			if (to_Visitor_expectedarrival != null) {
-				options.Append("to_Visitor_expectedarrival=" + (to_Visitor_expectedarrival.Value.ToString("yyyy-MM-ddTHH:mm")) + "&");
+				options.Append("to_Visitor_expectedarrival=" + (to_Visitor_expectedarrival.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
 			if (arrived.HasValue) {
 				options.Append("Visitor_arrived=" + arrived + "&");
 			}
 			if (arrivaldate != null) {
-				options.Append("Visitor_arrivaldate=" + (arrivaldate.Value.ToString("yyyy-MM-ddTHH:mm")) + "&");
+				options.Append("Visitor_arrivaldate=" + (arrivaldate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
 			if (from_Visitor_arrivaldate != null) {
-				options.Append("from_Visitor_arrivaldate=" + (from_Visitor_arrivaldate.Value.ToString("yyyy-MM-ddTHH:mm")) + "&");
+				options.Append("from_Visitor_arrivaldate=" + (from_Visitor_arrivaldate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
 			if (to_Visitor_arrivaldate != null) {
-				options.Append("to_Visitor_arrivaldate=" + (to_Visitor_arrivaldate.Value.ToString("yyyy-MM-ddTHH:mm")) + "&");
+				options.Append("to_Visitor_arrivaldate=" + (to_Visitor_arrivaldate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
 			if (notified.HasValue) {
 				options.Append("Visitor_notified=" + notified + "&");
@@ -171,16 +171,16 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces {
 				options.Append("Visitor_tourconfirmed=" + tourconfirmed + "&");
 			}
 			if (from_Visitor_CreatedOn != null) {
-				options.Append("from_Visitor_CreatedOn=" + (from_Visitor_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")) + "&");
+				options.Append("from_Visitor_CreatedOn=" + (from_Visitor_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
 			if (to_Visitor_CreatedOn != null) {
-				options.Append("to_Visitor_CreatedOn=" + (to_Visitor_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")) + "&");
+				options.Append("to_Visitor_CreatedOn=" + (to_Visitor_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
 			if (from_Visitor_UpdatedOn != null) {
-				options.Append("from_Visitor_UpdatedOn=" + (from_Visitor_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")) + "&");
+				options.Append("from_Visitor_UpdatedOn=" + (from_Visitor_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
 			if (to_Visitor_UpdatedOn != null) {
-				options.Append("to_Visitor_UpdatedOn=" + (to_Visitor_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")) + "&");
+				options.Append("to_Visitor_UpdatedOn=" + (to_Visitor_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
 			return options.ToString();
 		}

@@ -85,19 +85,19 @@ namespace Telmera.Coworking.API.Connector.Data.Content
 			}
 			if (from_ImageFile_CreatedOn != null)
 			{
-				props.Append("from_ImageFile_CreatedOn=" + from_ImageFile_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				props.Append("from_ImageFile_CreatedOn=" + from_ImageFile_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_ImageFile_CreatedOn != null)
 			{
-				props.Append("to_ImageFile_CreatedOn=" + to_ImageFile_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				props.Append("to_ImageFile_CreatedOn=" + to_ImageFile_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_ImageFile_UpdatedOn != null)
 			{
-				props.Append("from_ImageFile_UpdatedOn=" + from_ImageFile_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				props.Append("from_ImageFile_UpdatedOn=" + from_ImageFile_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_ImageFile_UpdatedOn != null)
 			{
-				props.Append("to_ImageFile_UpdatedOn=" + to_ImageFile_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				props.Append("to_ImageFile_UpdatedOn=" + to_ImageFile_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			return props.ToString();
 		}

@@ -109,19 +109,19 @@ namespace Telmera.Coworking.API.Connector.Data.Content
 			}
 			if (from_NewsLetterSubscriber_CreatedOn != null)
 			{
-				props.Append("from_NewsLetterSubscriber_CreatedOn=" + from_NewsLetterSubscriber_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				props.Append("from_NewsLetterSubscriber_CreatedOn=" + from_NewsLetterSubscriber_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_NewsLetterSubscriber_CreatedOn != null)
 			{
-				props.Append("to_NewsLetterSubscriber_CreatedOn=" + to_NewsLetterSubscriber_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				props.Append("to_NewsLetterSubscriber_CreatedOn=" + to_NewsLetterSubscriber_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_NewsLetterSubscriber_UpdatedOn != null)
 			{
-				props.Append("from_NewsLetterSubscriber_UpdatedOn=" + from_NewsLetterSubscriber_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				props.Append("from_NewsLetterSubscriber_UpdatedOn=" + from_NewsLetterSubscriber_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_NewsLetterSubscriber_UpdatedOn != null)
 			{
-				props.Append("to_NewsLetterSubscriber_UpdatedOn=" + to_NewsLetterSubscriber_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				props.Append("to_NewsLetterSubscriber_UpdatedOn=" + to_NewsLetterSubscriber_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			return props.ToString();
 		}

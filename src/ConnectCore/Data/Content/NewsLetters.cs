@@ -77,15 +77,15 @@ namespace Telmera.Coworking.API.Connector.Data.Content
 			}
 			if (lastsent != null)
 			{
-				props.Append("NewsLetter_lastsent=" + lastsent.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				props.Append("NewsLetter_lastsent=" + lastsent.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_NewsLetter_lastsent != null)
 			{
-				props.Append("from_NewsLetter_lastsent=" + from_NewsLetter_lastsent.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				props.Append("from_NewsLetter_lastsent=" + from_NewsLetter_lastsent.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_NewsLetter_lastsent != null)
 			{
-				props.Append("to_NewsLetter_lastsent=" + to_NewsLetter_lastsent.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				props.Append("to_NewsLetter_lastsent=" + to_NewsLetter_lastsent.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if(language != null)
 			{
@@ -97,19 +97,19 @@ namespace Telmera.Coworking.API.Connector.Data.Content
 			}
 			if (from_NewsLetter_CreatedOn != null)
 			{
-				props.Append("from_NewsLetter_CreatedOn=" + from_NewsLetter_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				props.Append("from_NewsLetter_CreatedOn=" + from_NewsLetter_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_NewsLetter_CreatedOn != null)
 			{
-				props.Append("to_NewsLetter_CreatedOn=" + to_NewsLetter_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				props.Append("to_NewsLetter_CreatedOn=" + to_NewsLetter_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_NewsLetter_UpdatedOn != null)
 			{
-				props.Append("from_NewsLetter_UpdatedOn=" + from_NewsLetter_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				props.Append("from_NewsLetter_UpdatedOn=" + from_NewsLetter_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_NewsLetter_UpdatedOn != null)
 			{
-				props.Append("to_NewsLetter_UpdatedOn=" + to_NewsLetter_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				props.Append("to_NewsLetter_UpdatedOn=" + to_NewsLetter_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			return props.ToString();
 		}

@@ -78,31 +78,31 @@ namespace Telmera.Coworking.API.Connector.Data.Content
 			}
 			if (createdonlocal != null)
 			{
-				props.Append("SubscriberActivity_createdonlocal=" + createdonlocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				props.Append("SubscriberActivity_createdonlocal=" + createdonlocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_SubscriberActivity_createdonlocal != null)
 			{
-				props.Append("from_SubscriberActivity_createdonlocal=" + from_SubscriberActivity_createdonlocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				props.Append("from_SubscriberActivity_createdonlocal=" + from_SubscriberActivity_createdonlocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_SubscriberActivity_createdonlocal != null)
 			{
-				props.Append("to_SubscriberActivity_createdonlocal=" + to_SubscriberActivity_createdonlocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				props.Append("to_SubscriberActivity_createdonlocal=" + to_SubscriberActivity_createdonlocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_SubscriberActivity_CreatedOn != null)
 			{
-				props.Append("from_SubscriberActivity_CreatedOn=" + from_SubscriberActivity_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				props.Append("from_SubscriberActivity_CreatedOn=" + from_SubscriberActivity_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_SubscriberActivity_CreatedOn != null)
 			{
-				props.Append("to_SubscriberActivity_CreatedOn=" + to_SubscriberActivity_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				props.Append("to_SubscriberActivity_CreatedOn=" + to_SubscriberActivity_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_SubscriberActivity_UpdatedOn != null)
 			{
-				props.Append("from_SubscriberActivity_UpdatedOn=" + from_SubscriberActivity_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				props.Append("from_SubscriberActivity_UpdatedOn=" + from_SubscriberActivity_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_SubscriberActivity_UpdatedOn != null)
 			{
-				props.Append("to_SubscriberActivity_UpdatedOn=" + to_SubscriberActivity_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				props.Append("to_SubscriberActivity_UpdatedOn=" + to_SubscriberActivity_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			return props.ToString();
 		}

@@ -75,16 +75,16 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
                 q.Append("AutomationTileAudit_tileaudittype=" + tileaudittype + "&");
             }
             if (from_AutomationTileAudit_CreatedOn.HasValue) {
-                q.Append("from_AutomationTileAudit_CreatedOn=" + from_AutomationTileAudit_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                q.Append("from_AutomationTileAudit_CreatedOn=" + from_AutomationTileAudit_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_AutomationTileAudit_CreatedOn.HasValue) {
-                q.Append("to_AutomationTileAudit_CreatedOn=" + to_AutomationTileAudit_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                q.Append("to_AutomationTileAudit_CreatedOn=" + to_AutomationTileAudit_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_AutomationTileAudit_UpdatedOn.HasValue) {
-                q.Append("from_AutomationTileAudit_UpdatedOn=" + from_AutomationTileAudit_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                q.Append("from_AutomationTileAudit_UpdatedOn=" + from_AutomationTileAudit_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_AutomationTileAudit_UpdatedOn.HasValue) {
-                q.Append("to_AutomationTileAudit_UpdatedOn=" + to_AutomationTileAudit_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                q.Append("to_AutomationTileAudit_UpdatedOn=" + to_AutomationTileAudit_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             return q.ToString();
         }

@@ -219,11 +219,11 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			if (currentstock.HasValue) nvc.Append($"Product_currentstock={currentstock}&");
 			if (stockalertlevel.HasValue) nvc.Append($"Product_stockalertlevel={stockalertlevel}&");
 
-            if (from_Product_CreatedOn.HasValue) nvc.Append("from_Product_CreatedOn=" + from_Product_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
-			if (to_Product_CreatedOn.HasValue) nvc.Append("to_Product_CreatedOn=" + to_Product_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+            if (from_Product_CreatedOn.HasValue) nvc.Append("from_Product_CreatedOn=" + from_Product_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+			if (to_Product_CreatedOn.HasValue) nvc.Append("to_Product_CreatedOn=" + to_Product_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
-            if (from_Product_UpdatedOn.HasValue) nvc.Append("from_Product_UpdatedOn=" + from_Product_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
-			if (to_Product_UpdatedOn.HasValue) nvc.Append("to_Product_UpdatedOn=" + to_Product_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+            if (from_Product_UpdatedOn.HasValue) nvc.Append("from_Product_UpdatedOn=" + from_Product_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+			if (to_Product_UpdatedOn.HasValue) nvc.Append("to_Product_UpdatedOn=" + to_Product_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
 			return nvc.ToString();
 		}

@@ -163,11 +163,11 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			if (null != expirationtype) nvc.Append($"ProductTimePass_expirationtype=" + expirationtype + "&");
 			if (expiresin.HasValue) nvc.Append($"ProductTimePass_expiresin={expiresin}&");
 
-            if (from_ProductTimePass_CreatedOn.HasValue) nvc.Append("from_ProductTimePass_CreatedOn=" + from_ProductTimePass_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
-			if (to_ProductTimePass_CreatedOn.HasValue) nvc.Append("to_ProductTimePass_CreatedOn=" + to_ProductTimePass_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+            if (from_ProductTimePass_CreatedOn.HasValue) nvc.Append("from_ProductTimePass_CreatedOn=" + from_ProductTimePass_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+			if (to_ProductTimePass_CreatedOn.HasValue) nvc.Append("to_ProductTimePass_CreatedOn=" + to_ProductTimePass_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
-            if (from_ProductTimePass_UpdatedOn.HasValue) nvc.Append("from_ProductTimePass_UpdatedOn=" + from_ProductTimePass_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
-			if (to_ProductTimePass_UpdatedOn.HasValue) nvc.Append("to_ProductTimePass_UpdatedOn=" + to_ProductTimePass_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+            if (from_ProductTimePass_UpdatedOn.HasValue) nvc.Append("from_ProductTimePass_UpdatedOn=" + from_ProductTimePass_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+			if (to_ProductTimePass_UpdatedOn.HasValue) nvc.Append("to_ProductTimePass_UpdatedOn=" + to_ProductTimePass_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
 			return nvc.ToString();
 		}

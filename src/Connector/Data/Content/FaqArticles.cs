@@ -93,10 +93,10 @@ namespace Telmera.Coworking.API.Connector.Data.Content
       if (groupname != null) { sbQs.Append("FaqArticle_groupname=" + Utils.UrlUtils.UrlEncode(groupname) + "&"); }
       if (displayorder != null) { sbQs.Append("FaqArticle_displayorder=" + displayorder + "&"); }
       if (showinhomepage != null) { sbQs.Append("FaqArticle_showinhomepage=" + showinhomepage + "&"); }
-      if (from_FaqArticle_CreatedOn != null) { sbQs.Append("from_FaqArticle_CreatedOn=" + from_FaqArticle_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-      if (to_FaqArticle_CreatedOn != null)   { sbQs.Append("to_FaqArticle_CreatedOn="   + to_FaqArticle_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-      if (from_FaqArticle_UpdatedOn != null) { sbQs.Append("from_FaqArticle_UpdatedOn=" + from_FaqArticle_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-      if (to_FaqArticle_UpdatedOn != null)   { sbQs.Append("to_FaqArticle_UpdatedOn="   + to_FaqArticle_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
+      if (from_FaqArticle_CreatedOn != null) { sbQs.Append("from_FaqArticle_CreatedOn=" + from_FaqArticle_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+      if (to_FaqArticle_CreatedOn != null)   { sbQs.Append("to_FaqArticle_CreatedOn="   + to_FaqArticle_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+      if (from_FaqArticle_UpdatedOn != null) { sbQs.Append("from_FaqArticle_UpdatedOn=" + from_FaqArticle_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+      if (to_FaqArticle_UpdatedOn != null)   { sbQs.Append("to_FaqArticle_UpdatedOn="   + to_FaqArticle_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
       return sbQs.ToString();
     }
   }

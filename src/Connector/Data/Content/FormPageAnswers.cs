@@ -67,10 +67,10 @@ namespace Telmera.Coworking.API.Connector.Data.Content
       if (formpagerequest != null) { sbQs.Append("FormPageAnswer_formpagerequest=" + formpagerequest + "&"); }
       if (formpagequestion != null) { sbQs.Append("FormPageAnswer_formpagequestion=" + formpagequestion + "&"); }
       if (value != null) { sbQs.Append("FormPageAnswer_value=" + Utils.UrlUtils.UrlEncode(value) + "&"); }
-      if (from_FormPageAnswer_CreatedOn != null) { sbQs.Append("from_FormPageAnswer_CreatedOn=" + from_FormPageAnswer_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-      if (to_FormPageAnswer_CreatedOn != null)   { sbQs.Append("to_FormPageAnswer_CreatedOn="   + to_FormPageAnswer_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-      if (from_FormPageAnswer_UpdatedOn != null) { sbQs.Append("from_FormPageAnswer_UpdatedOn=" + from_FormPageAnswer_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-      if (to_FormPageAnswer_UpdatedOn != null)   { sbQs.Append("to_FormPageAnswer_UpdatedOn="   + to_FormPageAnswer_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
+      if (from_FormPageAnswer_CreatedOn != null) { sbQs.Append("from_FormPageAnswer_CreatedOn=" + from_FormPageAnswer_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+      if (to_FormPageAnswer_CreatedOn != null)   { sbQs.Append("to_FormPageAnswer_CreatedOn="   + to_FormPageAnswer_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+      if (from_FormPageAnswer_UpdatedOn != null) { sbQs.Append("from_FormPageAnswer_UpdatedOn=" + from_FormPageAnswer_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+      if (to_FormPageAnswer_UpdatedOn != null)   { sbQs.Append("to_FormPageAnswer_UpdatedOn="   + to_FormPageAnswer_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
       return sbQs.ToString();
     }
   }

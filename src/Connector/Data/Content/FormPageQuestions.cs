@@ -92,10 +92,10 @@ namespace Telmera.Coworking.API.Connector.Data.Content
       if (displayorder != null) { sbQs.Append("FormPageQuestion_displayorder=" + displayorder + "&"); }
       if (allowmultipleoptions != null) { sbQs.Append("FormPageQuestion_allowmultipleoptions=" + allowmultipleoptions + "&"); }
       if (questiontype != null) { sbQs.Append("FormPageQuestion_questiontype=" + questiontype + "&"); }
-      if (from_FormPageQuestion_CreatedOn != null) { sbQs.Append("from_FormPageQuestion_CreatedOn=" + from_FormPageQuestion_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-      if (to_FormPageQuestion_CreatedOn != null)   { sbQs.Append("to_FormPageQuestion_CreatedOn="   + to_FormPageQuestion_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-      if (from_FormPageQuestion_UpdatedOn != null) { sbQs.Append("from_FormPageQuestion_UpdatedOn=" + from_FormPageQuestion_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-      if (to_FormPageQuestion_UpdatedOn != null)   { sbQs.Append("to_FormPageQuestion_UpdatedOn="   + to_FormPageQuestion_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
+      if (from_FormPageQuestion_CreatedOn != null) { sbQs.Append("from_FormPageQuestion_CreatedOn=" + from_FormPageQuestion_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+      if (to_FormPageQuestion_CreatedOn != null)   { sbQs.Append("to_FormPageQuestion_CreatedOn="   + to_FormPageQuestion_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+      if (from_FormPageQuestion_UpdatedOn != null) { sbQs.Append("from_FormPageQuestion_UpdatedOn=" + from_FormPageQuestion_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+      if (to_FormPageQuestion_UpdatedOn != null)   { sbQs.Append("to_FormPageQuestion_UpdatedOn="   + to_FormPageQuestion_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
       return sbQs.ToString();
     }
   }

@@ -82,14 +82,14 @@ namespace Telmera.Coworking.API.Connector.Data.Content
 
       if (coworker != null) { sbQs.Append("FormPageRequest_coworker=" + coworker + "&"); }
       if (formpage != null) { sbQs.Append("FormPageRequest_formpage=" + formpage + "&"); }
-      if (senton != null) { sbQs.Append("FormPageRequest_senton=" + senton.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
-      if (from_FormPageRequest_senton != null) { sbQs.Append("from_FormPageRequest_senton=" + from_FormPageRequest_senton.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
-      if (to_FormPageRequest_senton != null)   { sbQs.Append("to_FormPageRequest_senton="   + to_FormPageRequest_senton.Value.ToString("yyyy-MM-ddTHH:mm") + "&"); }
+      if (senton != null) { sbQs.Append("FormPageRequest_senton=" + senton.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+      if (from_FormPageRequest_senton != null) { sbQs.Append("from_FormPageRequest_senton=" + from_FormPageRequest_senton.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+      if (to_FormPageRequest_senton != null)   { sbQs.Append("to_FormPageRequest_senton="   + to_FormPageRequest_senton.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
       if (submitted != null) { sbQs.Append("FormPageRequest_submitted=" + submitted + "&"); }
-      if (from_FormPageRequest_CreatedOn != null) { sbQs.Append("from_FormPageRequest_CreatedOn=" + from_FormPageRequest_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-      if (to_FormPageRequest_CreatedOn != null)   { sbQs.Append("to_FormPageRequest_CreatedOn="   + to_FormPageRequest_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-      if (from_FormPageRequest_UpdatedOn != null) { sbQs.Append("from_FormPageRequest_UpdatedOn=" + from_FormPageRequest_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-      if (to_FormPageRequest_UpdatedOn != null)   { sbQs.Append("to_FormPageRequest_UpdatedOn="   + to_FormPageRequest_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
+      if (from_FormPageRequest_CreatedOn != null) { sbQs.Append("from_FormPageRequest_CreatedOn=" + from_FormPageRequest_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+      if (to_FormPageRequest_CreatedOn != null)   { sbQs.Append("to_FormPageRequest_CreatedOn="   + to_FormPageRequest_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+      if (from_FormPageRequest_UpdatedOn != null) { sbQs.Append("from_FormPageRequest_UpdatedOn=" + from_FormPageRequest_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+      if (to_FormPageRequest_UpdatedOn != null)   { sbQs.Append("to_FormPageRequest_UpdatedOn="   + to_FormPageRequest_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
       return sbQs.ToString();
     }
   }

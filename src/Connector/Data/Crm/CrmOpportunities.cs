@@ -142,17 +142,17 @@ namespace Telmera.Coworking.API.Connector.Data.Crm
 
             if (duedate != null)
             {
-                sb.Append("CrmOpportunity_duedate=" + duedate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("CrmOpportunity_duedate=" + duedate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_CrmOpportunity_duedate != null)
             {
-                sb.Append("from_CrmOpportunity_duedate=" + from_CrmOpportunity_duedate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("from_CrmOpportunity_duedate=" + from_CrmOpportunity_duedate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_CrmOpportunity_duedate != null)
             {
-                sb.Append("to_CrmOpportunity_duedate=" + to_CrmOpportunity_duedate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("to_CrmOpportunity_duedate=" + to_CrmOpportunity_duedate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (value != null)
@@ -182,32 +182,32 @@ namespace Telmera.Coworking.API.Connector.Data.Crm
 
             if (wonon != null)
             {
-                sb.Append("CrmOpportunity_wonon=" + wonon.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("CrmOpportunity_wonon=" + wonon.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_CrmOpportunity_wonon != null)
             {
-                sb.Append("from_CrmOpportunity_wonon=" + from_CrmOpportunity_wonon.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("from_CrmOpportunity_wonon=" + from_CrmOpportunity_wonon.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_CrmOpportunity_wonon != null)
             {
-                sb.Append("to_CrmOpportunity_wonon=" + to_CrmOpportunity_wonon.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("to_CrmOpportunity_wonon=" + to_CrmOpportunity_wonon.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (loston != null)
             {
-                sb.Append("CrmOpportunity_loston=" + loston.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("CrmOpportunity_loston=" + loston.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_CrmOpportunity_loston != null)
             {
-                sb.Append("from_CrmOpportunity_loston=" + from_CrmOpportunity_loston.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("from_CrmOpportunity_loston=" + from_CrmOpportunity_loston.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_CrmOpportunity_loston != null)
             {
-                sb.Append("to_CrmOpportunity_loston=" + to_CrmOpportunity_loston.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("to_CrmOpportunity_loston=" + to_CrmOpportunity_loston.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (position != null)
@@ -217,22 +217,22 @@ namespace Telmera.Coworking.API.Connector.Data.Crm
 
             if (from_CrmOpportunity_CreatedOn != null)
             {
-                sb.Append("from_CrmOpportunity_CreatedOn=" + from_CrmOpportunity_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_CrmOpportunity_CreatedOn=" + from_CrmOpportunity_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_CrmOpportunity_CreatedOn != null)
             {
-                sb.Append("to_CrmOpportunity_CreatedOn=" + to_CrmOpportunity_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_CrmOpportunity_CreatedOn=" + to_CrmOpportunity_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_CrmOpportunity_UpdatedOn != null)
             {
-                sb.Append("from_CrmOpportunity_UpdatedOn=" + from_CrmOpportunity_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_CrmOpportunity_UpdatedOn=" + from_CrmOpportunity_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_CrmOpportunity_UpdatedOn != null)
             {
-                sb.Append("to_CrmOpportunity_UpdatedOn=" + to_CrmOpportunity_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_CrmOpportunity_UpdatedOn=" + to_CrmOpportunity_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             return sb.ToString();

@@ -107,32 +107,32 @@ namespace Telmera.Coworking.API.Connector.Data.Crm
 
             if (fromtime != null)
             {
-                sb.Append("CrmOpportunityHistory_fromtime=" + fromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("CrmOpportunityHistory_fromtime=" + fromtime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_CrmOpportunityHistory_fromtime != null)
             {
-                sb.Append("from_CrmOpportunityHistory_fromtime=" + from_CrmOpportunityHistory_fromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("from_CrmOpportunityHistory_fromtime=" + from_CrmOpportunityHistory_fromtime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_CrmOpportunityHistory_fromtime != null)
             {
-                sb.Append("to_CrmOpportunityHistory_fromtime=" + to_CrmOpportunityHistory_fromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("to_CrmOpportunityHistory_fromtime=" + to_CrmOpportunityHistory_fromtime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (totime != null)
             {
-                sb.Append("CrmOpportunityHistory_totime=" + totime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("CrmOpportunityHistory_totime=" + totime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_CrmOpportunityHistory_totime != null)
             {
-                sb.Append("from_CrmOpportunityHistory_totime=" + from_CrmOpportunityHistory_totime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("from_CrmOpportunityHistory_totime=" + from_CrmOpportunityHistory_totime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_CrmOpportunityHistory_totime != null)
             {
-                sb.Append("to_CrmOpportunityHistory_totime=" + to_CrmOpportunityHistory_totime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("to_CrmOpportunityHistory_totime=" + to_CrmOpportunityHistory_totime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (newcrmboardcolumn != null)
@@ -147,22 +147,22 @@ namespace Telmera.Coworking.API.Connector.Data.Crm
 
             if (from_CrmOpportunityHistory_CreatedOn != null)
             {
-                sb.Append("from_CrmOpportunityHistory_CreatedOn=" + from_CrmOpportunityHistory_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_CrmOpportunityHistory_CreatedOn=" + from_CrmOpportunityHistory_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_CrmOpportunityHistory_CreatedOn != null)
             {
-                sb.Append("to_CrmOpportunityHistory_CreatedOn=" + to_CrmOpportunityHistory_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_CrmOpportunityHistory_CreatedOn=" + to_CrmOpportunityHistory_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_CrmOpportunityHistory_UpdatedOn != null)
             {
-                sb.Append("from_CrmOpportunityHistory_UpdatedOn=" + from_CrmOpportunityHistory_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_CrmOpportunityHistory_UpdatedOn=" + from_CrmOpportunityHistory_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_CrmOpportunityHistory_UpdatedOn != null)
             {
-                sb.Append("to_CrmOpportunityHistory_UpdatedOn=" + to_CrmOpportunityHistory_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_CrmOpportunityHistory_UpdatedOn=" + to_CrmOpportunityHistory_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             return sb.ToString();

@@ -112,22 +112,22 @@ namespace Telmera.Coworking.API.Connector.Data.Crm
 
             if (from_CrmOpportunityImportFile_CreatedOn != null)
             {
-                sb.Append("from_CrmOpportunityImportFile_CreatedOn=" + from_CrmOpportunityImportFile_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_CrmOpportunityImportFile_CreatedOn=" + from_CrmOpportunityImportFile_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_CrmOpportunityImportFile_CreatedOn != null)
             {
-                sb.Append("to_CrmOpportunityImportFile_CreatedOn=" + to_CrmOpportunityImportFile_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_CrmOpportunityImportFile_CreatedOn=" + to_CrmOpportunityImportFile_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_CrmOpportunityImportFile_UpdatedOn != null)
             {
-                sb.Append("from_CrmOpportunityImportFile_UpdatedOn=" + from_CrmOpportunityImportFile_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_CrmOpportunityImportFile_UpdatedOn=" + from_CrmOpportunityImportFile_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_CrmOpportunityImportFile_UpdatedOn != null)
             {
-                sb.Append("to_CrmOpportunityImportFile_UpdatedOn=" + to_CrmOpportunityImportFile_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_CrmOpportunityImportFile_UpdatedOn=" + to_CrmOpportunityImportFile_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             return sb.ToString();

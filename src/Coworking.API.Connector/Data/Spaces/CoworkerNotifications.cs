@@ -97,16 +97,16 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
                 sb.Append("CoworkerNotification_isdismissed=" + isdismissed + "&");
             }
             if (from_CoworkerNotification_CreatedOn.HasValue) {
-                sb.Append("from_CoworkerNotification_CreatedOn=" + from_CoworkerNotification_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_CoworkerNotification_CreatedOn=" + from_CoworkerNotification_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_CoworkerNotification_CreatedOn.HasValue) {
-                sb.Append("to_CoworkerNotification_CreatedOn=" + to_CoworkerNotification_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_CoworkerNotification_CreatedOn=" + to_CoworkerNotification_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_CoworkerNotification_UpdatedOn.HasValue) {
-                sb.Append("from_CoworkerNotification_UpdatedOn=" + from_CoworkerNotification_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_CoworkerNotification_UpdatedOn=" + from_CoworkerNotification_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_CoworkerNotification_UpdatedOn.HasValue) {
-                sb.Append("to_CoworkerNotification_UpdatedOn=" + to_CoworkerNotification_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_CoworkerNotification_UpdatedOn=" + to_CoworkerNotification_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             return sb.ToString();
         }

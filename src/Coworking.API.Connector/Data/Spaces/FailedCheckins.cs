@@ -96,13 +96,13 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
                 sb.Append("FailedCheckin_business=" + business + "&");
             }
             if (checkinattempttime.HasValue) {
-                sb.Append("FailedCheckin_checkinattempttime=" + checkinattempttime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("FailedCheckin_checkinattempttime=" + checkinattempttime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_FailedCheckin_checkinattempttime.HasValue) {
-                sb.Append("from_FailedCheckin_checkinattempttime=" + from_FailedCheckin_checkinattempttime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("from_FailedCheckin_checkinattempttime=" + from_FailedCheckin_checkinattempttime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_FailedCheckin_checkinattempttime.HasValue) {
-                sb.Append("to_FailedCheckin_checkinattempttime=" + to_FailedCheckin_checkinattempttime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("to_FailedCheckin_checkinattempttime=" + to_FailedCheckin_checkinattempttime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (source != null) {
                 sb.Append("FailedCheckin_source=" + source + "&");
@@ -120,25 +120,25 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
                 sb.Append("FailedCheckin_description=" + UrlUtils.UrlEncode(description) + "&");
             }
             if (checkinattempttimelocal.HasValue) {
-                sb.Append("FailedCheckin_checkinattempttimelocal=" + checkinattempttimelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("FailedCheckin_checkinattempttimelocal=" + checkinattempttimelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_FailedCheckin_checkinattempttimelocal.HasValue) {
-                sb.Append("from_FailedCheckin_checkinattempttimelocal=" + from_FailedCheckin_checkinattempttimelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("from_FailedCheckin_checkinattempttimelocal=" + from_FailedCheckin_checkinattempttimelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_FailedCheckin_checkinattempttimelocal.HasValue) {
-                sb.Append("to_FailedCheckin_checkinattempttimelocal=" + to_FailedCheckin_checkinattempttimelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("to_FailedCheckin_checkinattempttimelocal=" + to_FailedCheckin_checkinattempttimelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_FailedCheckin_CreatedOn.HasValue) {
-                sb.Append("from_FailedCheckin_CreatedOn=" + from_FailedCheckin_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_FailedCheckin_CreatedOn=" + from_FailedCheckin_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_FailedCheckin_CreatedOn.HasValue) {
-                sb.Append("to_FailedCheckin_CreatedOn=" + to_FailedCheckin_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_FailedCheckin_CreatedOn=" + to_FailedCheckin_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_FailedCheckin_UpdatedOn.HasValue) {
-                sb.Append("from_FailedCheckin_UpdatedOn=" + from_FailedCheckin_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_FailedCheckin_UpdatedOn=" + from_FailedCheckin_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_FailedCheckin_UpdatedOn.HasValue) {
-                sb.Append("to_FailedCheckin_UpdatedOn=" + to_FailedCheckin_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_FailedCheckin_UpdatedOn=" + to_FailedCheckin_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             return sb.ToString();
         }

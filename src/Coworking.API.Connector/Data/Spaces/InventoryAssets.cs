@@ -125,16 +125,16 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
                 sb.Append("InventoryAsset_assigntotype=" + assigntotype + "&");
             }
             if (from_InventoryAsset_CreatedOn.HasValue) {
-                sb.Append("from_InventoryAsset_CreatedOn=" + from_InventoryAsset_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_InventoryAsset_CreatedOn=" + from_InventoryAsset_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_InventoryAsset_CreatedOn.HasValue) {
-                sb.Append("to_InventoryAsset_CreatedOn=" + to_InventoryAsset_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_InventoryAsset_CreatedOn=" + to_InventoryAsset_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_InventoryAsset_UpdatedOn.HasValue) {
-                sb.Append("from_InventoryAsset_UpdatedOn=" + from_InventoryAsset_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_InventoryAsset_UpdatedOn=" + from_InventoryAsset_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_InventoryAsset_UpdatedOn.HasValue) {
-                sb.Append("to_InventoryAsset_UpdatedOn=" + to_InventoryAsset_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_InventoryAsset_UpdatedOn=" + to_InventoryAsset_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             return sb.ToString();
         }

@@ -93,11 +93,11 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces {
             if (landline != null)
                 sb.Append("Coworker_landline=" + Telmera.Coworking.API.Connector.Utils.UrlUtils.UrlEncode(landline) + "&");
             if (dateofbirth.HasValue)
-                sb.Append("Coworker_dateofbirth=" + dateofbirth.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("Coworker_dateofbirth=" + dateofbirth.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if (from_Coworker_dateofbirth.HasValue)
-                sb.Append("from_Coworker_dateofbirth=" + from_Coworker_dateofbirth.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("from_Coworker_dateofbirth=" + from_Coworker_dateofbirth.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if (to_Coworker_dateofbirth.HasValue)
-                sb.Append("to_Coworker_dateofbirth=" + to_Coworker_dateofbirth.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("to_Coworker_dateofbirth=" + to_Coworker_dateofbirth.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if (nickname != null)
                 sb.Append("Coworker_nickname=" + Telmera.Coworking.API.Connector.Utils.UrlUtils.UrlEncode(nickname) + "&");
             if (businessarea != null)
@@ -183,17 +183,17 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces {
             if (gocardlesscontractnumber != null)
                 sb.Append("Coworker_gocardlesscontractnumber=" + Telmera.Coworking.API.Connector.Utils.UrlUtils.UrlEncode(gocardlesscontractnumber) + "&");
             if (lastoverdueinvoicereminder.HasValue)
-                sb.Append("Coworker_lastoverdueinvoicereminder=" + lastoverdueinvoicereminder.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("Coworker_lastoverdueinvoicereminder=" + lastoverdueinvoicereminder.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if (from_Coworker_lastoverdueinvoicereminder.HasValue)
-                sb.Append("from_Coworker_lastoverdueinvoicereminder=" + from_Coworker_lastoverdueinvoicereminder.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("from_Coworker_lastoverdueinvoicereminder=" + from_Coworker_lastoverdueinvoicereminder.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if (to_Coworker_lastoverdueinvoicereminder.HasValue)
-                sb.Append("to_Coworker_lastoverdueinvoicereminder=" + to_Coworker_lastoverdueinvoicereminder.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("to_Coworker_lastoverdueinvoicereminder=" + to_Coworker_lastoverdueinvoicereminder.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if (lastlowcreditreminder.HasValue)
-                sb.Append("Coworker_lastlowcreditreminder=" + lastlowcreditreminder.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("Coworker_lastlowcreditreminder=" + lastlowcreditreminder.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if (from_Coworker_lastlowcreditreminder.HasValue)
-                sb.Append("from_Coworker_lastlowcreditreminder=" + from_Coworker_lastlowcreditreminder.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("from_Coworker_lastlowcreditreminder=" + from_Coworker_lastlowcreditreminder.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if (to_Coworker_lastlowcreditreminder.HasValue)
-                sb.Append("to_Coworker_lastlowcreditreminder=" + to_Coworker_lastlowcreditreminder.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("to_Coworker_lastlowcreditreminder=" + to_Coworker_lastlowcreditreminder.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if (refererguid.HasValue)
                 sb.Append("Coworker_refererguid=" + refererguid + "&");
             if (regularpaymentprovider != null)
@@ -249,33 +249,33 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces {
             if (active.HasValue)
                 sb.Append("Coworker_active=" + active + "&");
             if (nextautoinvoice.HasValue)
-                sb.Append("Coworker_nextautoinvoice=" + nextautoinvoice.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("Coworker_nextautoinvoice=" + nextautoinvoice.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if (from_Coworker_nextautoinvoice.HasValue)
-                sb.Append("from_Coworker_nextautoinvoice=" + from_Coworker_nextautoinvoice.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("from_Coworker_nextautoinvoice=" + from_Coworker_nextautoinvoice.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if (to_Coworker_nextautoinvoice.HasValue)
-                sb.Append("to_Coworker_nextautoinvoice=" + to_Coworker_nextautoinvoice.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("to_Coworker_nextautoinvoice=" + to_Coworker_nextautoinvoice.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if (invoiceduedateperiod.HasValue)
                 sb.Append("Coworker_invoiceduedateperiod=" + invoiceduedateperiod + "&");
             if (registrationdate.HasValue)
-                sb.Append("Coworker_registrationdate=" + registrationdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("Coworker_registrationdate=" + registrationdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if (from_Coworker_registrationdate.HasValue)
-                sb.Append("from_Coworker_registrationdate=" + from_Coworker_registrationdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("from_Coworker_registrationdate=" + from_Coworker_registrationdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if (to_Coworker_registrationdate.HasValue)
-                sb.Append("to_Coworker_registrationdate=" + to_Coworker_registrationdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("to_Coworker_registrationdate=" + to_Coworker_registrationdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if (generaltermsaccepted.HasValue)
                 sb.Append("Coworker_generaltermsaccepted=" + generaltermsaccepted + "&");
             if (lastrenewal.HasValue)
-                sb.Append("Coworker_lastrenewal=" + lastrenewal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("Coworker_lastrenewal=" + lastrenewal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if (from_Coworker_lastrenewal.HasValue)
-                sb.Append("from_Coworker_lastrenewal=" + from_Coworker_lastrenewal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("from_Coworker_lastrenewal=" + from_Coworker_lastrenewal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if (to_Coworker_lastrenewal.HasValue)
-                sb.Append("to_Coworker_lastrenewal=" + to_Coworker_lastrenewal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("to_Coworker_lastrenewal=" + to_Coworker_lastrenewal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if (lastinvoiceattempt.HasValue)
-                sb.Append("Coworker_lastinvoiceattempt=" + lastinvoiceattempt.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("Coworker_lastinvoiceattempt=" + lastinvoiceattempt.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if (from_Coworker_lastinvoiceattempt.HasValue)
-                sb.Append("from_Coworker_lastinvoiceattempt=" + from_Coworker_lastinvoiceattempt.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("from_Coworker_lastinvoiceattempt=" + from_Coworker_lastinvoiceattempt.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if (to_Coworker_lastinvoiceattempt.HasValue)
-                sb.Append("to_Coworker_lastinvoiceattempt=" + to_Coworker_lastinvoiceattempt.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("to_Coworker_lastinvoiceattempt=" + to_Coworker_lastinvoiceattempt.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if (custom1 != null)
                 sb.Append("Coworker_custom1=" + Telmera.Coworking.API.Connector.Utils.UrlUtils.UrlEncode(custom1) + "&");
             if (custom2 != null)
@@ -337,29 +337,29 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces {
             if (custom30 != null)
                 sb.Append("Coworker_custom30=" + Telmera.Coworking.API.Connector.Utils.UrlUtils.UrlEncode(custom30) + "&");
             if (nextinvoicelocal.HasValue)
-                sb.Append("Coworker_nextinvoicelocal=" + nextinvoicelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("Coworker_nextinvoicelocal=" + nextinvoicelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if (from_Coworker_nextinvoicelocal.HasValue)
-                sb.Append("from_Coworker_nextinvoicelocal=" + from_Coworker_nextinvoicelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("from_Coworker_nextinvoicelocal=" + from_Coworker_nextinvoicelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if (to_Coworker_nextinvoicelocal.HasValue)
-                sb.Append("to_Coworker_nextinvoicelocal=" + to_Coworker_nextinvoicelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("to_Coworker_nextinvoicelocal=" + to_Coworker_nextinvoicelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if (nextautoinvoicelocal.HasValue)
-                sb.Append("Coworker_nextautoinvoicelocal=" + nextautoinvoicelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("Coworker_nextautoinvoicelocal=" + nextautoinvoicelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if (from_Coworker_nextautoinvoicelocal.HasValue)
-                sb.Append("from_Coworker_nextautoinvoicelocal=" + from_Coworker_nextautoinvoicelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("from_Coworker_nextautoinvoicelocal=" + from_Coworker_nextautoinvoicelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if (to_Coworker_nextautoinvoicelocal.HasValue)
-                sb.Append("to_Coworker_nextautoinvoicelocal=" + to_Coworker_nextautoinvoicelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("to_Coworker_nextautoinvoicelocal=" + to_Coworker_nextautoinvoicelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if (registrationdatelocal.HasValue)
-                sb.Append("Coworker_registrationdatelocal=" + registrationdatelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("Coworker_registrationdatelocal=" + registrationdatelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if (from_Coworker_registrationdatelocal.HasValue)
-                sb.Append("from_Coworker_registrationdatelocal=" + from_Coworker_registrationdatelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("from_Coworker_registrationdatelocal=" + from_Coworker_registrationdatelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if (to_Coworker_registrationdatelocal.HasValue)
-                sb.Append("to_Coworker_registrationdatelocal=" + to_Coworker_registrationdatelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("to_Coworker_registrationdatelocal=" + to_Coworker_registrationdatelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if (accesscontroldebouncetime.HasValue)
-                sb.Append("Coworker_accesscontroldebouncetime=" + accesscontroldebouncetime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("Coworker_accesscontroldebouncetime=" + accesscontroldebouncetime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if (from_Coworker_accesscontroldebouncetime.HasValue)
-                sb.Append("from_Coworker_accesscontroldebouncetime=" + from_Coworker_accesscontroldebouncetime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("from_Coworker_accesscontroldebouncetime=" + from_Coworker_accesscontroldebouncetime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if (to_Coworker_accesscontroldebouncetime.HasValue)
-                sb.Append("to_Coworker_accesscontroldebouncetime=" + to_Coworker_accesscontroldebouncetime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("to_Coworker_accesscontroldebouncetime=" + to_Coworker_accesscontroldebouncetime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if (office365accesstoken != null)
                 sb.Append("Coworker_office365accesstoken=" + Telmera.Coworking.API.Connector.Utils.UrlUtils.UrlEncode(office365accesstoken) + "&");
             if (office365refreshtoken != null)
@@ -371,13 +371,13 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces {
             if (purchaseorder != null)
                 sb.Append("Coworker_purchaseorder=" + Telmera.Coworking.API.Connector.Utils.UrlUtils.UrlEncode(purchaseorder) + "&");
             if (from_Coworker_CreatedOn.HasValue)
-                sb.Append("from_Coworker_CreatedOn=" + from_Coworker_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_Coworker_CreatedOn=" + from_Coworker_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if (to_Coworker_CreatedOn.HasValue)
-                sb.Append("to_Coworker_CreatedOn=" + to_Coworker_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_Coworker_CreatedOn=" + to_Coworker_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if (from_Coworker_UpdatedOn.HasValue)
-                sb.Append("from_Coworker_UpdatedOn=" + from_Coworker_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_Coworker_UpdatedOn=" + from_Coworker_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if (to_Coworker_UpdatedOn.HasValue)
-                sb.Append("to_Coworker_UpdatedOn=" + to_Coworker_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_Coworker_UpdatedOn=" + to_Coworker_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
             return sb.ToString();
         }

@@ -92,27 +92,27 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
             }
             if (fromtime != null)
             {
-                r.Append("ResourceTimeSlot_fromtime=" + fromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                r.Append("ResourceTimeSlot_fromtime=" + fromtime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (totime != null)
             {
-                r.Append("ResourceTimeSlot_totime=" + totime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                r.Append("ResourceTimeSlot_totime=" + totime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_ResourceTimeSlot_fromtime != null)
             {
-                r.Append("from_ResourceTimeSlot_fromtime=" + from_ResourceTimeSlot_fromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                r.Append("from_ResourceTimeSlot_fromtime=" + from_ResourceTimeSlot_fromtime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_ResourceTimeSlot_fromtime != null)
             {
-                r.Append("to_ResourceTimeSlot_fromtime=" + to_ResourceTimeSlot_fromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                r.Append("to_ResourceTimeSlot_fromtime=" + to_ResourceTimeSlot_fromtime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_ResourceTimeSlot_totime != null)
             {
-                r.Append("from_ResourceTimeSlot_totime=" + from_ResourceTimeSlot_totime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                r.Append("from_ResourceTimeSlot_totime=" + from_ResourceTimeSlot_totime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_ResourceTimeSlot_totime != null)
             {
-                r.Append("to_ResourceTimeSlot_totime=" + to_ResourceTimeSlot_totime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                r.Append("to_ResourceTimeSlot_totime=" + to_ResourceTimeSlot_totime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (dayofweek != null)
             {
@@ -120,19 +120,19 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
             }
             if (from_ResourceTimeSlot_CreatedOn != null)
             {
-                r.Append("from_ResourceTimeSlot_CreatedOn=" + from_ResourceTimeSlot_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                r.Append("from_ResourceTimeSlot_CreatedOn=" + from_ResourceTimeSlot_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_ResourceTimeSlot_CreatedOn != null)
             {
-                r.Append("to_ResourceTimeSlot_CreatedOn=" + to_ResourceTimeSlot_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                r.Append("to_ResourceTimeSlot_CreatedOn=" + to_ResourceTimeSlot_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_ResourceTimeSlot_UpdatedOn != null)
             {
-                r.Append("from_ResourceTimeSlot_UpdatedOn=" + from_ResourceTimeSlot_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                r.Append("from_ResourceTimeSlot_UpdatedOn=" + from_ResourceTimeSlot_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_ResourceTimeSlot_UpdatedOn != null)
             {
-                r.Append("to_ResourceTimeSlot_UpdatedOn=" + to_ResourceTimeSlot_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                r.Append("to_ResourceTimeSlot_UpdatedOn=" + to_ResourceTimeSlot_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             return r.ToString();
         }

@@ -90,19 +90,19 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
             }
             if (from_ResourceType_CreatedOn != null)
             {
-                r.Append("from_ResourceType_CreatedOn=" + from_ResourceType_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                r.Append("from_ResourceType_CreatedOn=" + from_ResourceType_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_ResourceType_CreatedOn != null)
             {
-                r.Append("to_ResourceType_CreatedOn=" + to_ResourceType_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                r.Append("to_ResourceType_CreatedOn=" + to_ResourceType_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_ResourceType_UpdatedOn != null)
             {
-                r.Append("from_ResourceType_UpdatedOn=" + from_ResourceType_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                r.Append("from_ResourceType_UpdatedOn=" + from_ResourceType_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_ResourceType_UpdatedOn != null)
             {
-                r.Append("to_ResourceType_UpdatedOn=" + to_ResourceType_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                r.Append("to_ResourceType_UpdatedOn=" + to_ResourceType_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             return r.ToString();
         }

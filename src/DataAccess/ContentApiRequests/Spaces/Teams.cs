@@ -235,19 +235,19 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
             }
             if (from_Team_CreatedOn != null)
             {
-                r.Append("from_Team_CreatedOn=" + from_Team_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                r.Append("from_Team_CreatedOn=" + from_Team_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_Team_CreatedOn != null)
             {
-                r.Append("to_Team_CreatedOn=" + to_Team_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                r.Append("to_Team_CreatedOn=" + to_Team_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_Team_UpdatedOn != null)
             {
-                r.Append("from_Team_UpdatedOn=" + from_Team_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                r.Append("from_Team_UpdatedOn=" + from_Team_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_Team_UpdatedOn != null)
             {
-                r.Append("to_Team_UpdatedOn=" + to_Team_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                r.Append("to_Team_UpdatedOn=" + to_Team_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             return r.ToString();
         }

@@ -351,17 +351,17 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
             }
             if (receiveddataon != null)
             {
-                filterParameters.Append("Sensor_receiveddataon=" + receiveddataon.Value.ToString("yyyy-MM-ddTHH:mm")
+                filterParameters.Append("Sensor_receiveddataon=" + receiveddataon.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)
                     + "&"); 
             }
             if (from_Sensor_receiveddataon != null)
             {
-                filterParameters.Append("from_Sensor_receiveddataon=" + from_Sensor_receiveddataon.Value.ToString("yyyy-MM-ddTHH:mm")
+                filterParameters.Append("from_Sensor_receiveddataon=" + from_Sensor_receiveddataon.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)
                     + "&"); 
             }
             if (to_Sensor_receiveddataon != null)
             {
-                filterParameters.Append("to_Sensor_receiveddataon=" + to_Sensor_receiveddataon.Value.ToString("yyyy-MM-ddTHH:mm")
+                filterParameters.Append("to_Sensor_receiveddataon=" + to_Sensor_receiveddataon.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)
                     + "&"); 
             }
             if (lastreceivedvalue != null)
@@ -386,22 +386,22 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
             }
             if (from_Sensor_CreatedOn != null)
             {
-                filterParameters.Append("from_Sensor_CreatedOn=" + from_Sensor_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")
+                filterParameters.Append("from_Sensor_CreatedOn=" + from_Sensor_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)
                     + "&"); 
             }
             if (to_Sensor_CreatedOn != null)
             {
-                filterParameters.Append("to_Sensor_CreatedOn=" + to_Sensor_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")
+                filterParameters.Append("to_Sensor_CreatedOn=" + to_Sensor_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)
                     + "&"); 
             }
             if (from_Sensor_UpdatedOn != null)
             {
-                filterParameters.Append("from_Sensor_UpdatedOn=" + from_Sensor_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")
+                filterParameters.Append("from_Sensor_UpdatedOn=" + from_Sensor_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)
                     + "&"); 
             }
             if (to_Sensor_UpdatedOn != null)
             {
-                filterParameters.Append("to_Sensor_UpdatedOn=" + to_Sensor_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")
+                filterParameters.Append("to_Sensor_UpdatedOn=" + to_Sensor_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)
                     + "&"); 
             }
 

@@ -138,22 +138,22 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
             }
             if (from_UiModule_CreatedOn != null)
             {
-                filterParameters.Append("from_UiModule_CreatedOn=" + from_UiModule_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")
+                filterParameters.Append("from_UiModule_CreatedOn=" + from_UiModule_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)
                     + "&"); 
             }
             if (to_UiModule_CreatedOn != null)
             {
-                filterParameters.Append("to_UiModule_CreatedOn=" + to_UiModule_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")
+                filterParameters.Append("to_UiModule_CreatedOn=" + to_UiModule_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)
                     + "&"); 
             }
             if (from_UiModule_UpdatedOn != null)
             {
-                filterParameters.Append("from_UiModule_UpdatedOn=" + from_UiModule_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")
+                filterParameters.Append("from_UiModule_UpdatedOn=" + from_UiModule_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)
                     + "&"); 
             }
             if (to_UiModule_UpdatedOn != null)
             {
-                filterParameters.Append("to_UiModule_UpdatedOn=" + to_UiModule_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")
+                filterParameters.Append("to_UiModule_UpdatedOn=" + to_UiModule_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)
                     + "&"); 
             }
 

@@ -102,22 +102,22 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
 
             if (from_LanguageToken_CreatedOn.HasValue)
             {
-                sb.Append("from_LanguageToken_CreatedOn=" + from_LanguageToken_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_LanguageToken_CreatedOn=" + from_LanguageToken_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_LanguageToken_CreatedOn.HasValue)
             {
-                sb.Append("to_LanguageToken_CreatedOn=" + to_LanguageToken_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_LanguageToken_CreatedOn=" + to_LanguageToken_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_LanguageToken_UpdatedOn.HasValue)
             {
-                sb.Append("from_LanguageToken_UpdatedOn=" + from_LanguageToken_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_LanguageToken_UpdatedOn=" + from_LanguageToken_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_LanguageToken_UpdatedOn.HasValue)
             {
-                sb.Append("to_LanguageToken_UpdatedOn=" + to_LanguageToken_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_LanguageToken_UpdatedOn=" + to_LanguageToken_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             return sb.ToString();

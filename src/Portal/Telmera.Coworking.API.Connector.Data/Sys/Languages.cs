@@ -116,22 +116,22 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
 
             if (from_Language_CreatedOn.HasValue)
             {
-                sb.Append("from_Language_CreatedOn=" + from_Language_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_Language_CreatedOn=" + from_Language_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_Language_CreatedOn.HasValue)
             {
-                sb.Append("to_Language_CreatedOn=" + to_Language_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_Language_CreatedOn=" + to_Language_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_Language_UpdatedOn.HasValue)
             {
-                sb.Append("from_Language_UpdatedOn=" + from_Language_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_Language_UpdatedOn=" + from_Language_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_Language_UpdatedOn.HasValue)
             {
-                sb.Append("to_Language_UpdatedOn=" + to_Language_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_Language_UpdatedOn=" + to_Language_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             return sb.ToString();

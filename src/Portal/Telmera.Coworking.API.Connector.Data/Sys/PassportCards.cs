@@ -102,22 +102,22 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
 
             if (from_PassportCard_CreatedOn.HasValue)
             {
-                sb.Append("from_PassportCard_CreatedOn=" + from_PassportCard_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_PassportCard_CreatedOn=" + from_PassportCard_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_PassportCard_CreatedOn.HasValue)
             {
-                sb.Append("to_PassportCard_CreatedOn=" + to_PassportCard_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_PassportCard_CreatedOn=" + to_PassportCard_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_PassportCard_UpdatedOn.HasValue)
             {
-                sb.Append("from_PassportCard_UpdatedOn=" + from_PassportCard_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_PassportCard_UpdatedOn=" + from_PassportCard_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_PassportCard_UpdatedOn.HasValue)
             {
-                sb.Append("to_PassportCard_UpdatedOn=" + to_PassportCard_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_PassportCard_UpdatedOn=" + to_PassportCard_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             return sb.ToString();

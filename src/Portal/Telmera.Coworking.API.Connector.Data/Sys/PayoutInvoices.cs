@@ -102,22 +102,22 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
 
             if (from_PayoutInvoice_CreatedOn.HasValue)
             {
-                sb.Append("from_PayoutInvoice_CreatedOn=" + from_PayoutInvoice_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_PayoutInvoice_CreatedOn=" + from_PayoutInvoice_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_PayoutInvoice_CreatedOn.HasValue)
             {
-                sb.Append("to_PayoutInvoice_CreatedOn=" + to_PayoutInvoice_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_PayoutInvoice_CreatedOn=" + to_PayoutInvoice_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_PayoutInvoice_UpdatedOn.HasValue)
             {
-                sb.Append("from_PayoutInvoice_UpdatedOn=" + from_PayoutInvoice_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_PayoutInvoice_UpdatedOn=" + from_PayoutInvoice_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_PayoutInvoice_UpdatedOn.HasValue)
             {
-                sb.Append("to_PayoutInvoice_UpdatedOn=" + to_PayoutInvoice_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_PayoutInvoice_UpdatedOn=" + to_PayoutInvoice_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             return sb.ToString();

@@ -184,16 +184,16 @@ namespace Telmera.Coworking.API.Connector.Data.Apps
         sb.Append("InstalledMarketPlaceApplication_acceptpaymentrequests=" + acceptpaymentrequests + "&");
 
       if (from_InstalledMarketPlaceApplication_CreatedOn != null)
-        sb.Append("from_InstalledMarketPlaceApplication_CreatedOn=" + ((DateTime)from_InstalledMarketPlaceApplication_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+        sb.Append("from_InstalledMarketPlaceApplication_CreatedOn=" + ((DateTime)from_InstalledMarketPlaceApplication_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
       if (to_InstalledMarketPlaceApplication_CreatedOn != null)
-        sb.Append("to_InstalledMarketPlaceApplication_CreatedOn=" + ((DateTime)to_InstalledMarketPlaceApplication_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+        sb.Append("to_InstalledMarketPlaceApplication_CreatedOn=" + ((DateTime)to_InstalledMarketPlaceApplication_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
       if (from_InstalledMarketPlaceApplication_UpdatedOn != null)
-        sb.Append("from_InstalledMarketPlaceApplication_UpdatedOn=" + ((DateTime)from_InstalledMarketPlaceApplication_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+        sb.Append("from_InstalledMarketPlaceApplication_UpdatedOn=" + ((DateTime)from_InstalledMarketPlaceApplication_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
       if (to_InstalledMarketPlaceApplication_UpdatedOn != null)
-        sb.Append("to_InstalledMarketPlaceApplication_UpdatedOn=" + ((DateTime)to_InstalledMarketPlaceApplication_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+        sb.Append("to_InstalledMarketPlaceApplication_UpdatedOn=" + ((DateTime)to_InstalledMarketPlaceApplication_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
       return sb.ToString();
     }

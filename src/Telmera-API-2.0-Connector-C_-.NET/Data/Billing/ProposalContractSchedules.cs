@@ -148,28 +148,28 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
         sb.Append("ProposalContractSchedule_price=" + price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
 
       if (applyon != null)
-        sb.Append("ProposalContractSchedule_applyon=" + ((DateTime)applyon).ToString("yyyy-MM-ddTHH:mm") + "&");
+        sb.Append("ProposalContractSchedule_applyon=" + ((DateTime)applyon).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
       if (from_ProposalContractSchedule_applyon != null)
-        sb.Append("from_ProposalContractSchedule_applyon=" + ((DateTime)from_ProposalContractSchedule_applyon).ToString("yyyy-MM-ddTHH:mm") + "&");
+        sb.Append("from_ProposalContractSchedule_applyon=" + ((DateTime)from_ProposalContractSchedule_applyon).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
       if (to_ProposalContractSchedule_applyon != null)
-        sb.Append("to_ProposalContractSchedule_applyon=" + ((DateTime)to_ProposalContractSchedule_applyon).ToString("yyyy-MM-ddTHH:mm") + "&");
+        sb.Append("to_ProposalContractSchedule_applyon=" + ((DateTime)to_ProposalContractSchedule_applyon).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
       if (applied != null)
         sb.Append("ProposalContractSchedule_applied=" + applied + "&");
 
       if (from_ProposalContractSchedule_CreatedOn != null)
-        sb.Append("from_ProposalContractSchedule_CreatedOn=" + ((DateTime)from_ProposalContractSchedule_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+        sb.Append("from_ProposalContractSchedule_CreatedOn=" + ((DateTime)from_ProposalContractSchedule_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
       if (to_ProposalContractSchedule_CreatedOn != null)
-        sb.Append("to_ProposalContractSchedule_CreatedOn=" + ((DateTime)to_ProposalContractSchedule_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+        sb.Append("to_ProposalContractSchedule_CreatedOn=" + ((DateTime)to_ProposalContractSchedule_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
       if (from_ProposalContractSchedule_UpdatedOn != null)
-        sb.Append("from_ProposalContractSchedule_UpdatedOn=" + ((DateTime)from_ProposalContractSchedule_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+        sb.Append("from_ProposalContractSchedule_UpdatedOn=" + ((DateTime)from_ProposalContractSchedule_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
       if (to_ProposalContractSchedule_UpdatedOn != null)
-        sb.Append("to_ProposalContractSchedule_UpdatedOn=" + ((DateTime)to_ProposalContractSchedule_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+        sb.Append("to_ProposalContractSchedule_UpdatedOn=" + ((DateTime)to_ProposalContractSchedule_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
       return sb.ToString();
     }

@@ -148,28 +148,28 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
         sb.Append("ProposalSchedule_price=" + price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
 
       if (applyon != null)
-        sb.Append("ProposalSchedule_applyon=" + ((DateTime)applyon).ToString("yyyy-MM-ddTHH:mm") + "&");
+        sb.Append("ProposalSchedule_applyon=" + ((DateTime)applyon).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
       if (from_ProposalSchedule_applyon != null)
-        sb.Append("from_ProposalSchedule_applyon=" + ((DateTime)from_ProposalSchedule_applyon).ToString("yyyy-MM-ddTHH:mm") + "&");
+        sb.Append("from_ProposalSchedule_applyon=" + ((DateTime)from_ProposalSchedule_applyon).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
       if (to_ProposalSchedule_applyon != null)
-        sb.Append("to_ProposalSchedule_applyon=" + ((DateTime)to_ProposalSchedule_applyon).ToString("yyyy-MM-ddTHH:mm") + "&");
+        sb.Append("to_ProposalSchedule_applyon=" + ((DateTime)to_ProposalSchedule_applyon).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
       if (applied != null)
         sb.Append("ProposalSchedule_applied=" + applied + "&");
 
       if (from_ProposalSchedule_CreatedOn != null)
-        sb.Append("from_ProposalSchedule_CreatedOn=" + ((DateTime)from_ProposalSchedule_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+        sb.Append("from_ProposalSchedule_CreatedOn=" + ((DateTime)from_ProposalSchedule_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
       if (to_ProposalSchedule_CreatedOn != null)
-        sb.Append("to_ProposalSchedule_CreatedOn=" + ((DateTime)to_ProposalSchedule_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+        sb.Append("to_ProposalSchedule_CreatedOn=" + ((DateTime)to_ProposalSchedule_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
       if (from_ProposalSchedule_UpdatedOn != null)
-        sb.Append("from_ProposalSchedule_UpdatedOn=" + ((DateTime)from_ProposalSchedule_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+        sb.Append("from_ProposalSchedule_UpdatedOn=" + ((DateTime)from_ProposalSchedule_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
       if (to_ProposalSchedule_UpdatedOn != null)
-        sb.Append("to_ProposalSchedule_UpdatedOn=" + ((DateTime)to_ProposalSchedule_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+        sb.Append("to_ProposalSchedule_UpdatedOn=" + ((DateTime)to_ProposalSchedule_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
       return sb.ToString();
     }

@@ -124,27 +124,27 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			}
 			if (refundedon != null)
 			{
-				sb.Append($"CoworkerInvoiceLine_refundedon={refundedon.Value.ToString("yyyy-MM-ddTHH:mm")}&");
+				sb.Append($"CoworkerInvoiceLine_refundedon={refundedon.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)}&");
 			}
 			if (from_CoworkerInvoiceLine_refundedon != null)
 			{
-				sb.Append($"from_CoworkerInvoiceLine_refundedon={from_CoworkerInvoiceLine_refundedon.Value.ToString("yyyy-MM-ddTHH:mm")}&");
+				sb.Append($"from_CoworkerInvoiceLine_refundedon={from_CoworkerInvoiceLine_refundedon.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)}&");
 			}
 			if (to_CoworkerInvoiceLine_refundedon != null)
 			{
-				sb.Append($"to_CoworkerInvoiceLine_refundedon={to_CoworkerInvoiceLine_refundedon.Value.ToString("yyyy-MM-ddTHH:mm")}&");
+				sb.Append($"to_CoworkerInvoiceLine_refundedon={to_CoworkerInvoiceLine_refundedon.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)}&");
 			}
 			if (saledate != null)
 			{
-				sb.Append($"CoworkerInvoiceLine_saledate={saledate.Value.ToString("yyyy-MM-ddTHH:mm")}&");
+				sb.Append($"CoworkerInvoiceLine_saledate={saledate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)}&");
 			}
 			if (from_CoworkerInvoiceLine_saledate != null)
 			{
-				sb.Append($"from_CoworkerInvoiceLine_saledate={from_CoworkerInvoiceLine_saledate.Value.ToString("yyyy-MM-ddTHH:mm")}&");
+				sb.Append($"from_CoworkerInvoiceLine_saledate={from_CoworkerInvoiceLine_saledate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)}&");
 			}
 			if (to_CoworkerInvoiceLine_saledate != null)
 			{
-				sb.Append($"to_CoworkerInvoiceLine_saledate={to_CoworkerInvoiceLine_saledate.Value.ToString("yyyy-MM-ddTHH:mm")}&");
+				sb.Append($"to_CoworkerInvoiceLine_saledate={to_CoworkerInvoiceLine_saledate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)}&");
 			}
 			if (discountcode != null)
 			{
@@ -184,39 +184,39 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			}
 			if (createdonlocal != null)
 			{
-				sb.Append($"CoworkerInvoiceLine_createdonlocal={createdonlocal.Value.ToString("yyyy-MM-ddTHH:mm")}&");
+				sb.Append($"CoworkerInvoiceLine_createdonlocal={createdonlocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)}&");
 			}
 			if (from_CoworkerInvoiceLine_createdonlocal != null)
 			{
-				sb.Append($"from_CoworkerInvoiceLine_createdonlocal={from_CoworkerInvoiceLine_createdonlocal.Value.ToString("yyyy-MM-ddTHH:mm")}&");
+				sb.Append($"from_CoworkerInvoiceLine_createdonlocal={from_CoworkerInvoiceLine_createdonlocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)}&");
 			}
 			if (to_CoworkerInvoiceLine_createdonlocal != null)
 			{
-				sb.Append($"to_CoworkerInvoiceLine_createdonlocal={to_CoworkerInvoiceLine_createdonlocal.Value.ToString("yyyy-MM-ddTHH:mm")}&");
+				sb.Append($"to_CoworkerInvoiceLine_createdonlocal={to_CoworkerInvoiceLine_createdonlocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)}&");
 			}
 			if (refundedonlocal != null)
 			{
-				sb.Append($"CoworkerInvoiceLine_refundedonlocal={refundedonlocal.Value.ToString("yyyy-MM-ddTHH:mm")}&");
+				sb.Append($"CoworkerInvoiceLine_refundedonlocal={refundedonlocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)}&");
 			}
 			if (from_CoworkerInvoiceLine_refundedonlocal != null)
 			{
-				sb.Append($"from_CoworkerInvoiceLine_refundedonlocal={from_CoworkerInvoiceLine_refundedonlocal.Value.ToString("yyyy-MM-ddTHH:mm")}&");
+				sb.Append($"from_CoworkerInvoiceLine_refundedonlocal={from_CoworkerInvoiceLine_refundedonlocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)}&");
 			}
 			if (to_CoworkerInvoiceLine_refundedonlocal != null)
 			{
-				sb.Append($"to_CoworkerInvoiceLine_refundedonlocal={to_CoworkerInvoiceLine_refundedonlocal.Value.ToString("yyyy-MM-ddTHH:mm")}&");
+				sb.Append($"to_CoworkerInvoiceLine_refundedonlocal={to_CoworkerInvoiceLine_refundedonlocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)}&");
 			}
 			if (saledatelocal != null)
 			{
-				sb.Append($"CoworkerInvoiceLine_saledatelocal={saledatelocal.Value.ToString("yyyy-MM-ddTHH:mm")}&");
+				sb.Append($"CoworkerInvoiceLine_saledatelocal={saledatelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)}&");
 			}
 			if (from_CoworkerInvoiceLine_saledatelocal != null)
 			{
-				sb.Append($"from_CoworkerInvoiceLine_saledatelocal={from_CoworkerInvoiceLine_saledatelocal.Value.ToString("yyyy-MM-ddTHH:mm")}&");
+				sb.Append($"from_CoworkerInvoiceLine_saledatelocal={from_CoworkerInvoiceLine_saledatelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)}&");
 			}
 			if (to_CoworkerInvoiceLine_saledatelocal != null)
 			{
-				sb.Append($"to_CoworkerInvoiceLine_saledatelocal={to_CoworkerInvoiceLine_saledatelocal.Value.ToString("yyyy-MM-ddTHH:mm")}&");
+				sb.Append($"to_CoworkerInvoiceLine_saledatelocal={to_CoworkerInvoiceLine_saledatelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)}&");
 			}
 			if (position != null)
 			{
@@ -224,19 +224,19 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			}
 			if (from_CoworkerInvoiceLine_CreatedOn != null)
 			{
-				sb.Append($"from_CoworkerInvoiceLine_CreatedOn={from_CoworkerInvoiceLine_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")}&");
+				sb.Append($"from_CoworkerInvoiceLine_CreatedOn={from_CoworkerInvoiceLine_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)}&");
 			}
 			if (to_CoworkerInvoiceLine_CreatedOn != null)
 			{
-				sb.Append($"to_CoworkerInvoiceLine_CreatedOn={to_CoworkerInvoiceLine_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")}&");
+				sb.Append($"to_CoworkerInvoiceLine_CreatedOn={to_CoworkerInvoiceLine_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)}&");
 			}
 			if (from_CoworkerInvoiceLine_UpdatedOn != null)
 			{
-				sb.Append($"from_CoworkerInvoiceLine_UpdatedOn={from_CoworkerInvoiceLine_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")}&");
+				sb.Append($"from_CoworkerInvoiceLine_UpdatedOn={from_CoworkerInvoiceLine_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)}&");
 			}
 			if (to_CoworkerInvoiceLine_UpdatedOn != null)
 			{
-				sb.Append($"to_CoworkerInvoiceLine_UpdatedOn={to_CoworkerInvoiceLine_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")}&");
+				sb.Append($"to_CoworkerInvoiceLine_UpdatedOn={to_CoworkerInvoiceLine_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)}&");
 			}
 
 			return sb.ToString();

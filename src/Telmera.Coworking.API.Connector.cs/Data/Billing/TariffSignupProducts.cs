@@ -115,10 +115,10 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
                  if (product != null)  { str.Append("TariffSignupProduct_product=" + product + "&");}
                  if (price != null)  { str.Append("TariffSignupProduct_price=" + price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");}
                  if (refundable != null)  { str.Append("TariffSignupProduct_refundable=" + refundable + "&");}
-                 if (from_TariffSignupProduct_CreatedOn != null)  { str.Append("from_TariffSignupProduct_CreatedOn=" + from_TariffSignupProduct_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");}
-                 if (to_TariffSignupProduct_CreatedOn != null)  { str.Append("to_TariffSignupProduct_CreatedOn=" + to_TariffSignupProduct_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");}
-                 if (from_TariffSignupProduct_UpdatedOn != null)  { str.Append("from_TariffSignupProduct_UpdatedOn=" + from_TariffSignupProduct_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");}
-                 if (to_TariffSignupProduct_UpdatedOn != null)  { str.Append("to_TariffSignupProduct_UpdatedOn=" + to_TariffSignupProduct_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");}
+                 if (from_TariffSignupProduct_CreatedOn != null)  { str.Append("from_TariffSignupProduct_CreatedOn=" + from_TariffSignupProduct_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");}
+                 if (to_TariffSignupProduct_CreatedOn != null)  { str.Append("to_TariffSignupProduct_CreatedOn=" + to_TariffSignupProduct_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");}
+                 if (from_TariffSignupProduct_UpdatedOn != null)  { str.Append("from_TariffSignupProduct_UpdatedOn=" + from_TariffSignupProduct_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");}
+                 if (to_TariffSignupProduct_UpdatedOn != null)  { str.Append("to_TariffSignupProduct_UpdatedOn=" + to_TariffSignupProduct_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");}
                  return str.ToString();
             }
         }

@@ -195,10 +195,10 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
                  if (raiseinvoiceeveryweeks != null)  { str.Append("Tariff_raiseinvoiceeveryweeks=" + raiseinvoiceeveryweeks + "&");}
                  if (archived != null)  { str.Append("Tariff_archived=" + archived + "&");}
                  if (starred != null)  { str.Append("Tariff_starred=" + starred + "&");}
-                 if (from_Tariff_CreatedOn != null)  { str.Append("from_Tariff_CreatedOn=" + from_Tariff_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");}
-                 if (to_Tariff_CreatedOn != null)  { str.Append("to_Tariff_CreatedOn=" + to_Tariff_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");}
-                 if (from_Tariff_UpdatedOn != null)  { str.Append("from_Tariff_UpdatedOn=" + from_Tariff_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");}
-                 if (to_Tariff_UpdatedOn != null)  { str.Append("to_Tariff_UpdatedOn=" + to_Tariff_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");}
+                 if (from_Tariff_CreatedOn != null)  { str.Append("from_Tariff_CreatedOn=" + from_Tariff_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");}
+                 if (to_Tariff_CreatedOn != null)  { str.Append("to_Tariff_CreatedOn=" + to_Tariff_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");}
+                 if (from_Tariff_UpdatedOn != null)  { str.Append("from_Tariff_UpdatedOn=" + from_Tariff_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");}
+                 if (to_Tariff_UpdatedOn != null)  { str.Append("to_Tariff_UpdatedOn=" + to_Tariff_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");}
                  return str.ToString();
             }
         }

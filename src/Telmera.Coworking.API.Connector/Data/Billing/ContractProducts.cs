@@ -139,27 +139,27 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
             }
             if (repeatfrom != null)
             {
-                filters.Append("ContractProduct_repeatfrom=" + repeatfrom.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                filters.Append("ContractProduct_repeatfrom=" + repeatfrom.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (repeatuntil != null)
             {
-                filters.Append("ContractProduct_repeatuntil=" + repeatuntil.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                filters.Append("ContractProduct_repeatuntil=" + repeatuntil.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_ContractProduct_repeatfrom != null)
             {
-                filters.Append("from_ContractProduct_repeatfrom=" + from_ContractProduct_repeatfrom.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                filters.Append("from_ContractProduct_repeatfrom=" + from_ContractProduct_repeatfrom.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_ContractProduct_repeatfrom != null)
             {
-                filters.Append("to_ContractProduct_repeatfrom=" + to_ContractProduct_repeatfrom.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                filters.Append("to_ContractProduct_repeatfrom=" + to_ContractProduct_repeatfrom.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_ContractProduct_repeatuntil != null)
             {
-                filters.Append("from_ContractProduct_repeatuntil=" + from_ContractProduct_repeatuntil.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                filters.Append("from_ContractProduct_repeatuntil=" + from_ContractProduct_repeatuntil.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_ContractProduct_repeatuntil != null)
             {
-                filters.Append("to_ContractProduct_repeatuntil=" + to_ContractProduct_repeatuntil.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                filters.Append("to_ContractProduct_repeatuntil=" + to_ContractProduct_repeatuntil.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (applyprorating != null)
             {
@@ -167,19 +167,19 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
             }
             if (from_ContractProduct_CreatedOn != null)
             {
-                filters.Append("from_ContractProduct_CreatedOn=" + from_ContractProduct_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                filters.Append("from_ContractProduct_CreatedOn=" + from_ContractProduct_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_ContractProduct_CreatedOn != null)
             {
-                filters.Append("to_ContractProduct_CreatedOn=" + to_ContractProduct_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                filters.Append("to_ContractProduct_CreatedOn=" + to_ContractProduct_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_ContractProduct_UpdatedOn != null)
             {
-                filters.Append("from_ContractProduct_UpdatedOn=" + from_ContractProduct_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                filters.Append("from_ContractProduct_UpdatedOn=" + from_ContractProduct_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_ContractProduct_UpdatedOn != null)
             {
-                filters.Append("to_ContractProduct_UpdatedOn=" + to_ContractProduct_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                filters.Append("to_ContractProduct_UpdatedOn=" + to_ContractProduct_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             return filters.ToString();

@@ -171,17 +171,17 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 
             if (startdate.HasValue)
             {
-                qString.Append("CoworkerContract_startdate=" + startdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                qString.Append("CoworkerContract_startdate=" + startdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_CoworkerContract_startdate.HasValue)
             {
-                qString.Append("from_CoworkerContract_startdate=" + from_CoworkerContract_startdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                qString.Append("from_CoworkerContract_startdate=" + from_CoworkerContract_startdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_CoworkerContract_startdate.HasValue)
             {
-                qString.Append("to_CoworkerContract_startdate=" + to_CoworkerContract_startdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                qString.Append("to_CoworkerContract_startdate=" + to_CoworkerContract_startdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (billingday.HasValue)
@@ -191,47 +191,47 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 
             if (renewaldate.HasValue)
             {
-                qString.Append("CoworkerContract_renewaldate=" + renewaldate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                qString.Append("CoworkerContract_renewaldate=" + renewaldate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_CoworkerContract_renewaldate.HasValue)
             {
-                qString.Append("from_CoworkerContract_renewaldate=" + from_CoworkerContract_renewaldate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                qString.Append("from_CoworkerContract_renewaldate=" + from_CoworkerContract_renewaldate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_CoworkerContract_renewaldate.HasValue)
             {
-                qString.Append("to_CoworkerContract_renewaldate=" + to_CoworkerContract_renewaldate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                qString.Append("to_CoworkerContract_renewaldate=" + to_CoworkerContract_renewaldate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (invoicedperiod.HasValue)
             {
-                qString.Append("CoworkerContract_invoicedperiod=" + invoicedperiod.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                qString.Append("CoworkerContract_invoicedperiod=" + invoicedperiod.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_CoworkerContract_invoicedperiod.HasValue)
             {
-                qString.Append("from_CoworkerContract_invoicedperiod=" + from_CoworkerContract_invoicedperiod.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                qString.Append("from_CoworkerContract_invoicedperiod=" + from_CoworkerContract_invoicedperiod.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_CoworkerContract_invoicedperiod.HasValue)
             {
-                qString.Append("to_CoworkerContract_invoicedperiod=" + to_CoworkerContract_invoicedperiod.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                qString.Append("to_CoworkerContract_invoicedperiod=" + to_CoworkerContract_invoicedperiod.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (contractterm.HasValue)
             {
-                qString.Append("CoworkerContract_contractterm=" + contractterm.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                qString.Append("CoworkerContract_contractterm=" + contractterm.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_CoworkerContract_contractterm.HasValue)
             {
-                qString.Append("from_CoworkerContract_contractterm=" + from_CoworkerContract_contractterm.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                qString.Append("from_CoworkerContract_contractterm=" + from_CoworkerContract_contractterm.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_CoworkerContract_contractterm.HasValue)
             {
-                qString.Append("to_CoworkerContract_contractterm=" + to_CoworkerContract_contractterm.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                qString.Append("to_CoworkerContract_contractterm=" + to_CoworkerContract_contractterm.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (price.HasValue)
@@ -286,17 +286,17 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 
             if (nextautoinvoice.HasValue)
             {
-                qString.Append("CoworkerContract_nextautoinvoice=" + nextautoinvoice.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                qString.Append("CoworkerContract_nextautoinvoice=" + nextautoinvoice.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_CoworkerContract_nextautoinvoice.HasValue)
             {
-                qString.Append("from_CoworkerContract_nextautoinvoice=" + from_CoworkerContract_nextautoinvoice.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                qString.Append("from_CoworkerContract_nextautoinvoice=" + from_CoworkerContract_nextautoinvoice.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_CoworkerContract_nextautoinvoice.HasValue)
             {
-                qString.Append("to_CoworkerContract_nextautoinvoice=" + to_CoworkerContract_nextautoinvoice.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                qString.Append("to_CoworkerContract_nextautoinvoice=" + to_CoworkerContract_nextautoinvoice.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (priceplantermsaccepted.HasValue)
@@ -306,32 +306,32 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 
             if (priceplantermsacceptedon.HasValue)
             {
-                qString.Append("CoworkerContract_priceplantermsacceptedon=" + priceplantermsacceptedon.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                qString.Append("CoworkerContract_priceplantermsacceptedon=" + priceplantermsacceptedon.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_CoworkerContract_priceplantermsacceptedon.HasValue)
             {
-                qString.Append("from_CoworkerContract_priceplantermsacceptedon=" + from_CoworkerContract_priceplantermsacceptedon.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                qString.Append("from_CoworkerContract_priceplantermsacceptedon=" + from_CoworkerContract_priceplantermsacceptedon.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_CoworkerContract_priceplantermsacceptedon.HasValue)
             {
-                qString.Append("to_CoworkerContract_priceplantermsacceptedon=" + to_CoworkerContract_priceplantermsacceptedon.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                qString.Append("to_CoworkerContract_priceplantermsacceptedon=" + to_CoworkerContract_priceplantermsacceptedon.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (cancellationdate.HasValue)
             {
-                qString.Append("CoworkerContract_cancellationdate=" + cancellationdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                qString.Append("CoworkerContract_cancellationdate=" + cancellationdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_CoworkerContract_cancellationdate.HasValue)
             {
-                qString.Append("from_CoworkerContract_cancellationdate=" + from_CoworkerContract_cancellationdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                qString.Append("from_CoworkerContract_cancellationdate=" + from_CoworkerContract_cancellationdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_CoworkerContract_cancellationdate.HasValue)
             {
-                qString.Append("to_CoworkerContract_cancellationdate=" + to_CoworkerContract_cancellationdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                qString.Append("to_CoworkerContract_cancellationdate=" + to_CoworkerContract_cancellationdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (cancellationlimitdays.HasValue)
@@ -361,77 +361,77 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 
             if (startdatelocal.HasValue)
             {
-                qString.Append("CoworkerContract_startdatelocal=" + startdatelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                qString.Append("CoworkerContract_startdatelocal=" + startdatelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_CoworkerContract_startdatelocal.HasValue)
             {
-                qString.Append("from_CoworkerContract_startdatelocal=" + from_CoworkerContract_startdatelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                qString.Append("from_CoworkerContract_startdatelocal=" + from_CoworkerContract_startdatelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_CoworkerContract_startdatelocal.HasValue)
             {
-                qString.Append("to_CoworkerContract_startdatelocal=" + to_CoworkerContract_startdatelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                qString.Append("to_CoworkerContract_startdatelocal=" + to_CoworkerContract_startdatelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (renewaldatelocal.HasValue)
             {
-                qString.Append("CoworkerContract_renewaldatelocal=" + renewaldatelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                qString.Append("CoworkerContract_renewaldatelocal=" + renewaldatelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_CoworkerContract_renewaldatelocal.HasValue)
             {
-                qString.Append("from_CoworkerContract_renewaldatelocal=" + from_CoworkerContract_renewaldatelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                qString.Append("from_CoworkerContract_renewaldatelocal=" + from_CoworkerContract_renewaldatelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_CoworkerContract_renewaldatelocal.HasValue)
             {
-                qString.Append("to_CoworkerContract_renewaldatelocal=" + to_CoworkerContract_renewaldatelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                qString.Append("to_CoworkerContract_renewaldatelocal=" + to_CoworkerContract_renewaldatelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (nextautoinvoicelocal.HasValue)
             {
-                qString.Append("CoworkerContract_nextautoinvoicelocal=" + nextautoinvoicelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                qString.Append("CoworkerContract_nextautoinvoicelocal=" + nextautoinvoicelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_CoworkerContract_nextautoinvoicelocal.HasValue)
             {
-                qString.Append("from_CoworkerContract_nextautoinvoicelocal=" + from_CoworkerContract_nextautoinvoicelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                qString.Append("from_CoworkerContract_nextautoinvoicelocal=" + from_CoworkerContract_nextautoinvoicelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_CoworkerContract_nextautoinvoicelocal.HasValue)
             {
-                qString.Append("to_CoworkerContract_nextautoinvoicelocal=" + to_CoworkerContract_nextautoinvoicelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                qString.Append("to_CoworkerContract_nextautoinvoicelocal=" + to_CoworkerContract_nextautoinvoicelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (priceplantermsacceptedonlocal.HasValue)
             {
-                qString.Append("CoworkerContract_priceplantermsacceptedonlocal=" + priceplantermsacceptedonlocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                qString.Append("CoworkerContract_priceplantermsacceptedonlocal=" + priceplantermsacceptedonlocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_CoworkerContract_priceplantermsacceptedonlocal.HasValue)
             {
-                qString.Append("from_CoworkerContract_priceplantermsacceptedonlocal=" + from_CoworkerContract_priceplantermsacceptedonlocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                qString.Append("from_CoworkerContract_priceplantermsacceptedonlocal=" + from_CoworkerContract_priceplantermsacceptedonlocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_CoworkerContract_priceplantermsacceptedonlocal.HasValue)
             {
-                qString.Append("to_CoworkerContract_priceplantermsacceptedonlocal=" + to_CoworkerContract_priceplantermsacceptedonlocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                qString.Append("to_CoworkerContract_priceplantermsacceptedonlocal=" + to_CoworkerContract_priceplantermsacceptedonlocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (cancellationdatelocal.HasValue)
             {
-                qString.Append("CoworkerContract_cancellationdatelocal=" + cancellationdatelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                qString.Append("CoworkerContract_cancellationdatelocal=" + cancellationdatelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_CoworkerContract_cancellationdatelocal.HasValue)
             {
-                qString.Append("from_CoworkerContract_cancellationdatelocal=" + from_CoworkerContract_cancellationdatelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                qString.Append("from_CoworkerContract_cancellationdatelocal=" + from_CoworkerContract_cancellationdatelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_CoworkerContract_cancellationdatelocal.HasValue)
             {
-                qString.Append("to_CoworkerContract_cancellationdatelocal=" + to_CoworkerContract_cancellationdatelocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                qString.Append("to_CoworkerContract_cancellationdatelocal=" + to_CoworkerContract_cancellationdatelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (proposaluniqueid.HasValue)
@@ -441,17 +441,17 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 
             if (invoicedperiodlocal.HasValue)
             {
-                qString.Append("CoworkerContract_invoicedperiodlocal=" + invoicedperiodlocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                qString.Append("CoworkerContract_invoicedperiodlocal=" + invoicedperiodlocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_CoworkerContract_invoicedperiodlocal.HasValue)
             {
-                qString.Append("from_CoworkerContract_invoicedperiodlocal=" + from_CoworkerContract_invoicedperiodlocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                qString.Append("from_CoworkerContract_invoicedperiodlocal=" + from_CoworkerContract_invoicedperiodlocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_CoworkerContract_invoicedperiodlocal.HasValue)
             {
-                qString.Append("to_CoworkerContract_invoicedperiodlocal=" + to_CoworkerContract_invoicedperiodlocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                qString.Append("to_CoworkerContract_invoicedperiodlocal=" + to_CoworkerContract_invoicedperiodlocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (floorplandeskids != null)
@@ -466,22 +466,22 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 
             if (from_CoworkerContract_CreatedOn.HasValue)
             {
-                qString.Append("from_CoworkerContract_CreatedOn=" + from_CoworkerContract_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                qString.Append("from_CoworkerContract_CreatedOn=" + from_CoworkerContract_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_CoworkerContract_CreatedOn.HasValue)
             {
-                qString.Append("to_CoworkerContract_CreatedOn=" + to_CoworkerContract_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                qString.Append("to_CoworkerContract_CreatedOn=" + to_CoworkerContract_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_CoworkerContract_UpdatedOn.HasValue)
             {
-                qString.Append("from_CoworkerContract_UpdatedOn=" + from_CoworkerContract_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                qString.Append("from_CoworkerContract_UpdatedOn=" + from_CoworkerContract_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_CoworkerContract_UpdatedOn.HasValue)
             {
-                qString.Append("to_CoworkerContract_UpdatedOn=" + to_CoworkerContract_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                qString.Append("to_CoworkerContract_UpdatedOn=" + to_CoworkerContract_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             return qString.ToString();

@@ -132,19 +132,19 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
             }
             if (from_CoworkerExtraServiceUseHistory_CreatedOn.HasValue)
             {
-                builder.Append("from_CoworkerExtraServiceUseHistory_CreatedOn=" + from_CoworkerExtraServiceUseHistory_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                builder.Append("from_CoworkerExtraServiceUseHistory_CreatedOn=" + from_CoworkerExtraServiceUseHistory_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_CoworkerExtraServiceUseHistory_CreatedOn.HasValue)
             {
-                builder.Append("to_CoworkerExtraServiceUseHistory_CreatedOn=" + to_CoworkerExtraServiceUseHistory_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                builder.Append("to_CoworkerExtraServiceUseHistory_CreatedOn=" + to_CoworkerExtraServiceUseHistory_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_CoworkerExtraServiceUseHistory_UpdatedOn.HasValue)
             {
-                builder.Append("from_CoworkerExtraServiceUseHistory_UpdatedOn=" + from_CoworkerExtraServiceUseHistory_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                builder.Append("from_CoworkerExtraServiceUseHistory_UpdatedOn=" + from_CoworkerExtraServiceUseHistory_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_CoworkerExtraServiceUseHistory_UpdatedOn.HasValue)
             {
-                builder.Append("to_CoworkerExtraServiceUseHistory_UpdatedOn=" + to_CoworkerExtraServiceUseHistory_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                builder.Append("to_CoworkerExtraServiceUseHistory_UpdatedOn=" + to_CoworkerExtraServiceUseHistory_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             return builder.ToString();
         }

@@ -115,19 +115,19 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
             }
             if (from_CoworkerInvoiceHistory_CreatedOn.HasValue)
             {
-                builder.Append("from_CoworkerInvoiceHistory_CreatedOn=" + from_CoworkerInvoiceHistory_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                builder.Append("from_CoworkerInvoiceHistory_CreatedOn=" + from_CoworkerInvoiceHistory_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_CoworkerInvoiceHistory_CreatedOn.HasValue)
             {
-                builder.Append("to_CoworkerInvoiceHistory_CreatedOn=" + to_CoworkerInvoiceHistory_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                builder.Append("to_CoworkerInvoiceHistory_CreatedOn=" + to_CoworkerInvoiceHistory_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_CoworkerInvoiceHistory_UpdatedOn.HasValue)
             {
-                builder.Append("from_CoworkerInvoiceHistory_UpdatedOn=" + from_CoworkerInvoiceHistory_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                builder.Append("from_CoworkerInvoiceHistory_UpdatedOn=" + from_CoworkerInvoiceHistory_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_CoworkerInvoiceHistory_UpdatedOn.HasValue)
             {
-                builder.Append("to_CoworkerInvoiceHistory_UpdatedOn=" + to_CoworkerInvoiceHistory_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                builder.Append("to_CoworkerInvoiceHistory_UpdatedOn=" + to_CoworkerInvoiceHistory_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             return builder.ToString();
         }

@@ -134,22 +134,22 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 
 			if (from_PaymentGateway_CreatedOn != null)
             {
-                sb.Append("from_PaymentGateway_CreatedOn=" + from_PaymentGateway_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_PaymentGateway_CreatedOn=" + from_PaymentGateway_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_PaymentGateway_CreatedOn.HasValue)
             {
-                sb.Append("to_PaymentGateway_CreatedOn=" + to_PaymentGateway_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_PaymentGateway_CreatedOn=" + to_PaymentGateway_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_PaymentGateway_UpdatedOn != null)
             {
-                sb.Append("from_PaymentGateway_UpdatedOn=" + from_PaymentGateway_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_PaymentGateway_UpdatedOn=" + from_PaymentGateway_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_PaymentGateway_UpdatedOn.HasValue)
             {
-                sb.Append("to_PaymentGateway_UpdatedOn=" + to_PaymentGateway_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_PaymentGateway_UpdatedOn=" + to_PaymentGateway_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             return sb.ToString();

@@ -141,22 +141,22 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 
 			if (from_ProductBookingCredit_CreatedOn != null)
             {
-                sb.Append("from_ProductBookingCredit_CreatedOn=" + from_ProductBookingCredit_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_ProductBookingCredit_CreatedOn=" + from_ProductBookingCredit_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_ProductBookingCredit_CreatedOn.HasValue)
             {
-                sb.Append("to_ProductBookingCredit_CreatedOn=" + to_ProductBookingCredit_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_ProductBookingCredit_CreatedOn=" + to_ProductBookingCredit_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_ProductBookingCredit_UpdatedOn != null)
             {
-                sb.Append("from_ProductBookingCredit_UpdatedOn=" + from_ProductBookingCredit_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_ProductBookingCredit_UpdatedOn=" + from_ProductBookingCredit_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_ProductBookingCredit_UpdatedOn.HasValue)
             {
-                sb.Append("to_ProductBookingCredit_UpdatedOn=" + to_ProductBookingCredit_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_ProductBookingCredit_UpdatedOn=" + to_ProductBookingCredit_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             return sb.ToString();

@@ -120,22 +120,22 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 
 			if (from_ProductExtraService_CreatedOn != null)
             {
-                sb.Append("from_ProductExtraService_CreatedOn=" + from_ProductExtraService_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_ProductExtraService_CreatedOn=" + from_ProductExtraService_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_ProductExtraService_CreatedOn.HasValue)
             {
-                sb.Append("to_ProductExtraService_CreatedOn=" + to_ProductExtraService_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_ProductExtraService_CreatedOn=" + to_ProductExtraService_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_ProductExtraService_UpdatedOn != null)
             {
-                sb.Append("from_ProductExtraService_UpdatedOn=" + from_ProductExtraService_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_ProductExtraService_UpdatedOn=" + from_ProductExtraService_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_ProductExtraService_UpdatedOn.HasValue)
             {
-                sb.Append("to_ProductExtraService_UpdatedOn=" + to_ProductExtraService_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_ProductExtraService_UpdatedOn=" + to_ProductExtraService_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             return sb.ToString();

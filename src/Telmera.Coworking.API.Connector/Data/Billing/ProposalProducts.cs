@@ -255,22 +255,22 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
           }
            if (from_ProposalProduct_CreatedOn != null)
           {
-            filters.Append("from_ProposalProduct_CreatedOn=" + from_ProposalProduct_CreatedOn?.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+            filters.Append("from_ProposalProduct_CreatedOn=" + from_ProposalProduct_CreatedOn?.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
           }
 
            if (to_ProposalProduct_CreatedOn != null)
           {
-            filters.Append("to_ProposalProduct_CreatedOn=" + to_ProposalProduct_CreatedOn?.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+            filters.Append("to_ProposalProduct_CreatedOn=" + to_ProposalProduct_CreatedOn?.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
           }
 
            if (from_ProposalProduct_UpdatedOn != null)
           {
-            filters.Append("from_ProposalProduct_UpdatedOn=" + from_ProposalProduct_UpdatedOn?.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+            filters.Append("from_ProposalProduct_UpdatedOn=" + from_ProposalProduct_UpdatedOn?.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
           }
 
            if (to_ProposalProduct_UpdatedOn != null)
           {
-            filters.Append("to_ProposalProduct_UpdatedOn=" + to_ProposalProduct_UpdatedOn?.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+            filters.Append("to_ProposalProduct_UpdatedOn=" + to_ProposalProduct_UpdatedOn?.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
           }
 
           return filters.ToString();

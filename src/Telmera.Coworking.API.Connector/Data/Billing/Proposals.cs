@@ -275,12 +275,12 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
           }
            if (from_Proposal_startdate != null)
           {
-            filters.Append("from_Proposal_startdate=" + from_Proposal_startdate?.ToString("yyyy-MM-ddTHH:mm") + "&");
+            filters.Append("from_Proposal_startdate=" + from_Proposal_startdate?.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
           }
 
            if (to_Proposal_startdate != null)
           {
-            filters.Append("to_Proposal_startdate=" + to_Proposal_startdate?.ToString("yyyy-MM-ddTHH:mm") + "&");
+            filters.Append("to_Proposal_startdate=" + to_Proposal_startdate?.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
           }
            if (cancellationlimitdays != null)
           {
@@ -288,22 +288,22 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
           }
            if (from_Proposal_contractterm != null)
           {
-            filters.Append("from_Proposal_contractterm=" + from_Proposal_contractterm?.ToString("yyyy-MM-ddTHH:mm") + "&");
+            filters.Append("from_Proposal_contractterm=" + from_Proposal_contractterm?.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
           }
 
            if (to_Proposal_contractterm != null)
           {
-            filters.Append("to_Proposal_contractterm=" + to_Proposal_contractterm?.ToString("yyyy-MM-ddTHH:mm") + "&");
+            filters.Append("to_Proposal_contractterm=" + to_Proposal_contractterm?.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
           }
 
            if (from_Proposal_cancellationdate != null)
           {
-            filters.Append("from_Proposal_cancellationdate=" + from_Proposal_cancellationdate?.ToString("yyyy-MM-ddTHH:mm") + "&");
+            filters.Append("from_Proposal_cancellationdate=" + from_Proposal_cancellationdate?.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
           }
 
            if (to_Proposal_cancellationdate != null)
           {
-            filters.Append("to_Proposal_cancellationdate=" + to_Proposal_cancellationdate?.ToString("yyyy-MM-ddTHH:mm") + "&");
+            filters.Append("to_Proposal_cancellationdate=" + to_Proposal_cancellationdate?.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
           }
           if (billingday != null)
           {
@@ -319,52 +319,52 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
           }
            if (from_Proposal_startdatelocal != null)
           {
-            filters.Append("from_Proposal_startdatelocal=" + from_Proposal_startdatelocal?.ToString("yyyy-MM-ddTHH:mm") + "&");
+            filters.Append("from_Proposal_startdatelocal=" + from_Proposal_startdatelocal?.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
           }
 
            if (to_Proposal_startdatelocal != null)
           {
-            filters.Append("to_Proposal_startdatelocal=" + to_Proposal_startdatelocal?.ToString("yyyy-MM-ddTHH:mm") + "&");
+            filters.Append("to_Proposal_startdatelocal=" + to_Proposal_startdatelocal?.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
           }
 
            if (from_Proposal_senton != null)
           {
-            filters.Append("from_Proposal_senton=" + from_Proposal_senton?.ToString("yyyy-MM-ddTHH:mm") + "&");
+            filters.Append("from_Proposal_senton=" + from_Proposal_senton?.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
           }
 
            if (to_Proposal_senton != null)
           {
-            filters.Append("to_Proposal_senton=" + to_Proposal_senton?.ToString("yyyy-MM-ddTHH:mm") + "&");
+            filters.Append("to_Proposal_senton=" + to_Proposal_senton?.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
           }
 
            if (from_Proposal_sentonlocal != null)
           {
-            filters.Append("from_Proposal_sentonlocal=" + from_Proposal_sentonlocal?.ToString("yyyy-MM-ddTHH:mm") + "&");
+            filters.Append("from_Proposal_sentonlocal=" + from_Proposal_sentonlocal?.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
           }
 
            if (to_Proposal_sentonlocal != null)
           {
-            filters.Append("to_Proposal_sentonlocal=" + to_Proposal_sentonlocal?.ToString("yyyy-MM-ddTHH:mm") + "&");
+            filters.Append("to_Proposal_sentonlocal=" + to_Proposal_sentonlocal?.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
           }
 
            if (from_Proposal_CreatedOn != null)
           {
-            filters.Append("from_Proposal_CreatedOn=" + from_Proposal_CreatedOn?.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+            filters.Append("from_Proposal_CreatedOn=" + from_Proposal_CreatedOn?.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
           }
 
            if (to_Proposal_CreatedOn != null)
           {
-            filters.Append("to_Proposal_CreatedOn=" + to_Proposal_CreatedOn?.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+            filters.Append("to_Proposal_CreatedOn=" + to_Proposal_CreatedOn?.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
           }
 
            if (from_Proposal_UpdatedOn != null)
           {
-            filters.Append("from_Proposal_UpdatedOn=" + from_Proposal_UpdatedOn?.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+            filters.Append("from_Proposal_UpdatedOn=" + from_Proposal_UpdatedOn?.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
           }
 
            if (to_Proposal_UpdatedOn != null)
           {
-            filters.Append("to_Proposal_UpdatedOn=" + to_Proposal_UpdatedOn?.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+            filters.Append("to_Proposal_UpdatedOn=" + to_Proposal_UpdatedOn?.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
           }
 
           return filters.ToString();

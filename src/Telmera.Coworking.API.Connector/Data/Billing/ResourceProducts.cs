@@ -243,22 +243,22 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
           }
            if (from_ResourceProduct_CreatedOn != null)
           {
-            filters.Append("from_ResourceProduct_CreatedOn=" + from_ResourceProduct_CreatedOn?.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+            filters.Append("from_ResourceProduct_CreatedOn=" + from_ResourceProduct_CreatedOn?.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
           }
 
            if (to_ResourceProduct_CreatedOn != null)
           {
-            filters.Append("to_ResourceProduct_CreatedOn=" + to_ResourceProduct_CreatedOn?.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+            filters.Append("to_ResourceProduct_CreatedOn=" + to_ResourceProduct_CreatedOn?.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
           }
 
            if (from_ResourceProduct_UpdatedOn != null)
           {
-            filters.Append("from_ResourceProduct_UpdatedOn=" + from_ResourceProduct_UpdatedOn?.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+            filters.Append("from_ResourceProduct_UpdatedOn=" + from_ResourceProduct_UpdatedOn?.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
           }
 
            if (to_ResourceProduct_UpdatedOn != null)
           {
-            filters.Append("to_ResourceProduct_UpdatedOn=" + to_ResourceProduct_UpdatedOn?.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+            filters.Append("to_ResourceProduct_UpdatedOn=" + to_ResourceProduct_UpdatedOn?.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
           }
 
           return filters.ToString();

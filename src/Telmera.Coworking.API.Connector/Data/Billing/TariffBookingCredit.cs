@@ -117,17 +117,17 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
             }
             if (from_TariffBookingCredit_CreatedOn != null)
             {
-                q.Append("from_TariffBookingCredit_CreatedOn=" + from_TariffBookingCredit_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                q.Append("from_TariffBookingCredit_CreatedOn=" + from_TariffBookingCredit_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_TariffBookingCredit_CreatedOn != null) {
-                q.Append("to_TariffBookingCredit_CreatedOn=" + to_TariffBookingCredit_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                q.Append("to_TariffBookingCredit_CreatedOn=" + to_TariffBookingCredit_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_TariffBookingCredit_UpdatedOn != null)
             {
-                q.Append("from_TariffBookingCredit_UpdatedOn=" + from_TariffBookingCredit_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                q.Append("from_TariffBookingCredit_UpdatedOn=" + from_TariffBookingCredit_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_TariffBookingCredit_UpdatedOn != null) {
-                q.Append("to_TariffBookingCredit_UpdatedOn=" + to_TariffBookingCredit_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                q.Append("to_TariffBookingCredit_UpdatedOn=" + to_TariffBookingCredit_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             return q.ToString();
         }

@@ -106,17 +106,17 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
             }
             if (from_TariffExtraService_CreatedOn != null)
             {
-                q.Append("from_TariffExtraService_CreatedOn=" + from_TariffExtraService_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                q.Append("from_TariffExtraService_CreatedOn=" + from_TariffExtraService_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_TariffExtraService_CreatedOn != null) {
-                q.Append("to_TariffExtraService_CreatedOn=" + to_TariffExtraService_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                q.Append("to_TariffExtraService_CreatedOn=" + to_TariffExtraService_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_TariffExtraService_UpdatedOn != null)
             {
-                q.Append("from_TariffExtraService_UpdatedOn=" + from_TariffExtraService_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                q.Append("from_TariffExtraService_UpdatedOn=" + from_TariffExtraService_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_TariffExtraService_UpdatedOn != null) {
-                q.Append("to_TariffExtraService_UpdatedOn=" + to_TariffExtraService_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                q.Append("to_TariffExtraService_UpdatedOn=" + to_TariffExtraService_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             return q.ToString();
         }

@@ -99,17 +99,17 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
             }
             if (from_TariffProduct_CreatedOn != null)
             {
-                q.Append("from_TariffProduct_CreatedOn=" + from_TariffProduct_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                q.Append("from_TariffProduct_CreatedOn=" + from_TariffProduct_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_TariffProduct_CreatedOn != null) {
-                q.Append("to_TariffProduct_CreatedOn=" + to_TariffProduct_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                q.Append("to_TariffProduct_CreatedOn=" + to_TariffProduct_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_TariffProduct_UpdatedOn != null)
             {
-                q.Append("from_TariffProduct_UpdatedOn=" + from_TariffProduct_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                q.Append("from_TariffProduct_UpdatedOn=" + from_TariffProduct_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_TariffProduct_UpdatedOn != null) {
-                q.Append("to_TariffProduct_UpdatedOn=" + to_TariffProduct_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                q.Append("to_TariffProduct_UpdatedOn=" + to_TariffProduct_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             return q.ToString();
         }

@@ -144,19 +144,19 @@ namespace Telmera.Coworking.API.Connector.Data.Community
             }
             if (from_VideoRoom_CreatedOn != null)
             {
-                filters.Append("from_VideoRoom_CreatedOn=" + from_VideoRoom_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                filters.Append("from_VideoRoom_CreatedOn=" + from_VideoRoom_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_VideoRoom_CreatedOn != null)
             {
-                filters.Append("to_VideoRoom_CreatedOn=" + to_VideoRoom_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                filters.Append("to_VideoRoom_CreatedOn=" + to_VideoRoom_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_VideoRoom_UpdatedOn != null)
             {
-                filters.Append("from_VideoRoom_UpdatedOn=" + from_VideoRoom_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                filters.Append("from_VideoRoom_UpdatedOn=" + from_VideoRoom_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_VideoRoom_UpdatedOn != null)
             {
-                filters.Append("to_VideoRoom_UpdatedOn=" + to_VideoRoom_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                filters.Append("to_VideoRoom_UpdatedOn=" + to_VideoRoom_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             return filters.ToString();

@@ -133,19 +133,19 @@ using System;
 					sb.Append("CourseCompletedLesson_coursemember=" + coursemember + "&");
 
 				if (from_CourseCompletedLesson_CreatedOn != null) {
-					sb.Append("from_CourseCompletedLesson_CreatedOn=" + from_CourseCompletedLesson_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+					sb.Append("from_CourseCompletedLesson_CreatedOn=" + from_CourseCompletedLesson_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 				}
 
 				if (to_CourseCompletedLesson_CreatedOn != null) {
-					sb.Append("to_CourseCompletedLesson_CreatedOn=" + to_CourseCompletedLesson_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+					sb.Append("to_CourseCompletedLesson_CreatedOn=" + to_CourseCompletedLesson_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 				}
 
 				if (from_CourseCompletedLesson_UpdatedOn != null) {
-					sb.Append("from_CourseCompletedLesson_UpdatedOn=" + from_CourseCompletedLesson_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+					sb.Append("from_CourseCompletedLesson_UpdatedOn=" + from_CourseCompletedLesson_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 				}
 
 				if (to_CourseCompletedLesson_UpdatedOn != null) {
-					sb.Append("to_CourseCompletedLesson_UpdatedOn=" + to_CourseCompletedLesson_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+					sb.Append("to_CourseCompletedLesson_UpdatedOn=" + to_CourseCompletedLesson_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 				}
 
 				return sb.ToString();

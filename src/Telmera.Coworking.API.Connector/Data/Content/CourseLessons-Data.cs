@@ -191,19 +191,19 @@ using System;
 					sb.Append("CourseLesson_completiontype=" + completiontype + "&");
 
 				if (from_CourseLesson_CreatedOn != null) {
-					sb.Append("from_CourseLesson_CreatedOn=" + from_CourseLesson_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+					sb.Append("from_CourseLesson_CreatedOn=" + from_CourseLesson_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 				}
 
 				if (to_CourseLesson_CreatedOn != null) {
-					sb.Append("to_CourseLesson_CreatedOn=" + to_CourseLesson_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+					sb.Append("to_CourseLesson_CreatedOn=" + to_CourseLesson_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 				}
 
 				if (from_CourseLesson_UpdatedOn != null) {
-					sb.Append("from_CourseLesson_UpdatedOn=" + from_CourseLesson_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+					sb.Append("from_CourseLesson_UpdatedOn=" + from_CourseLesson_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 				}
 
 				if (to_CourseLesson_UpdatedOn != null) {
-					sb.Append("to_CourseLesson_UpdatedOn=" + to_CourseLesson_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+					sb.Append("to_CourseLesson_UpdatedOn=" + to_CourseLesson_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 				}
 
 				return sb.ToString();

@@ -154,15 +154,15 @@ using System;
 					sb.Append("CourseMember_lastcompletedlesson=" + lastcompletedlesson + "&");
 
 				if (lastaccess != null) {
-					sb.Append("CourseMember_lastaccess=" + lastaccess.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+					sb.Append("CourseMember_lastaccess=" + lastaccess.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 				}
 
 				if (from_CourseMember_lastaccess != null) {
-					sb.Append("from_CourseMember_lastaccess=" + from_CourseMember_lastaccess.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+					sb.Append("from_CourseMember_lastaccess=" + from_CourseMember_lastaccess.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 				}
 
 				if (to_CourseMember_lastaccess != null) {
-					sb.Append("to_CourseMember_lastaccess=" + to_CourseMember_lastaccess.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+					sb.Append("to_CourseMember_lastaccess=" + to_CourseMember_lastaccess.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 				}
 
 				if (approved != null)
@@ -172,19 +172,19 @@ using System;
 					sb.Append("CourseMember_blocked=" + blocked + "&");
 
 				if (from_CourseMember_CreatedOn != null) {
-					sb.Append("from_CourseMember_CreatedOn=" + from_CourseMember_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+					sb.Append("from_CourseMember_CreatedOn=" + from_CourseMember_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 				}
 
 				if (to_CourseMember_CreatedOn != null) {
-					sb.Append("to_CourseMember_CreatedOn=" + to_CourseMember_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+					sb.Append("to_CourseMember_CreatedOn=" + to_CourseMember_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 				}
 
 				if (from_CourseMember_UpdatedOn != null) {
-					sb.Append("from_CourseMember_UpdatedOn=" + from_CourseMember_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+					sb.Append("from_CourseMember_UpdatedOn=" + from_CourseMember_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 				}
 
 				if (to_CourseMember_UpdatedOn != null) {
-					sb.Append("to_CourseMember_UpdatedOn=" + to_CourseMember_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+					sb.Append("to_CourseMember_UpdatedOn=" + to_CourseMember_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 				}
 
 				return sb.ToString();

@@ -90,16 +90,16 @@ namespace Telmera.Coworking.API.Connector.Data.Content
 				filter.Append("CourseSection_unlockafterdays=" + unlockafterdays.ToString() + "&");
 			}
 		    if(from_CourseSection_CreatedOn != null) {
-				filter.Append("from_CourseSection_CreatedOn=" + from_CourseSection_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				filter.Append("from_CourseSection_CreatedOn=" + from_CourseSection_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 		    if(to_CourseSection_CreatedOn != null) {
-				filter.Append("to_CourseSection_CreatedOn=" + to_CourseSection_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				filter.Append("to_CourseSection_CreatedOn=" + to_CourseSection_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 		    if(from_CourseSection_UpdatedOn != null) {
-				filter.Append("from_CourseSection_UpdatedOn=" + from_CourseSection_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				filter.Append("from_CourseSection_UpdatedOn=" + from_CourseSection_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 		    if(to_CourseSection_UpdatedOn != null) {
-				filter.Append("to_CourseSection_UpdatedOn=" + to_CourseSection_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				filter.Append("to_CourseSection_UpdatedOn=" + to_CourseSection_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			return filter.ToString();
 		}

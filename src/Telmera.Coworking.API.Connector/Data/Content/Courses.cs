@@ -125,16 +125,16 @@ namespace Telmera.Coworking.API.Connector.Data.Content
 				filter.Append("Course_tariff=" + tariff.ToString() + "&");
 			}
 		    if(from_Course_CreatedOn != null) {
-				filter.Append("from_Course_CreatedOn=" + from_Course_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				filter.Append("from_Course_CreatedOn=" + from_Course_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 		    if(to_Course_CreatedOn != null) {
-				filter.Append("to_Course_CreatedOn=" + to_Course_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				filter.Append("to_Course_CreatedOn=" + to_Course_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 		    if(from_Course_UpdatedOn != null) {
-				filter.Append("from_Course_UpdatedOn=" + from_Course_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				filter.Append("from_Course_UpdatedOn=" + from_Course_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 		    if(to_Course_UpdatedOn != null) {
-				filter.Append("to_Course_UpdatedOn=" + to_Course_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				filter.Append("to_Course_UpdatedOn=" + to_Course_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			return filter.ToString();
 		}

@@ -158,34 +158,34 @@ namespace Telmera.Coworking.API.Connector.Data.Content {
         filter.Append("EventAttendee_checkedin=" + checkedin + "&");
       }
       if (from_EventAttendee_checkedindate != null) {
-        filter.Append("from_EventAttendee_checkedindate=" + ((DateTime)from_EventAttendee_checkedindate).ToString("yyyy-MM-ddTHH:mm")+ "&");
+        filter.Append("from_EventAttendee_checkedindate=" + ((DateTime)from_EventAttendee_checkedindate).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)+ "&");
       }
       if (to_EventAttendee_checkedindate != null) {
-        filter.Append("to_EventAttendee_checkedindate=" + ((DateTime)to_EventAttendee_checkedindate).ToString("yyyy-MM-ddTHH:mm")+ "&");
+        filter.Append("to_EventAttendee_checkedindate=" + ((DateTime)to_EventAttendee_checkedindate).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)+ "&");
       }
       if (invoiced != null) {
         filter.Append("EventAttendee_invoiced=" + invoiced + "&");
       }
       if (from_EventAttendee_duedate != null) {
-        filter.Append("from_EventAttendee_duedate=" + ((DateTime)from_EventAttendee_duedate).ToString("yyyy-MM-ddTHH:mm")+ "&");
+        filter.Append("from_EventAttendee_duedate=" + ((DateTime)from_EventAttendee_duedate).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)+ "&");
       }
       if (to_EventAttendee_duedate != null) {
-        filter.Append("to_EventAttendee_duedate=" + ((DateTime)to_EventAttendee_duedate).ToString("yyyy-MM-ddTHH:mm")+ "&");
+        filter.Append("to_EventAttendee_duedate=" + ((DateTime)to_EventAttendee_duedate).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)+ "&");
       }
       if (billed != null) {
         filter.Append("EventAttendee_billed=" + billed + "&");
       }
       if (from_EventAttendee_createdonlocal != null) {
-        filter.Append("from_EventAttendee_createdonlocal=" + ((DateTime)from_EventAttendee_createdonlocal).ToString("yyyy-MM-ddTHH:mm")+ "&");
+        filter.Append("from_EventAttendee_createdonlocal=" + ((DateTime)from_EventAttendee_createdonlocal).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)+ "&");
       }
       if (to_EventAttendee_createdonlocal != null) {
-        filter.Append("to_EventAttendee_createdonlocal=" + ((DateTime)to_EventAttendee_createdonlocal).ToString("yyyy-MM-ddTHH:mm")+ "&");
+        filter.Append("to_EventAttendee_createdonlocal=" + ((DateTime)to_EventAttendee_createdonlocal).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)+ "&");
       }
       if (from_EventAttendee_checkedindatelocal != null) {
-        filter.Append("from_EventAttendee_checkedindatelocal=" + ((DateTime)from_EventAttendee_checkedindatelocal).ToString("yyyy-MM-ddTHH:mm")+ "&");
+        filter.Append("from_EventAttendee_checkedindatelocal=" + ((DateTime)from_EventAttendee_checkedindatelocal).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)+ "&");
       }
       if (to_EventAttendee_checkedindatelocal != null) {
-        filter.Append("to_EventAttendee_checkedindatelocal=" + ((DateTime)to_EventAttendee_checkedindatelocal).ToString("yyyy-MM-ddTHH:mm")+ "&");
+        filter.Append("to_EventAttendee_checkedindatelocal=" + ((DateTime)to_EventAttendee_checkedindatelocal).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)+ "&");
       }
       if (coworkerinvoiceid != null) {
         filter.Append("EventAttendee_coworkerinvoiceid=" + coworkerinvoiceid + "&");
@@ -200,16 +200,16 @@ namespace Telmera.Coworking.API.Connector.Data.Content {
         filter.Append("EventAttendee_reminded=" + reminded + "&");
       }
       if (from_EventAttendee_CreatedOn != null) {
-        filter.Append("from_EventAttendee_CreatedOn=" + ((DateTime)from_EventAttendee_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss")+ "&");
+        filter.Append("from_EventAttendee_CreatedOn=" + ((DateTime)from_EventAttendee_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+ "&");
       }
       if (to_EventAttendee_CreatedOn != null) {
-        filter.Append("to_EventAttendee_CreatedOn=" + ((DateTime)to_EventAttendee_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss")+ "&");
+        filter.Append("to_EventAttendee_CreatedOn=" + ((DateTime)to_EventAttendee_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+ "&");
       }
       if (from_EventAttendee_UpdatedOn != null) {
-        filter.Append("from_EventAttendee_UpdatedOn=" + ((DateTime)from_EventAttendee_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss")+ "&");
+        filter.Append("from_EventAttendee_UpdatedOn=" + ((DateTime)from_EventAttendee_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+ "&");
       }
       if (to_EventAttendee_UpdatedOn != null) {
-        filter.Append("to_EventAttendee_UpdatedOn=" + ((DateTime)to_EventAttendee_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss")+ "&");
+        filter.Append("to_EventAttendee_UpdatedOn=" + ((DateTime)to_EventAttendee_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+ "&");
       }
       return filter.ToString();
     }

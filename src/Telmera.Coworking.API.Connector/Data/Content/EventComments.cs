@@ -116,16 +116,16 @@ namespace Telmera.Coworking.API.Connector.Data.Content {
         filter.Append("EventComment_published=" + published + "&");
       }
       if (from_EventComment_CreatedOn != null) {
-        filter.Append("from_EventComment_CreatedOn=" + ((DateTime)from_EventComment_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss")+ "&");
+        filter.Append("from_EventComment_CreatedOn=" + ((DateTime)from_EventComment_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+ "&");
       }
       if (to_EventComment_CreatedOn != null) {
-        filter.Append("to_EventComment_CreatedOn=" + ((DateTime)to_EventComment_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss")+ "&");
+        filter.Append("to_EventComment_CreatedOn=" + ((DateTime)to_EventComment_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+ "&");
       }
       if (from_EventComment_UpdatedOn != null) {
-        filter.Append("from_EventComment_UpdatedOn=" + ((DateTime)from_EventComment_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss")+ "&");
+        filter.Append("from_EventComment_UpdatedOn=" + ((DateTime)from_EventComment_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+ "&");
       }
       if (to_EventComment_UpdatedOn != null) {
-        filter.Append("to_EventComment_UpdatedOn=" + ((DateTime)to_EventComment_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss")+ "&");
+        filter.Append("to_EventComment_UpdatedOn=" + ((DateTime)to_EventComment_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+ "&");
       }
       return filter.ToString();
     }

@@ -136,22 +136,22 @@ namespace Telmera.Coworking.API.Connector.Data.Content {
         filter.Append("EventProduct_displayorder=" + displayorder + "&");
       }
       if (startdate != null) {
-        filter.Append("EventProduct_startdate=" + ((DateTime)startdate).ToString("yyyy-MM-ddTHH:mm")+ "&");
+        filter.Append("EventProduct_startdate=" + ((DateTime)startdate).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)+ "&");
       }
       if (from_EventProduct_startdate != null) {
-        filter.Append("from_EventProduct_startdate=" + ((DateTime)from_EventProduct_startdate).ToString("yyyy-MM-ddTHH:mm")+ "&");
+        filter.Append("from_EventProduct_startdate=" + ((DateTime)from_EventProduct_startdate).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)+ "&");
       }
       if (to_EventProduct_startdate != null) {
-        filter.Append("to_EventProduct_startdate=" + ((DateTime)to_EventProduct_startdate).ToString("yyyy-MM-ddTHH:mm")+ "&");
+        filter.Append("to_EventProduct_startdate=" + ((DateTime)to_EventProduct_startdate).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)+ "&");
       }
       if (enddate != null) {
-        filter.Append("EventProduct_enddate=" + ((DateTime)enddate).ToString("yyyy-MM-ddTHH:mm")+ "&");
+        filter.Append("EventProduct_enddate=" + ((DateTime)enddate).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)+ "&");
       }
       if (from_EventProduct_enddate != null) {
-        filter.Append("from_EventProduct_enddate=" + ((DateTime)from_EventProduct_enddate).ToString("yyyy-MM-ddTHH:mm")+ "&");
+        filter.Append("from_EventProduct_enddate=" + ((DateTime)from_EventProduct_enddate).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)+ "&");
       }
       if (to_EventProduct_enddate != null) {
-        filter.Append("to_EventProduct_enddate=" + ((DateTime)to_EventProduct_enddate).ToString("yyyy-MM-ddTHH:mm")+ "&");
+        filter.Append("to_EventProduct_enddate=" + ((DateTime)to_EventProduct_enddate).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)+ "&");
       }
       if (allocation != null) {
         filter.Append("EventProduct_allocation=" + allocation + "&");
@@ -178,16 +178,16 @@ namespace Telmera.Coworking.API.Connector.Data.Content {
         filter.Append("EventProduct_tariffs=" + tariffs + "&");
       }
       if (from_EventProduct_CreatedOn != null) {
-        filter.Append("from_EventProduct_CreatedOn=" + ((DateTime)from_EventProduct_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss")+ "&");
+        filter.Append("from_EventProduct_CreatedOn=" + ((DateTime)from_EventProduct_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+ "&");
       }
       if (to_EventProduct_CreatedOn != null) {
-        filter.Append("to_EventProduct_CreatedOn=" + ((DateTime)to_EventProduct_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss")+ "&");
+        filter.Append("to_EventProduct_CreatedOn=" + ((DateTime)to_EventProduct_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+ "&");
       }
       if (from_EventProduct_UpdatedOn != null) {
-        filter.Append("from_EventProduct_UpdatedOn=" + ((DateTime)from_EventProduct_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss")+ "&");
+        filter.Append("from_EventProduct_UpdatedOn=" + ((DateTime)from_EventProduct_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+ "&");
       }
       if (to_EventProduct_UpdatedOn != null) {
-        filter.Append("to_EventProduct_UpdatedOn=" + ((DateTime)to_EventProduct_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss")+ "&");
+        filter.Append("to_EventProduct_UpdatedOn=" + ((DateTime)to_EventProduct_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+ "&");
       }
       return filter.ToString();
     }

@@ -80,16 +80,16 @@ namespace Telmera.Coworking.API.Connector.Data.Content
 				filter.Append("EventWaitingAttendee_email=" + UrlUtils.UrlEncode(email) + "&");
 			}
 		    if(from_EventWaitingAttendee_CreatedOn != null) {
-				filter.Append("from_EventWaitingAttendee_CreatedOn=" + from_EventWaitingAttendee_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				filter.Append("from_EventWaitingAttendee_CreatedOn=" + from_EventWaitingAttendee_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 		    if(to_EventWaitingAttendee_CreatedOn != null) {
-				filter.Append("to_EventWaitingAttendee_CreatedOn=" + to_EventWaitingAttendee_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				filter.Append("to_EventWaitingAttendee_CreatedOn=" + to_EventWaitingAttendee_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 		    if(from_EventWaitingAttendee_UpdatedOn != null) {
-				filter.Append("from_EventWaitingAttendee_UpdatedOn=" + from_EventWaitingAttendee_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				filter.Append("from_EventWaitingAttendee_UpdatedOn=" + from_EventWaitingAttendee_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 		    if(to_EventWaitingAttendee_UpdatedOn != null) {
-				filter.Append("to_EventWaitingAttendee_UpdatedOn=" + to_EventWaitingAttendee_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				filter.Append("to_EventWaitingAttendee_UpdatedOn=" + to_EventWaitingAttendee_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			return filter.ToString();
 		}

@@ -141,19 +141,19 @@ namespace Telmera.Coworking.API.Connector.Data.Content
             }
             if (from_FormPage_CreatedOn != null)
             {
-                filters.Append("from_FormPage_CreatedOn=" + from_FormPage_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                filters.Append("from_FormPage_CreatedOn=" + from_FormPage_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_FormPage_CreatedOn != null)
             {
-                filters.Append("to_FormPage_CreatedOn=" + to_FormPage_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                filters.Append("to_FormPage_CreatedOn=" + to_FormPage_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_FormPage_UpdatedOn != null)
             {
-                filters.Append("from_FormPage_UpdatedOn=" + from_FormPage_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                filters.Append("from_FormPage_UpdatedOn=" + from_FormPage_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_FormPage_UpdatedOn != null)
             {
-                filters.Append("to_FormPage_UpdatedOn=" + to_FormPage_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                filters.Append("to_FormPage_UpdatedOn=" + to_FormPage_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             return filters.ToString();

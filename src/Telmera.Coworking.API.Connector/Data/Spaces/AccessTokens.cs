@@ -80,32 +80,32 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
 
             if (validfrom.HasValue)
             {
-                url.Append("AccessToken_validfrom=" + validfrom.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                url.Append("AccessToken_validfrom=" + validfrom.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_AccessToken_validfrom.HasValue)
             {
-                url.Append("from_AccessToken_validfrom=" + from_AccessToken_validfrom.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                url.Append("from_AccessToken_validfrom=" + from_AccessToken_validfrom.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_AccessToken_validfrom.HasValue)
             {
-                url.Append("to_AccessToken_validfrom=" + to_AccessToken_validfrom.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                url.Append("to_AccessToken_validfrom=" + to_AccessToken_validfrom.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (validto.HasValue)
             {
-                url.Append("AccessToken_validto=" + validto.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                url.Append("AccessToken_validto=" + validto.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_AccessToken_validto.HasValue)
             {
-                url.Append("from_AccessToken_validto=" + from_AccessToken_validto.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                url.Append("from_AccessToken_validto=" + from_AccessToken_validto.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_AccessToken_validto.HasValue)
             {
-                url.Append("to_AccessToken_validto=" + to_AccessToken_validto.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                url.Append("to_AccessToken_validto=" + to_AccessToken_validto.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (userlimit.HasValue)
@@ -130,37 +130,37 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
 
             if (lastaccess.HasValue)
             {
-                url.Append("AccessToken_lastaccess=" + lastaccess.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                url.Append("AccessToken_lastaccess=" + lastaccess.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_AccessToken_lastaccess.HasValue)
             {
-                url.Append("from_AccessToken_lastaccess=" + from_AccessToken_lastaccess.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                url.Append("from_AccessToken_lastaccess=" + from_AccessToken_lastaccess.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_AccessToken_lastaccess.HasValue)
             {
-                url.Append("to_AccessToken_lastaccess=" + to_AccessToken_lastaccess.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                url.Append("to_AccessToken_lastaccess=" + to_AccessToken_lastaccess.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_AccessToken_CreatedOn.HasValue)
             {
-                url.Append("from_AccessToken_CreatedOn=" + from_AccessToken_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                url.Append("from_AccessToken_CreatedOn=" + from_AccessToken_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_AccessToken_CreatedOn.HasValue)
             {
-                url.Append("to_AccessToken_CreatedOn=" + to_AccessToken_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                url.Append("to_AccessToken_CreatedOn=" + to_AccessToken_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_AccessToken_UpdatedOn.HasValue)
             {
-                url.Append("from_AccessToken_UpdatedOn=" + from_AccessToken_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                url.Append("from_AccessToken_UpdatedOn=" + from_AccessToken_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_AccessToken_UpdatedOn.HasValue)
             {
-                url.Append("to_AccessToken_UpdatedOn=" + to_AccessToken_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                url.Append("to_AccessToken_UpdatedOn=" + to_AccessToken_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             return url.ToString();

@@ -133,19 +133,19 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces {
             }
             if (from_CoworkerNote_CreatedOn != null)
             {
-                service.Append("from_CoworkerNote_CreatedOn=" + from_CoworkerNote_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                service.Append("from_CoworkerNote_CreatedOn=" + from_CoworkerNote_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_CoworkerNote_CreatedOn != null)
             {
-                service.Append("to_CoworkerNote_CreatedOn=" + to_CoworkerNote_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                service.Append("to_CoworkerNote_CreatedOn=" + to_CoworkerNote_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_CoworkerNote_UpdatedOn != null)
             {
-                service.Append("from_CoworkerNote_UpdatedOn=" + from_CoworkerNote_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                service.Append("from_CoworkerNote_UpdatedOn=" + from_CoworkerNote_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_CoworkerNote_UpdatedOn != null)
             {
-                service.Append("to_CoworkerNote_UpdatedOn=" + to_CoworkerNote_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                service.Append("to_CoworkerNote_UpdatedOn=" + to_CoworkerNote_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             return service.ToString();
         }

@@ -144,31 +144,31 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces {
             }
             if (createdonlocal != null)
             {
-                service.Append("CoworkerPricePlanHistory_createdonlocal=" + createdonlocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                service.Append("CoworkerPricePlanHistory_createdonlocal=" + createdonlocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_CoworkerPricePlanHistory_createdonlocal != null)
             {
-                service.Append("from_CoworkerPricePlanHistory_createdonlocal=" + from_CoworkerPricePlanHistory_createdonlocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                service.Append("from_CoworkerPricePlanHistory_createdonlocal=" + from_CoworkerPricePlanHistory_createdonlocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_CoworkerPricePlanHistory_createdonlocal != null)
             {
-                service.Append("to_CoworkerPricePlanHistory_createdonlocal=" + to_CoworkerPricePlanHistory_createdonlocal.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                service.Append("to_CoworkerPricePlanHistory_createdonlocal=" + to_CoworkerPricePlanHistory_createdonlocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_CoworkerPricePlanHistory_CreatedOn != null)
             {
-                service.Append("from_CoworkerPricePlanHistory_CreatedOn=" + from_CoworkerPricePlanHistory_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                service.Append("from_CoworkerPricePlanHistory_CreatedOn=" + from_CoworkerPricePlanHistory_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_CoworkerPricePlanHistory_CreatedOn != null)
             {
-                service.Append("to_CoworkerPricePlanHistory_CreatedOn=" + to_CoworkerPricePlanHistory_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                service.Append("to_CoworkerPricePlanHistory_CreatedOn=" + to_CoworkerPricePlanHistory_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_CoworkerPricePlanHistory_UpdatedOn != null)
             {
-                service.Append("from_CoworkerPricePlanHistory_UpdatedOn=" + from_CoworkerPricePlanHistory_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                service.Append("from_CoworkerPricePlanHistory_UpdatedOn=" + from_CoworkerPricePlanHistory_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_CoworkerPricePlanHistory_UpdatedOn != null)
             {
-                service.Append("to_CoworkerPricePlanHistory_UpdatedOn=" + to_CoworkerPricePlanHistory_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                service.Append("to_CoworkerPricePlanHistory_UpdatedOn=" + to_CoworkerPricePlanHistory_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             return service.ToString();
         }

@@ -90,22 +90,22 @@ namespace Telmera.Coworking.API.Connector.Data.Support
 
             if (from_HelpDeskDepartment_CreatedOn.HasValue)
             {
-                url.Append("from_HelpDeskDepartment_CreatedOn=" + from_HelpDeskDepartment_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                url.Append("from_HelpDeskDepartment_CreatedOn=" + from_HelpDeskDepartment_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_HelpDeskDepartment_CreatedOn.HasValue)
             {
-                url.Append("to_HelpDeskDepartment_CreatedOn=" + to_HelpDeskDepartment_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                url.Append("to_HelpDeskDepartment_CreatedOn=" + to_HelpDeskDepartment_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_HelpDeskDepartment_UpdatedOn.HasValue)
             {
-                url.Append("from_HelpDeskDepartment_UpdatedOn=" + from_HelpDeskDepartment_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                url.Append("from_HelpDeskDepartment_UpdatedOn=" + from_HelpDeskDepartment_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_HelpDeskDepartment_UpdatedOn.HasValue)
             {
-                url.Append("to_HelpDeskDepartment_UpdatedOn=" + to_HelpDeskDepartment_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                url.Append("to_HelpDeskDepartment_UpdatedOn=" + to_HelpDeskDepartment_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             return url.ToString();

@@ -95,37 +95,37 @@ namespace Telmera.Coworking.API.Connector.Data.Support
 
             if (closedon.HasValue)
             {
-                url.Append("HelpDeskMessage_closedon=" + closedon.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                url.Append("HelpDeskMessage_closedon=" + closedon.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_HelpDeskMessage_closedon.HasValue)
             {
-                url.Append("from_HelpDeskMessage_closedon=" + from_HelpDeskMessage_closedon.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                url.Append("from_HelpDeskMessage_closedon=" + from_HelpDeskMessage_closedon.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_HelpDeskMessage_closedon.HasValue)
             {
-                url.Append("to_HelpDeskMessage_closedon=" + to_HelpDeskMessage_closedon.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                url.Append("to_HelpDeskMessage_closedon=" + to_HelpDeskMessage_closedon.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_HelpDeskMessage_CreatedOn.HasValue)
             {
-                url.Append("from_HelpDeskMessage_CreatedOn=" + from_HelpDeskMessage_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                url.Append("from_HelpDeskMessage_CreatedOn=" + from_HelpDeskMessage_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_HelpDeskMessage_CreatedOn.HasValue)
             {
-                url.Append("to_HelpDeskMessage_CreatedOn=" + to_HelpDeskMessage_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                url.Append("to_HelpDeskMessage_CreatedOn=" + to_HelpDeskMessage_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_HelpDeskMessage_UpdatedOn.HasValue)
             {
-                url.Append("from_HelpDeskMessage_UpdatedOn=" + from_HelpDeskMessage_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                url.Append("from_HelpDeskMessage_UpdatedOn=" + from_HelpDeskMessage_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_HelpDeskMessage_UpdatedOn.HasValue)
             {
-                url.Append("to_HelpDeskMessage_UpdatedOn=" + to_HelpDeskMessage_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                url.Append("to_HelpDeskMessage_UpdatedOn=" + to_HelpDeskMessage_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             return url.ToString();

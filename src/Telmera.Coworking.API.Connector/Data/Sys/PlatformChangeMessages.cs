@@ -104,22 +104,22 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
 
             if (from_PlatformChangeMessage_CreatedOn != null)
             {
-                retVal.Append("from_PlatformChangeMessage_CreatedOn=" + ((DateTime)from_PlatformChangeMessage_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                retVal.Append("from_PlatformChangeMessage_CreatedOn=" + ((DateTime)from_PlatformChangeMessage_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_PlatformChangeMessage_CreatedOn != null)
             {
-                retVal.Append("to_PlatformChangeMessage_CreatedOn=" + ((DateTime)to_PlatformChangeMessage_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                retVal.Append("to_PlatformChangeMessage_CreatedOn=" + ((DateTime)to_PlatformChangeMessage_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_PlatformChangeMessage_UpdatedOn != null)
             {
-                retVal.Append("from_PlatformChangeMessage_UpdatedOn=" + ((DateTime)from_PlatformChangeMessage_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                retVal.Append("from_PlatformChangeMessage_UpdatedOn=" + ((DateTime)from_PlatformChangeMessage_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_PlatformChangeMessage_UpdatedOn != null)
             {
-                retVal.Append("to_PlatformChangeMessage_UpdatedOn=" + ((DateTime)to_PlatformChangeMessage_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                retVal.Append("to_PlatformChangeMessage_UpdatedOn=" + ((DateTime)to_PlatformChangeMessage_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             return retVal.ToString();

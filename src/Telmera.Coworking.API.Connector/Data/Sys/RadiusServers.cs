@@ -164,22 +164,22 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
 
             if (from_RadiusServer_CreatedOn != null)
             {
-                retVal.Append("from_RadiusServer_CreatedOn=" + ((DateTime)from_RadiusServer_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                retVal.Append("from_RadiusServer_CreatedOn=" + ((DateTime)from_RadiusServer_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_RadiusServer_CreatedOn != null)
             {
-                retVal.Append("to_RadiusServer_CreatedOn=" + ((DateTime)to_RadiusServer_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                retVal.Append("to_RadiusServer_CreatedOn=" + ((DateTime)to_RadiusServer_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_RadiusServer_UpdatedOn != null)
             {
-                retVal.Append("from_RadiusServer_UpdatedOn=" + ((DateTime)from_RadiusServer_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                retVal.Append("from_RadiusServer_UpdatedOn=" + ((DateTime)from_RadiusServer_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_RadiusServer_UpdatedOn != null)
             {
-                retVal.Append("to_RadiusServer_UpdatedOn=" + ((DateTime)to_RadiusServer_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                retVal.Append("to_RadiusServer_UpdatedOn=" + ((DateTime)to_RadiusServer_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             return retVal.ToString();

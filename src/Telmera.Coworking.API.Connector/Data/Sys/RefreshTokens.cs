@@ -99,17 +99,17 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
 
             if (expireson != null)
             {
-                retVal.Append("RefreshToken_expireson=" + ((DateTime)expireson).ToString("yyyy-MM-ddTHH:mm") + "&");
+                retVal.Append("RefreshToken_expireson=" + ((DateTime)expireson).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_RefreshToken_expireson != null)
             {
-                retVal.Append("from_RefreshToken_expireson=" + ((DateTime)from_RefreshToken_expireson).ToString("yyyy-MM-ddTHH:mm") + "&");
+                retVal.Append("from_RefreshToken_expireson=" + ((DateTime)from_RefreshToken_expireson).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_RefreshToken_expireson != null)
             {
-                retVal.Append("to_RefreshToken_expireson=" + ((DateTime)to_RefreshToken_expireson).ToString("yyyy-MM-ddTHH:mm") + "&");
+                retVal.Append("to_RefreshToken_expireson=" + ((DateTime)to_RefreshToken_expireson).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (protectedticket != null)
@@ -129,22 +129,22 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
 
             if (from_RefreshToken_CreatedOn != null)
             {
-                retVal.Append("from_RefreshToken_CreatedOn=" + ((DateTime)from_RefreshToken_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                retVal.Append("from_RefreshToken_CreatedOn=" + ((DateTime)from_RefreshToken_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_RefreshToken_CreatedOn != null)
             {
-                retVal.Append("to_RefreshToken_CreatedOn=" + ((DateTime)to_RefreshToken_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                retVal.Append("to_RefreshToken_CreatedOn=" + ((DateTime)to_RefreshToken_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_RefreshToken_UpdatedOn != null)
             {
-                retVal.Append("from_RefreshToken_UpdatedOn=" + ((DateTime)from_RefreshToken_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                retVal.Append("from_RefreshToken_UpdatedOn=" + ((DateTime)from_RefreshToken_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_RefreshToken_UpdatedOn != null)
             {
-                retVal.Append("to_RefreshToken_UpdatedOn=" + ((DateTime)to_RefreshToken_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                retVal.Append("to_RefreshToken_UpdatedOn=" + ((DateTime)to_RefreshToken_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             return retVal.ToString();

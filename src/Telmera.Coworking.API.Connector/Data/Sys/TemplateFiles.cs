@@ -112,13 +112,13 @@ namespace Telmera.Coworking.API.Connector.Data.Sys {
             if(filecontents != null)
                 q.Append("TemplateFile_filecontents=" + UrlUtils.UrlEncode(filecontents) + "&");
             if(from_TemplateFile_CreatedOn.HasValue)
-                q.Append("from_TemplateFile_CreatedOn=" + from_TemplateFile_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                q.Append("from_TemplateFile_CreatedOn=" + from_TemplateFile_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if(to_TemplateFile_CreatedOn.HasValue)
-                q.Append("to_TemplateFile_CreatedOn=" + to_TemplateFile_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                q.Append("to_TemplateFile_CreatedOn=" + to_TemplateFile_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if(from_TemplateFile_UpdatedOn.HasValue)
-                q.Append("from_TemplateFile_UpdatedOn=" + from_TemplateFile_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                q.Append("from_TemplateFile_UpdatedOn=" + from_TemplateFile_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if(to_TemplateFile_UpdatedOn.HasValue)
-                q.Append("to_TemplateFile_UpdatedOn=" + to_TemplateFile_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                q.Append("to_TemplateFile_UpdatedOn=" + to_TemplateFile_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
             return q.ToString();
         }

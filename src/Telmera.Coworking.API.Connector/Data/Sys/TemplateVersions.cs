@@ -76,13 +76,13 @@ namespace Telmera.Coworking.API.Connector.Data.Sys {
             if(description != null)
                 q.Append("TemplateVersion_description=" + UrlUtils.UrlEncode(description) + "&");
             if(from_TemplateVersion_CreatedOn.HasValue)
-                q.Append("from_TemplateVersion_CreatedOn=" + from_TemplateVersion_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                q.Append("from_TemplateVersion_CreatedOn=" + from_TemplateVersion_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if(to_TemplateVersion_CreatedOn.HasValue)
-                q.Append("to_TemplateVersion_CreatedOn=" + to_TemplateVersion_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                q.Append("to_TemplateVersion_CreatedOn=" + to_TemplateVersion_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if(from_TemplateVersion_UpdatedOn.HasValue)
-                q.Append("from_TemplateVersion_UpdatedOn=" + from_TemplateVersion_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                q.Append("from_TemplateVersion_UpdatedOn=" + from_TemplateVersion_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if(to_TemplateVersion_UpdatedOn.HasValue)
-                q.Append("to_TemplateVersion_UpdatedOn=" + to_TemplateVersion_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                q.Append("to_TemplateVersion_UpdatedOn=" + to_TemplateVersion_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
             return q.ToString();
         }

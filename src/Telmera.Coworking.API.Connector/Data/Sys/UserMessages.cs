@@ -86,13 +86,13 @@ namespace Telmera.Coworking.API.Connector.Data.Sys {
             if(isread.HasValue)
                 q.Append("UserMessage_isread=" + isread + "&");
             if(from_UserMessage_CreatedOn.HasValue)
-                q.Append("from_UserMessage_CreatedOn=" + from_UserMessage_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                q.Append("from_UserMessage_CreatedOn=" + from_UserMessage_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if(to_UserMessage_CreatedOn.HasValue)
-                q.Append("to_UserMessage_CreatedOn=" + to_UserMessage_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                q.Append("to_UserMessage_CreatedOn=" + to_UserMessage_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if(from_UserMessage_UpdatedOn.HasValue)
-                q.Append("from_UserMessage_UpdatedOn=" + from_UserMessage_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                q.Append("from_UserMessage_UpdatedOn=" + from_UserMessage_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             if(to_UserMessage_UpdatedOn.HasValue)
-                q.Append("to_UserMessage_UpdatedOn=" + to_UserMessage_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                q.Append("to_UserMessage_UpdatedOn=" + to_UserMessage_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
             return q.ToString();
         }

@@ -123,13 +123,13 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
 			if (errormessage != null)
 				sb.Append("ValidationRule_errormessage=" + Connector.Utils.UrlUtils.UrlEncode(errormessage) + "&");
 			if (from_ValidationRule_CreatedOn != null)
-				sb.Append("from_ValidationRule_CreatedOn=" + from_ValidationRule_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				sb.Append("from_ValidationRule_CreatedOn=" + from_ValidationRule_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			if (to_ValidationRule_CreatedOn != null)
-				sb.Append("to_ValidationRule_CreatedOn=" + to_ValidationRule_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				sb.Append("to_ValidationRule_CreatedOn=" + to_ValidationRule_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			if (from_ValidationRule_UpdatedOn != null)
-				sb.Append("from_ValidationRule_UpdatedOn=" + from_ValidationRule_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				sb.Append("from_ValidationRule_UpdatedOn=" + from_ValidationRule_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			if (to_ValidationRule_UpdatedOn != null)
-				sb.Append("to_ValidationRule_UpdatedOn=" + to_ValidationRule_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				sb.Append("to_ValidationRule_UpdatedOn=" + to_ValidationRule_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
 			return sb.ToString();
 		}

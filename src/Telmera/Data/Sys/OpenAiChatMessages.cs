@@ -175,22 +175,22 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
 
 			if (from_OpenAiChatMessage_CreatedOn.HasValue)
 			{
-				parms.Append("from_OpenAiChatMessage_CreatedOn=" + from_OpenAiChatMessage_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				parms.Append("from_OpenAiChatMessage_CreatedOn=" + from_OpenAiChatMessage_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
 			if (to_OpenAiChatMessage_CreatedOn.HasValue)
 			{
-				parms.Append("to_OpenAiChatMessage_CreatedOn=" + to_OpenAiChatMessage_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				parms.Append("to_OpenAiChatMessage_CreatedOn=" + to_OpenAiChatMessage_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
 			if (from_OpenAiChatMessage_UpdatedOn.HasValue)
 			{
-				parms.Append("from_OpenAiChatMessage_UpdatedOn=" + from_OpenAiChatMessage_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				parms.Append("from_OpenAiChatMessage_UpdatedOn=" + from_OpenAiChatMessage_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
 			if (to_OpenAiChatMessage_UpdatedOn.HasValue)
 			{
-				parms.Append("to_OpenAiChatMessage_UpdatedOn=" + to_OpenAiChatMessage_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				parms.Append("to_OpenAiChatMessage_UpdatedOn=" + to_OpenAiChatMessage_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
 

@@ -144,37 +144,37 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
 			}
 			if (observedon.HasValue)
 			{
-				parms.Append("SensorHistory_observedon=" + observedon.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				parms.Append("SensorHistory_observedon=" + observedon.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
 			if (from_SensorHistory_observedon.HasValue)
 			{
-				parms.Append("from_SensorHistory_observedon=" + from_SensorHistory_observedon.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				parms.Append("from_SensorHistory_observedon=" + from_SensorHistory_observedon.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
 			if (to_SensorHistory_observedon.HasValue)
 			{
-				parms.Append("to_SensorHistory_observedon=" + to_SensorHistory_observedon.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				parms.Append("to_SensorHistory_observedon=" + to_SensorHistory_observedon.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
 			if (from_SensorHistory_CreatedOn.HasValue)
 			{
-				parms.Append("from_SensorHistory_CreatedOn=" + from_SensorHistory_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				parms.Append("from_SensorHistory_CreatedOn=" + from_SensorHistory_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
 			if (to_SensorHistory_CreatedOn.HasValue)
 			{
-				parms.Append("to_SensorHistory_CreatedOn=" + to_SensorHistory_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				parms.Append("to_SensorHistory_CreatedOn=" + to_SensorHistory_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
 			if (from_SensorHistory_UpdatedOn.HasValue)
 			{
-				parms.Append("from_SensorHistory_UpdatedOn=" + from_SensorHistory_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				parms.Append("from_SensorHistory_UpdatedOn=" + from_SensorHistory_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
 			if (to_SensorHistory_UpdatedOn.HasValue)
 			{
-				parms.Append("to_SensorHistory_UpdatedOn=" + to_SensorHistory_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				parms.Append("to_SensorHistory_UpdatedOn=" + to_SensorHistory_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 
 

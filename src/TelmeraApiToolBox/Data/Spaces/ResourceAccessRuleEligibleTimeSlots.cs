@@ -171,27 +171,27 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces {
             }
             if (fromtime != null)
             {
-                sb.Append("ResourceAccessRuleEligibleTimeSlot_fromtime=" + fromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("ResourceAccessRuleEligibleTimeSlot_fromtime=" + fromtime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (totime != null)
             {
-                sb.Append("ResourceAccessRuleEligibleTimeSlot_totime=" + totime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("ResourceAccessRuleEligibleTimeSlot_totime=" + totime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_ResourceAccessRuleEligibleTimeSlot_fromtime != null)
             {
-                sb.Append("from_ResourceAccessRuleEligibleTimeSlot_fromtime=" + from_ResourceAccessRuleEligibleTimeSlot_fromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("from_ResourceAccessRuleEligibleTimeSlot_fromtime=" + from_ResourceAccessRuleEligibleTimeSlot_fromtime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_ResourceAccessRuleEligibleTimeSlot_fromtime != null)
             {
-                sb.Append("to_ResourceAccessRuleEligibleTimeSlot_fromtime=" + to_ResourceAccessRuleEligibleTimeSlot_fromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("to_ResourceAccessRuleEligibleTimeSlot_fromtime=" + to_ResourceAccessRuleEligibleTimeSlot_fromtime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_ResourceAccessRuleEligibleTimeSlot_totime != null)
             {
-                sb.Append("from_ResourceAccessRuleEligibleTimeSlot_totime=" + from_ResourceAccessRuleEligibleTimeSlot_totime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("from_ResourceAccessRuleEligibleTimeSlot_totime=" + from_ResourceAccessRuleEligibleTimeSlot_totime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_ResourceAccessRuleEligibleTimeSlot_totime != null)
             {
-                sb.Append("to_ResourceAccessRuleEligibleTimeSlot_totime=" + to_ResourceAccessRuleEligibleTimeSlot_totime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("to_ResourceAccessRuleEligibleTimeSlot_totime=" + to_ResourceAccessRuleEligibleTimeSlot_totime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (dayofweek != null)
             {
@@ -199,19 +199,19 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces {
             }
             if (from_ResourceAccessRuleEligibleTimeSlot_CreatedOn != null)
             {
-                sb.Append("from_ResourceAccessRuleEligibleTimeSlot_CreatedOn=" + from_ResourceAccessRuleEligibleTimeSlot_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_ResourceAccessRuleEligibleTimeSlot_CreatedOn=" + from_ResourceAccessRuleEligibleTimeSlot_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_ResourceAccessRuleEligibleTimeSlot_CreatedOn != null)
             {
-                sb.Append("to_ResourceAccessRuleEligibleTimeSlot_CreatedOn=" + to_ResourceAccessRuleEligibleTimeSlot_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_ResourceAccessRuleEligibleTimeSlot_CreatedOn=" + to_ResourceAccessRuleEligibleTimeSlot_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_ResourceAccessRuleEligibleTimeSlot_UpdatedOn != null)
             {
-                sb.Append("from_ResourceAccessRuleEligibleTimeSlot_UpdatedOn=" + from_ResourceAccessRuleEligibleTimeSlot_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_ResourceAccessRuleEligibleTimeSlot_UpdatedOn=" + from_ResourceAccessRuleEligibleTimeSlot_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_ResourceAccessRuleEligibleTimeSlot_UpdatedOn != null)
             {
-                sb.Append("to_ResourceAccessRuleEligibleTimeSlot_UpdatedOn=" + to_ResourceAccessRuleEligibleTimeSlot_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_ResourceAccessRuleEligibleTimeSlot_UpdatedOn=" + to_ResourceAccessRuleEligibleTimeSlot_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             return sb.ToString();

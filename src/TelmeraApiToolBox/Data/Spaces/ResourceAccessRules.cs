@@ -271,19 +271,19 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces {
             }
             if (from_ResourceAccessRule_CreatedOn != null)
             {
-                sb.Append("from_ResourceAccessRule_CreatedOn=" + from_ResourceAccessRule_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_ResourceAccessRule_CreatedOn=" + from_ResourceAccessRule_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_ResourceAccessRule_CreatedOn != null)
             {
-                sb.Append("to_ResourceAccessRule_CreatedOn=" + to_ResourceAccessRule_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_ResourceAccessRule_CreatedOn=" + to_ResourceAccessRule_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_ResourceAccessRule_UpdatedOn != null)
             {
-                sb.Append("from_ResourceAccessRule_UpdatedOn=" + from_ResourceAccessRule_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_ResourceAccessRule_UpdatedOn=" + from_ResourceAccessRule_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_ResourceAccessRule_UpdatedOn != null)
             {
-                sb.Append("to_ResourceAccessRule_UpdatedOn=" + to_ResourceAccessRule_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_ResourceAccessRule_UpdatedOn=" + to_ResourceAccessRule_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             return sb.ToString();

@@ -120,15 +120,15 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			}
 			if (duedate.HasValue)
 			{
-				filters.Append("BusinessCharge_duedate=" + duedate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				filters.Append("BusinessCharge_duedate=" + duedate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_BusinessCharge_duedate.HasValue)
 			{
-				filters.Append("from_BusinessCharge_duedate=" + from_BusinessCharge_duedate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				filters.Append("from_BusinessCharge_duedate=" + from_BusinessCharge_duedate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_BusinessCharge_duedate.HasValue)
 			{
-				filters.Append("to_BusinessCharge_duedate=" + to_BusinessCharge_duedate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				filters.Append("to_BusinessCharge_duedate=" + to_BusinessCharge_duedate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (totalamount.HasValue)
 			{
@@ -144,15 +144,15 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			}
 			if (invoicedon.HasValue)
 			{
-				filters.Append("BusinessCharge_invoicedon=" + invoicedon.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				filters.Append("BusinessCharge_invoicedon=" + invoicedon.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_BusinessCharge_invoicedon.HasValue)
 			{
-				filters.Append("from_BusinessCharge_invoicedon=" + from_BusinessCharge_invoicedon.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				filters.Append("from_BusinessCharge_invoicedon=" + from_BusinessCharge_invoicedon.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_BusinessCharge_invoicedon.HasValue)
 			{
-				filters.Append("to_BusinessCharge_invoicedon=" + to_BusinessCharge_invoicedon.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				filters.Append("to_BusinessCharge_invoicedon=" + to_BusinessCharge_invoicedon.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (approvedbybusiness.HasValue)
 			{
@@ -164,19 +164,19 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			}
 			if (from_BusinessCharge_CreatedOn.HasValue)
 			{
-				filters.Append("from_BusinessCharge_CreatedOn=" + from_BusinessCharge_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				filters.Append("from_BusinessCharge_CreatedOn=" + from_BusinessCharge_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_BusinessCharge_CreatedOn.HasValue)
 			{
-				filters.Append("to_BusinessCharge_CreatedOn=" + to_BusinessCharge_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				filters.Append("to_BusinessCharge_CreatedOn=" + to_BusinessCharge_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_BusinessCharge_UpdatedOn.HasValue)
 			{
-				filters.Append("from_BusinessCharge_UpdatedOn=" + from_BusinessCharge_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				filters.Append("from_BusinessCharge_UpdatedOn=" + from_BusinessCharge_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_BusinessCharge_UpdatedOn.HasValue)
 			{
-				filters.Append("to_BusinessCharge_UpdatedOn=" + to_BusinessCharge_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				filters.Append("to_BusinessCharge_UpdatedOn=" + to_BusinessCharge_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			return filters.ToString();
         }

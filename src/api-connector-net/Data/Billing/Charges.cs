@@ -198,15 +198,15 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			}
 			if (duedate.HasValue)
 			{
-				filters.Append("Charge_duedate=" + duedate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				filters.Append("Charge_duedate=" + duedate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_Charge_duedate.HasValue)
 			{
-				filters.Append("from_Charge_duedate=" + from_Charge_duedate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				filters.Append("from_Charge_duedate=" + from_Charge_duedate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_Charge_duedate.HasValue)
 			{
-				filters.Append("to_Charge_duedate=" + to_Charge_duedate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				filters.Append("to_Charge_duedate=" + to_Charge_duedate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (totalamount.HasValue)
 			{
@@ -226,15 +226,15 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			}
 			if (invoicedon.HasValue)
 			{
-				filters.Append("Charge_invoicedon=" + invoicedon.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				filters.Append("Charge_invoicedon=" + invoicedon.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_Charge_invoicedon.HasValue)
 			{
-				filters.Append("from_Charge_invoicedon=" + from_Charge_invoicedon.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				filters.Append("from_Charge_invoicedon=" + from_Charge_invoicedon.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_Charge_invoicedon.HasValue)
 			{
-				filters.Append("to_Charge_invoicedon=" + to_Charge_invoicedon.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				filters.Append("to_Charge_invoicedon=" + to_Charge_invoicedon.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (fromteammember.HasValue)
 			{
@@ -286,43 +286,43 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			}
 			if (invoicefromdate.HasValue)
 			{
-				filters.Append("Charge_invoicefromdate=" + invoicefromdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				filters.Append("Charge_invoicefromdate=" + invoicefromdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_Charge_invoicefromdate.HasValue)
 			{
-				filters.Append("from_Charge_invoicefromdate=" + from_Charge_invoicefromdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				filters.Append("from_Charge_invoicefromdate=" + from_Charge_invoicefromdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_Charge_invoicefromdate.HasValue)
 			{
-				filters.Append("to_Charge_invoicefromdate=" + to_Charge_invoicefromdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				filters.Append("to_Charge_invoicefromdate=" + to_Charge_invoicefromdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (invoicetodate.HasValue)
 			{
-				filters.Append("Charge_invoicetodate=" + invoicetodate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				filters.Append("Charge_invoicetodate=" + invoicetodate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_Charge_invoicetodate.HasValue)
 			{
-				filters.Append("from_Charge_invoicetodate=" + from_Charge_invoicetodate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				filters.Append("from_Charge_invoicetodate=" + from_Charge_invoicetodate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_Charge_invoicetodate.HasValue)
 			{
-				filters.Append("to_Charge_invoicetodate=" + to_Charge_invoicetodate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				filters.Append("to_Charge_invoicetodate=" + to_Charge_invoicetodate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_Charge_CreatedOn.HasValue)
 			{
-				filters.Append("from_Charge_CreatedOn=" + from_Charge_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				filters.Append("from_Charge_CreatedOn=" + from_Charge_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_Charge_CreatedOn.HasValue)
 			{
-				filters.Append("to_Charge_CreatedOn=" + to_Charge_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				filters.Append("to_Charge_CreatedOn=" + to_Charge_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_Charge_UpdatedOn.HasValue)
 			{
-				filters.Append("from_Charge_UpdatedOn=" + from_Charge_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				filters.Append("from_Charge_UpdatedOn=" + from_Charge_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_Charge_UpdatedOn.HasValue)
 			{
-				filters.Append("to_Charge_UpdatedOn=" + to_Charge_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				filters.Append("to_Charge_UpdatedOn=" + to_Charge_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			return filters.ToString();
         }

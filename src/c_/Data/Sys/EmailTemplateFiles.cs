@@ -173,16 +173,16 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
 				parms.Append("EmailTemplateFile_istextonly=" + istextonly + "&");
 
             if (from_EmailTemplateFile_CreatedOn.HasValue)
-				parms.Append("from_EmailTemplateFile_CreatedOn=" + from_EmailTemplateFile_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				parms.Append("from_EmailTemplateFile_CreatedOn=" + from_EmailTemplateFile_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
 			if (to_EmailTemplateFile_CreatedOn.HasValue)
-				parms.Append("to_EmailTemplateFile_CreatedOn=" + to_EmailTemplateFile_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				parms.Append("to_EmailTemplateFile_CreatedOn=" + to_EmailTemplateFile_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
 			if (from_EmailTemplateFile_UpdatedOn.HasValue)
-				parms.Append("from_EmailTemplateFile_UpdatedOn=" + from_EmailTemplateFile_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				parms.Append("from_EmailTemplateFile_UpdatedOn=" + from_EmailTemplateFile_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
 			if (to_EmailTemplateFile_UpdatedOn.HasValue)
-				parms.Append("to_EmailTemplateFile_UpdatedOn=" + to_EmailTemplateFile_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				parms.Append("to_EmailTemplateFile_UpdatedOn=" + to_EmailTemplateFile_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
 			return parms.ToString();
 		}

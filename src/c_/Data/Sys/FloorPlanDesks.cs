@@ -233,16 +233,16 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
             if (coworkercontractstartdates != null) parms.Append("FloorPlanDesk_coworkercontractstartdates=" + UrlUtils.UrlEncode(coworkercontractstartdates) + "&");
 
             if (from_FloorPlanDesk_CreatedOn.HasValue)
-				parms.Append("from_FloorPlanDesk_CreatedOn=" + from_FloorPlanDesk_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				parms.Append("from_FloorPlanDesk_CreatedOn=" + from_FloorPlanDesk_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
 			if (to_FloorPlanDesk_CreatedOn.HasValue)
-				parms.Append("to_FloorPlanDesk_CreatedOn=" + to_FloorPlanDesk_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				parms.Append("to_FloorPlanDesk_CreatedOn=" + to_FloorPlanDesk_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
 			if (from_FloorPlanDesk_UpdatedOn.HasValue)
-				parms.Append("from_FloorPlanDesk_UpdatedOn=" + from_FloorPlanDesk_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				parms.Append("from_FloorPlanDesk_UpdatedOn=" + from_FloorPlanDesk_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
 			if (to_FloorPlanDesk_UpdatedOn.HasValue)
-				parms.Append("to_FloorPlanDesk_UpdatedOn=" + to_FloorPlanDesk_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				parms.Append("to_FloorPlanDesk_UpdatedOn=" + to_FloorPlanDesk_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
 			return parms.ToString();
 		}

@@ -176,16 +176,16 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
 				parms.Append("FloorPlan_scale=" + scale.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
 
 			if (from_FloorPlan_CreatedOn.HasValue)
-				parms.Append("from_FloorPlan_CreatedOn=" + from_FloorPlan_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				parms.Append("from_FloorPlan_CreatedOn=" + from_FloorPlan_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
 			if (to_FloorPlan_CreatedOn.HasValue)
-				parms.Append("to_FloorPlan_CreatedOn=" + to_FloorPlan_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				parms.Append("to_FloorPlan_CreatedOn=" + to_FloorPlan_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
 			if (from_FloorPlan_UpdatedOn.HasValue)
-				parms.Append("from_FloorPlan_UpdatedOn=" + from_FloorPlan_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				parms.Append("from_FloorPlan_UpdatedOn=" + from_FloorPlan_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
 			if (to_FloorPlan_UpdatedOn.HasValue)
-				parms.Append("to_FloorPlan_UpdatedOn=" + to_FloorPlan_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				parms.Append("to_FloorPlan_UpdatedOn=" + to_FloorPlan_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
 			return parms.ToString();
 		}

@@ -67,10 +67,10 @@ namespace Telmera.Coworking.API.Connector.Data.Content
 	        	        if(business.HasValue){ qs.Append("AudioFile_business=" + business + "&"); }
 	                if(name != null) {  qs.Append("AudioFile_name=" + UrlUtils.UrlEncode(name) + "&"); }
 	                if(description != null) {  qs.Append("AudioFile_description=" + UrlUtils.UrlEncode(description) + "&"); }
-	        if (from_AudioFile_CreatedOn.HasValue) { qs.Append("from_AudioFile_CreatedOn=" + from_AudioFile_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-		    if (to_AudioFile_CreatedOn.HasValue) { qs.Append("to_AudioFile_CreatedOn=" + to_AudioFile_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-		    if (from_AudioFile_UpdatedOn.HasValue) { qs.Append("from_AudioFile_UpdatedOn=" + from_AudioFile_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-		    if (to_AudioFile_UpdatedOn.HasValue) { qs.Append("to_AudioFile_UpdatedOn=" + to_AudioFile_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
+	        if (from_AudioFile_CreatedOn.HasValue) { qs.Append("from_AudioFile_CreatedOn=" + from_AudioFile_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+		    if (to_AudioFile_CreatedOn.HasValue) { qs.Append("to_AudioFile_CreatedOn=" + to_AudioFile_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+		    if (from_AudioFile_UpdatedOn.HasValue) { qs.Append("from_AudioFile_UpdatedOn=" + from_AudioFile_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+		    if (to_AudioFile_UpdatedOn.HasValue) { qs.Append("to_AudioFile_UpdatedOn=" + to_AudioFile_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
     
 	        return qs.ToString();
 	    }

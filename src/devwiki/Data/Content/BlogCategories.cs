@@ -68,10 +68,10 @@ namespace Telmera.Coworking.API.Connector.Data.Content
 	                if(language.HasValue){ qs.Append("BlogCategory_language=" + language + "&"); }
 	                if(title != null) {  qs.Append("BlogCategory_title=" + UrlUtils.UrlEncode(title) + "&"); }
 	                if(blogposts.HasValue){ qs.Append("BlogCategory_blogposts=" + blogposts + "&"); }
-	        if (from_BlogCategory_CreatedOn.HasValue) { qs.Append("from_BlogCategory_CreatedOn=" + from_BlogCategory_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-		    if (to_BlogCategory_CreatedOn.HasValue) { qs.Append("to_BlogCategory_CreatedOn=" + to_BlogCategory_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-		    if (from_BlogCategory_UpdatedOn.HasValue) { qs.Append("from_BlogCategory_UpdatedOn=" + from_BlogCategory_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-		    if (to_BlogCategory_UpdatedOn.HasValue) { qs.Append("to_BlogCategory_UpdatedOn=" + to_BlogCategory_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
+	        if (from_BlogCategory_CreatedOn.HasValue) { qs.Append("from_BlogCategory_CreatedOn=" + from_BlogCategory_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+		    if (to_BlogCategory_CreatedOn.HasValue) { qs.Append("to_BlogCategory_CreatedOn=" + to_BlogCategory_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+		    if (from_BlogCategory_UpdatedOn.HasValue) { qs.Append("from_BlogCategory_UpdatedOn=" + from_BlogCategory_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+		    if (to_BlogCategory_UpdatedOn.HasValue) { qs.Append("to_BlogCategory_UpdatedOn=" + to_BlogCategory_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
     
 	        return qs.ToString();
 	    }

@@ -70,10 +70,10 @@ namespace Telmera.Coworking.API.Connector.Data.Content
 	                if(title != null) {  qs.Append("BlogPostComment_title=" + UrlUtils.UrlEncode(title) + "&"); }
 	                if(text != null) {  qs.Append("BlogPostComment_text=" + UrlUtils.UrlEncode(text) + "&"); }
 	                if(published.HasValue){ qs.Append("BlogPostComment_published=" + published + "&"); }
-	        if (from_BlogPostComment_CreatedOn.HasValue) { qs.Append("from_BlogPostComment_CreatedOn=" + from_BlogPostComment_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-		    if (to_BlogPostComment_CreatedOn.HasValue) { qs.Append("to_BlogPostComment_CreatedOn=" + to_BlogPostComment_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-		    if (from_BlogPostComment_UpdatedOn.HasValue) { qs.Append("from_BlogPostComment_UpdatedOn=" + from_BlogPostComment_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-		    if (to_BlogPostComment_UpdatedOn.HasValue) { qs.Append("to_BlogPostComment_UpdatedOn=" + to_BlogPostComment_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
+	        if (from_BlogPostComment_CreatedOn.HasValue) { qs.Append("from_BlogPostComment_CreatedOn=" + from_BlogPostComment_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+		    if (to_BlogPostComment_CreatedOn.HasValue) { qs.Append("to_BlogPostComment_CreatedOn=" + to_BlogPostComment_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+		    if (from_BlogPostComment_UpdatedOn.HasValue) { qs.Append("from_BlogPostComment_UpdatedOn=" + from_BlogPostComment_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+		    if (to_BlogPostComment_UpdatedOn.HasValue) { qs.Append("to_BlogPostComment_UpdatedOn=" + to_BlogPostComment_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
     
 	        return qs.ToString();
 	    }

@@ -71,10 +71,10 @@ namespace Telmera.Coworking.API.Connector.Data.Crm
 	                if(assigntonewcontacts.HasValue){ qs.Append("TaskList_assigntonewcontacts=" + assigntonewcontacts + "&"); }
 	                if(assigntonewmembers.HasValue){ qs.Append("TaskList_assigntonewmembers=" + assigntonewmembers + "&"); }
 	                if(assigntocancellations.HasValue){ qs.Append("TaskList_assigntocancellations=" + assigntocancellations + "&"); }
-	        if (from_TaskList_CreatedOn.HasValue) { qs.Append("from_TaskList_CreatedOn=" + from_TaskList_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-		    if (to_TaskList_CreatedOn.HasValue) { qs.Append("to_TaskList_CreatedOn=" + to_TaskList_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-		    if (from_TaskList_UpdatedOn.HasValue) { qs.Append("from_TaskList_UpdatedOn=" + from_TaskList_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-		    if (to_TaskList_UpdatedOn.HasValue) { qs.Append("to_TaskList_UpdatedOn=" + to_TaskList_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
+	        if (from_TaskList_CreatedOn.HasValue) { qs.Append("from_TaskList_CreatedOn=" + from_TaskList_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+		    if (to_TaskList_CreatedOn.HasValue) { qs.Append("to_TaskList_CreatedOn=" + to_TaskList_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+		    if (from_TaskList_UpdatedOn.HasValue) { qs.Append("from_TaskList_UpdatedOn=" + from_TaskList_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+		    if (to_TaskList_UpdatedOn.HasValue) { qs.Append("to_TaskList_UpdatedOn=" + to_TaskList_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
     
 	        return qs.ToString();
 	    }

@@ -73,17 +73,17 @@ namespace Telmera.Coworking.API.Connector.Data.Content
 
             if(mailingdate.HasValue)
             {
-                f.Append("SurveyRun_mailingdate=" + mailingdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                f.Append("SurveyRun_mailingdate=" + mailingdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             };
 
             if(from_SurveyRun_mailingdate.HasValue)
             {
-                f.Append("from_SurveyRun_mailingdate=" + from_SurveyRun_mailingdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                f.Append("from_SurveyRun_mailingdate=" + from_SurveyRun_mailingdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             };
 
             if(to_SurveyRun_mailingdate.HasValue)
             {
-                f.Append("to_SurveyRun_mailingdate=" + to_SurveyRun_mailingdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                f.Append("to_SurveyRun_mailingdate=" + to_SurveyRun_mailingdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             };
 
             if (submitted.HasValue)
@@ -93,22 +93,22 @@ namespace Telmera.Coworking.API.Connector.Data.Content
 
             if(from_SurveyRun_CreatedOn.HasValue)
             {
-                f.Append("from_SurveyRun_CreatedOn=" + from_SurveyRun_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                f.Append("from_SurveyRun_CreatedOn=" + from_SurveyRun_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             };
 
             if(to_SurveyRun_CreatedOn.HasValue)
             {
-                f.Append("to_SurveyRun_CreatedOn=" + to_SurveyRun_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                f.Append("to_SurveyRun_CreatedOn=" + to_SurveyRun_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             };
 
             if(from_SurveyRun_UpdatedOn.HasValue)
             {
-                f.Append("from_SurveyRun_UpdatedOn=" + from_SurveyRun_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                f.Append("from_SurveyRun_UpdatedOn=" + from_SurveyRun_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             };
 
             if(to_SurveyRun_UpdatedOn.HasValue)
             {
-                f.Append("to_SurveyRun_UpdatedOn=" + to_SurveyRun_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                f.Append("to_SurveyRun_UpdatedOn=" + to_SurveyRun_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             };
 
             return f.ToString();

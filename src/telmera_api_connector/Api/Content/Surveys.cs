@@ -84,17 +84,17 @@ namespace Telmera.Coworking.API.Connector.Data.Content
 
             if(nextdeliverydate.HasValue)
             {
-                f.Append("Survey_nextdeliverydate=" + nextdeliverydate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                f.Append("Survey_nextdeliverydate=" + nextdeliverydate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             };
 
             if(from_Survey_nextdeliverydate.HasValue)
             {
-                f.Append("from_Survey_nextdeliverydate=" + from_Survey_nextdeliverydate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                f.Append("from_Survey_nextdeliverydate=" + from_Survey_nextdeliverydate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             };
 
             if(to_Survey_nextdeliverydate.HasValue)
             {
-                f.Append("to_Survey_nextdeliverydate=" + to_Survey_nextdeliverydate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                f.Append("to_Survey_nextdeliverydate=" + to_Survey_nextdeliverydate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             };
 
             if (deliveryrate.HasValue)
@@ -114,22 +114,22 @@ namespace Telmera.Coworking.API.Connector.Data.Content
 
             if(from_Survey_CreatedOn.HasValue)
             {
-                f.Append("from_Survey_CreatedOn=" + from_Survey_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                f.Append("from_Survey_CreatedOn=" + from_Survey_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             };
 
             if(to_Survey_CreatedOn.HasValue)
             {
-                f.Append("to_Survey_CreatedOn=" + to_Survey_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                f.Append("to_Survey_CreatedOn=" + to_Survey_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             };
 
             if(from_Survey_UpdatedOn.HasValue)
             {
-                f.Append("from_Survey_UpdatedOn=" + from_Survey_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                f.Append("from_Survey_UpdatedOn=" + from_Survey_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             };
 
             if(to_Survey_UpdatedOn.HasValue)
             {
-                f.Append("to_Survey_UpdatedOn=" + to_Survey_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                f.Append("to_Survey_UpdatedOn=" + to_Survey_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             };
 
             return f.ToString();

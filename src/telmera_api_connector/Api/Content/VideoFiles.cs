@@ -79,22 +79,22 @@ namespace Telmera.Coworking.API.Connector.Data.Content
 
             if(from_VideoFile_CreatedOn.HasValue)
             {
-                f.Append("from_VideoFile_CreatedOn=" + from_VideoFile_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                f.Append("from_VideoFile_CreatedOn=" + from_VideoFile_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             };
 
             if(to_VideoFile_CreatedOn.HasValue)
             {
-                f.Append("to_VideoFile_CreatedOn=" + to_VideoFile_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                f.Append("to_VideoFile_CreatedOn=" + to_VideoFile_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             };
 
             if(from_VideoFile_UpdatedOn.HasValue)
             {
-                f.Append("from_VideoFile_UpdatedOn=" + from_VideoFile_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                f.Append("from_VideoFile_UpdatedOn=" + from_VideoFile_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             };
 
             if(to_VideoFile_UpdatedOn.HasValue)
             {
-                f.Append("to_VideoFile_UpdatedOn=" + to_VideoFile_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                f.Append("to_VideoFile_UpdatedOn=" + to_VideoFile_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             };
 
             return f.ToString();

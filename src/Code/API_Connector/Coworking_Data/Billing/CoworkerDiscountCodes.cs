@@ -162,28 +162,28 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 				filter.Append("CoworkerDiscountCode_timesused="+timesused+"&");
 			}
 			if (expireson.HasValue) {
-				filter.Append("CoworkerDiscountCode_expireson=" + expireson.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				filter.Append("CoworkerDiscountCode_expireson=" + expireson.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_CoworkerDiscountCode_expireson.HasValue) {
-				filter.Append("from_CoworkerDiscountCode_expireson=" + from_CoworkerDiscountCode_expireson.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				filter.Append("from_CoworkerDiscountCode_expireson=" + from_CoworkerDiscountCode_expireson.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_CoworkerDiscountCode_expireson.HasValue) {
-				filter.Append("to_CoworkerDiscountCode_expireson=" + to_CoworkerDiscountCode_expireson.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				filter.Append("to_CoworkerDiscountCode_expireson=" + to_CoworkerDiscountCode_expireson.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (refererguid.HasValue) {
 				filter.Append("CoworkerDiscountCode_refererguid="+refererguid+"&");
 			}
 			if (from_CoworkerDiscountCode_CreatedOn.HasValue) {
-				filter.Append("from_CoworkerDiscountCode_CreatedOn=" + from_CoworkerDiscountCode_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				filter.Append("from_CoworkerDiscountCode_CreatedOn=" + from_CoworkerDiscountCode_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_CoworkerDiscountCode_CreatedOn.HasValue) {
-				filter.Append("to_CoworkerDiscountCode_CreatedOn=" + to_CoworkerDiscountCode_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				filter.Append("to_CoworkerDiscountCode_CreatedOn=" + to_CoworkerDiscountCode_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_CoworkerDiscountCode_UpdatedOn.HasValue) {
-				filter.Append("from_CoworkerDiscountCode_UpdatedOn=" + from_CoworkerDiscountCode_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				filter.Append("from_CoworkerDiscountCode_UpdatedOn=" + from_CoworkerDiscountCode_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_CoworkerDiscountCode_UpdatedOn.HasValue) {
-				filter.Append("to_CoworkerDiscountCode_UpdatedOn=" + to_CoworkerDiscountCode_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				filter.Append("to_CoworkerDiscountCode_UpdatedOn=" + to_CoworkerDiscountCode_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
             return filter.ToString();
         }

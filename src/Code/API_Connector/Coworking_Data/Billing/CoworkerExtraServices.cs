@@ -255,22 +255,22 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 				filter.Append("CoworkerExtraService_price="+price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture)+"&");
 			}
 			if (expiredate.HasValue) {
-				filter.Append("CoworkerExtraService_expiredate=" + expiredate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				filter.Append("CoworkerExtraService_expiredate=" + expiredate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_CoworkerExtraService_expiredate.HasValue) {
-				filter.Append("from_CoworkerExtraService_expiredate=" + from_CoworkerExtraService_expiredate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				filter.Append("from_CoworkerExtraService_expiredate=" + from_CoworkerExtraService_expiredate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_CoworkerExtraService_expiredate.HasValue) {
-				filter.Append("to_CoworkerExtraService_expiredate=" + to_CoworkerExtraService_expiredate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				filter.Append("to_CoworkerExtraService_expiredate=" + to_CoworkerExtraService_expiredate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (duedate.HasValue) {
-				filter.Append("CoworkerExtraService_duedate=" + duedate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				filter.Append("CoworkerExtraService_duedate=" + duedate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_CoworkerExtraService_duedate.HasValue) {
-				filter.Append("from_CoworkerExtraService_duedate=" + from_CoworkerExtraService_duedate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				filter.Append("from_CoworkerExtraService_duedate=" + from_CoworkerExtraService_duedate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_CoworkerExtraService_duedate.HasValue) {
-				filter.Append("to_CoworkerExtraService_duedate=" + to_CoworkerExtraService_duedate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				filter.Append("to_CoworkerExtraService_duedate=" + to_CoworkerExtraService_duedate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (purchaseorder != null) {
 				filter.Append("CoworkerExtraService_purchaseorder=" + UrlUtils.UrlEncode(purchaseorder) + "&");
@@ -282,13 +282,13 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 				filter.Append("CoworkerExtraService_invoiced="+invoiced+"&");
 			}
 			if (invoicedate.HasValue) {
-				filter.Append("CoworkerExtraService_invoicedate=" + invoicedate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				filter.Append("CoworkerExtraService_invoicedate=" + invoicedate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_CoworkerExtraService_invoicedate.HasValue) {
-				filter.Append("from_CoworkerExtraService_invoicedate=" + from_CoworkerExtraService_invoicedate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				filter.Append("from_CoworkerExtraService_invoicedate=" + from_CoworkerExtraService_invoicedate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_CoworkerExtraService_invoicedate.HasValue) {
-				filter.Append("to_CoworkerExtraService_invoicedate=" + to_CoworkerExtraService_invoicedate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				filter.Append("to_CoworkerExtraService_invoicedate=" + to_CoworkerExtraService_invoicedate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (isfromtariff.HasValue) {
 				filter.Append("CoworkerExtraService_isfromtariff="+isfromtariff+"&");
@@ -315,37 +315,37 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 				filter.Append("CoworkerExtraService_bookingid="+bookingid+"&");
 			}
 			if (bookingfromtime.HasValue) {
-				filter.Append("CoworkerExtraService_bookingfromtime=" + bookingfromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				filter.Append("CoworkerExtraService_bookingfromtime=" + bookingfromtime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_CoworkerExtraService_bookingfromtime.HasValue) {
-				filter.Append("from_CoworkerExtraService_bookingfromtime=" + from_CoworkerExtraService_bookingfromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				filter.Append("from_CoworkerExtraService_bookingfromtime=" + from_CoworkerExtraService_bookingfromtime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_CoworkerExtraService_bookingfromtime.HasValue) {
-				filter.Append("to_CoworkerExtraService_bookingfromtime=" + to_CoworkerExtraService_bookingfromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				filter.Append("to_CoworkerExtraService_bookingfromtime=" + to_CoworkerExtraService_bookingfromtime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (bookingtotime.HasValue) {
-				filter.Append("CoworkerExtraService_bookingtotime=" + bookingtotime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				filter.Append("CoworkerExtraService_bookingtotime=" + bookingtotime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_CoworkerExtraService_bookingtotime.HasValue) {
-				filter.Append("from_CoworkerExtraService_bookingtotime=" + from_CoworkerExtraService_bookingtotime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				filter.Append("from_CoworkerExtraService_bookingtotime=" + from_CoworkerExtraService_bookingtotime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_CoworkerExtraService_bookingtotime.HasValue) {
-				filter.Append("to_CoworkerExtraService_bookingtotime=" + to_CoworkerExtraService_bookingtotime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+				filter.Append("to_CoworkerExtraService_bookingtotime=" + to_CoworkerExtraService_bookingtotime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (bookingresourcename != null) {
 				filter.Append("CoworkerExtraService_bookingresourcename=" + UrlUtils.UrlEncode(bookingresourcename) + "&");
 			}
 			if (from_CoworkerExtraService_CreatedOn.HasValue) {
-				filter.Append("from_CoworkerExtraService_CreatedOn=" + from_CoworkerExtraService_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				filter.Append("from_CoworkerExtraService_CreatedOn=" + from_CoworkerExtraService_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_CoworkerExtraService_CreatedOn.HasValue) {
-				filter.Append("to_CoworkerExtraService_CreatedOn=" + to_CoworkerExtraService_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				filter.Append("to_CoworkerExtraService_CreatedOn=" + to_CoworkerExtraService_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_CoworkerExtraService_UpdatedOn.HasValue) {
-				filter.Append("from_CoworkerExtraService_UpdatedOn=" + from_CoworkerExtraService_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				filter.Append("from_CoworkerExtraService_UpdatedOn=" + from_CoworkerExtraService_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_CoworkerExtraService_UpdatedOn.HasValue) {
-				filter.Append("to_CoworkerExtraService_UpdatedOn=" + to_CoworkerExtraService_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				filter.Append("to_CoworkerExtraService_UpdatedOn=" + to_CoworkerExtraService_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
             return filter.ToString();
         }

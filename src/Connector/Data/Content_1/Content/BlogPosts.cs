@@ -110,10 +110,10 @@ namespace Telmera.Coworking.API.Connector.Data.Content {
                 criteria.Append("BlogPost_fulltext=" + UrlUtils.UrlEncode(fulltext) + "&");
             }
             if (from_BlogPost_publishdate.HasValue) {
-                criteria.Append("from_BlogPost_publishdate=" + from_BlogPost_publishdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                criteria.Append("from_BlogPost_publishdate=" + from_BlogPost_publishdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_BlogPost_publishdate.HasValue) {
-                criteria.Append("to_BlogPost_publishdate=" + to_BlogPost_publishdate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                criteria.Append("to_BlogPost_publishdate=" + to_BlogPost_publishdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (showinhomebanner.HasValue) {
                 criteria.Append("BlogPost_showinhomebanner=" + showinhomebanner + "&");
@@ -131,16 +131,16 @@ namespace Telmera.Coworking.API.Connector.Data.Content {
                 criteria.Append("BlogPost_commentscount=" + commentscount + "&");
             }
             if (from_BlogPost_CreatedOn.HasValue) {
-                criteria.Append("from_BlogPost_CreatedOn=" + from_BlogPost_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                criteria.Append("from_BlogPost_CreatedOn=" + from_BlogPost_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_BlogPost_CreatedOn.HasValue) {
-                criteria.Append("to_BlogPost_CreatedOn=" + to_BlogPost_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                criteria.Append("to_BlogPost_CreatedOn=" + to_BlogPost_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_BlogPost_UpdatedOn.HasValue) {
-                criteria.Append("from_BlogPost_UpdatedOn=" + from_BlogPost_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                criteria.Append("from_BlogPost_UpdatedOn=" + from_BlogPost_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_BlogPost_UpdatedOn.HasValue) {
-                criteria.Append("to_BlogPost_UpdatedOn=" + to_BlogPost_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                criteria.Append("to_BlogPost_UpdatedOn=" + to_BlogPost_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             return criteria.ToString();
         }

@@ -79,16 +79,16 @@ namespace Telmera.Coworking.API.Connector.Data.Content {
                 criteria.Append("CalendarEventCategory_calendarevents=" + calendarevents + "&");
             }
             if (from_CalendarEventCategory_CreatedOn.HasValue) {
-                criteria.Append("from_CalendarEventCategory_CreatedOn=" + from_CalendarEventCategory_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                criteria.Append("from_CalendarEventCategory_CreatedOn=" + from_CalendarEventCategory_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_CalendarEventCategory_CreatedOn.HasValue) {
-                criteria.Append("to_CalendarEventCategory_CreatedOn=" + to_CalendarEventCategory_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                criteria.Append("to_CalendarEventCategory_CreatedOn=" + to_CalendarEventCategory_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_CalendarEventCategory_UpdatedOn.HasValue) {
-                criteria.Append("from_CalendarEventCategory_UpdatedOn=" + from_CalendarEventCategory_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                criteria.Append("from_CalendarEventCategory_UpdatedOn=" + from_CalendarEventCategory_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_CalendarEventCategory_UpdatedOn.HasValue) {
-                criteria.Append("to_CalendarEventCategory_UpdatedOn=" + to_CalendarEventCategory_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                criteria.Append("to_CalendarEventCategory_UpdatedOn=" + to_CalendarEventCategory_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             return criteria.ToString();
         }

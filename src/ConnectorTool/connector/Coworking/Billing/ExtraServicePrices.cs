@@ -145,19 +145,19 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			}
 			if (from_ExtraServicePrice_CreatedOn != default)
 			{
-				s.Append("from_ExtraServicePrice_CreatedOn=" + from_ExtraServicePrice_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")+ "&");
+				s.Append("from_ExtraServicePrice_CreatedOn=" + from_ExtraServicePrice_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+ "&");
 			}
 			if (to_ExtraServicePrice_CreatedOn != default)
 			{
-				s.Append("to_ExtraServicePrice_CreatedOn=" + to_ExtraServicePrice_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")+ "&");
+				s.Append("to_ExtraServicePrice_CreatedOn=" + to_ExtraServicePrice_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+ "&");
 			}
 			if (from_ExtraServicePrice_UpdatedOn != default)
 			{
-				s.Append("from_ExtraServicePrice_UpdatedOn=" + from_ExtraServicePrice_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")+ "&");
+				s.Append("from_ExtraServicePrice_UpdatedOn=" + from_ExtraServicePrice_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+ "&");
 			}
 			if (to_ExtraServicePrice_UpdatedOn != default)
 			{
-				s.Append("to_ExtraServicePrice_UpdatedOn=" + to_ExtraServicePrice_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")+ "&");
+				s.Append("to_ExtraServicePrice_UpdatedOn=" + to_ExtraServicePrice_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+ "&");
 			}
 			return s.ToString();
 		}

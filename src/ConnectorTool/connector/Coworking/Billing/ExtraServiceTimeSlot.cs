@@ -153,27 +153,27 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			}
 			if (fromtime != default)
 			{
-				s.Append("ExtraServiceTimeSlot_fromtime=" + fromtime.Value.ToString("yyyy-MM-ddTHH:mm")+ "&");
+				s.Append("ExtraServiceTimeSlot_fromtime=" + fromtime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)+ "&");
 			}
 			if (from_ExtraServiceTimeSlot_fromtime != default)
 			{
-				s.Append("from_ExtraServiceTimeSlot_fromtime=" + from_ExtraServiceTimeSlot_fromtime.Value.ToString("yyyy-MM-ddTHH:mm")+ "&");
+				s.Append("from_ExtraServiceTimeSlot_fromtime=" + from_ExtraServiceTimeSlot_fromtime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)+ "&");
 			}
 			if (to_ExtraServiceTimeSlot_fromtime != default)
 			{
-				s.Append("to_ExtraServiceTimeSlot_fromtime=" + to_ExtraServiceTimeSlot_fromtime.Value.ToString("yyyy-MM-ddTHH:mm")+ "&");
+				s.Append("to_ExtraServiceTimeSlot_fromtime=" + to_ExtraServiceTimeSlot_fromtime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)+ "&");
 			}
 			if (totime != default)
 			{
-				s.Append("ExtraServiceTimeSlot_totime=" + totime.Value.ToString("yyyy-MM-ddTHH:mm")+ "&");
+				s.Append("ExtraServiceTimeSlot_totime=" + totime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)+ "&");
 			}
 			if (from_ExtraServiceTimeSlot_totime != default)
 			{
-				s.Append("from_ExtraServiceTimeSlot_totime=" + from_ExtraServiceTimeSlot_totime.Value.ToString("yyyy-MM-ddTHH:mm")+ "&");
+				s.Append("from_ExtraServiceTimeSlot_totime=" + from_ExtraServiceTimeSlot_totime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)+ "&");
 			}
 			if (to_ExtraServiceTimeSlot_totime != default)
 			{
-				s.Append("to_ExtraServiceTimeSlot_totime=" + to_ExtraServiceTimeSlot_totime.Value.ToString("yyyy-MM-ddTHH:mm")+ "&");
+				s.Append("to_ExtraServiceTimeSlot_totime=" + to_ExtraServiceTimeSlot_totime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)+ "&");
 			}
 			if (dayofweek != default)
 			{
@@ -185,19 +185,19 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			}
 			if (from_ExtraServiceTimeSlot_CreatedOn != default)
 			{
-				s.Append("from_ExtraServiceTimeSlot_CreatedOn=" + from_ExtraServiceTimeSlot_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")+ "&");
+				s.Append("from_ExtraServiceTimeSlot_CreatedOn=" + from_ExtraServiceTimeSlot_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+ "&");
 			}
 			if (to_ExtraServiceTimeSlot_CreatedOn != default)
 			{
-				s.Append("to_ExtraServiceTimeSlot_CreatedOn=" + to_ExtraServiceTimeSlot_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")+ "&");
+				s.Append("to_ExtraServiceTimeSlot_CreatedOn=" + to_ExtraServiceTimeSlot_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+ "&");
 			}
 			if (from_ExtraServiceTimeSlot_UpdatedOn != default)
 			{
-				s.Append("from_ExtraServiceTimeSlot_UpdatedOn=" + from_ExtraServiceTimeSlot_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")+ "&");
+				s.Append("from_ExtraServiceTimeSlot_UpdatedOn=" + from_ExtraServiceTimeSlot_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+ "&");
 			}
 			if (to_ExtraServiceTimeSlot_UpdatedOn != default)
 			{
-				s.Append("to_ExtraServiceTimeSlot_UpdatedOn=" + to_ExtraServiceTimeSlot_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")+ "&");
+				s.Append("to_ExtraServiceTimeSlot_UpdatedOn=" + to_ExtraServiceTimeSlot_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+ "&");
 			}
 			return s.ToString();
 		}

@@ -326,19 +326,19 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 			}
 			if (from_ExtraService_CreatedOn != default)
 			{
-				s.Append("from_ExtraService_CreatedOn=" + from_ExtraService_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")+ "&");
+				s.Append("from_ExtraService_CreatedOn=" + from_ExtraService_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+ "&");
 			}
 			if (to_ExtraService_CreatedOn != default)
 			{
-				s.Append("to_ExtraService_CreatedOn=" + to_ExtraService_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")+ "&");
+				s.Append("to_ExtraService_CreatedOn=" + to_ExtraService_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+ "&");
 			}
 			if (from_ExtraService_UpdatedOn != default)
 			{
-				s.Append("from_ExtraService_UpdatedOn=" + from_ExtraService_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")+ "&");
+				s.Append("from_ExtraService_UpdatedOn=" + from_ExtraService_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+ "&");
 			}
 			if (to_ExtraService_UpdatedOn != default)
 			{
-				s.Append("to_ExtraService_UpdatedOn=" + to_ExtraService_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss")+ "&");
+				s.Append("to_ExtraService_UpdatedOn=" + to_ExtraService_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+ "&");
 			}
 			return s.ToString();
 		}

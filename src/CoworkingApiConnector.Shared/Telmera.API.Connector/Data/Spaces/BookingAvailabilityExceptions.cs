@@ -118,29 +118,29 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
             }
             if (fromtime != null)
             {
-                sb.Append("BookingAvailabilityException_fromtime=" + fromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("BookingAvailabilityException_fromtime=" + fromtime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_BookingAvailabilityException_fromtime != null)
             {
-                sb.Append("from_BookingAvailabilityException_fromtime=" + from_BookingAvailabilityException_fromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("from_BookingAvailabilityException_fromtime=" + from_BookingAvailabilityException_fromtime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_BookingAvailabilityException_fromtime != null)
             {
-                sb.Append("to_BookingAvailabilityException_fromtime=" + to_BookingAvailabilityException_fromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("to_BookingAvailabilityException_fromtime=" + to_BookingAvailabilityException_fromtime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (totime != null)
             {
-                sb.Append("BookingAvailabilityException_totime=" + totime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("BookingAvailabilityException_totime=" + totime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_BookingAvailabilityException_totime != null)
             {
-                sb.Append("from_BookingAvailabilityException_totime=" + from_BookingAvailabilityException_totime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("from_BookingAvailabilityException_totime=" + from_BookingAvailabilityException_totime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_BookingAvailabilityException_totime != null)
             {
-                sb.Append("to_BookingAvailabilityException_totime=" + to_BookingAvailabilityException_totime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("to_BookingAvailabilityException_totime=" + to_BookingAvailabilityException_totime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (message != null)
             {
@@ -164,21 +164,21 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
             }
             if (from_BookingAvailabilityException_CreatedOn != null)
             {
-                sb.Append("from_BookingAvailabilityException_CreatedOn=" + from_BookingAvailabilityException_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_BookingAvailabilityException_CreatedOn=" + from_BookingAvailabilityException_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_BookingAvailabilityException_CreatedOn != null)
             {
-                sb.Append("to_BookingAvailabilityException_CreatedOn=" + to_BookingAvailabilityException_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_BookingAvailabilityException_CreatedOn=" + to_BookingAvailabilityException_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_BookingAvailabilityException_UpdatedOn != null)
             {
-                sb.Append("from_BookingAvailabilityException_UpdatedOn=" + from_BookingAvailabilityException_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_BookingAvailabilityException_UpdatedOn=" + from_BookingAvailabilityException_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_BookingAvailabilityException_UpdatedOn != null)
             {
-                sb.Append("to_BookingAvailabilityException_UpdatedOn=" + to_BookingAvailabilityException_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_BookingAvailabilityException_UpdatedOn=" + to_BookingAvailabilityException_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             return sb.ToString();

@@ -130,16 +130,16 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
             }
             if (subscriptionexpiredate != null)
             {
-                sb.Append("CoworkerGoogleCalendar_subscriptionexpiredate=" + subscriptionexpiredate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("CoworkerGoogleCalendar_subscriptionexpiredate=" + subscriptionexpiredate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_CoworkerGoogleCalendar_subscriptionexpiredate != null)
             {
-                sb.Append("from_CoworkerGoogleCalendar_subscriptionexpiredate=" + from_CoworkerGoogleCalendar_subscriptionexpiredate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("from_CoworkerGoogleCalendar_subscriptionexpiredate=" + from_CoworkerGoogleCalendar_subscriptionexpiredate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_CoworkerGoogleCalendar_subscriptionexpiredate != null)
             {
-                sb.Append("to_CoworkerGoogleCalendar_subscriptionexpiredate=" + to_CoworkerGoogleCalendar_subscriptionexpiredate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("to_CoworkerGoogleCalendar_subscriptionexpiredate=" + to_CoworkerGoogleCalendar_subscriptionexpiredate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (watchresourceid != null)
             {
@@ -151,21 +151,21 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
             }
             if (from_CoworkerGoogleCalendar_CreatedOn != null)
             {
-                sb.Append("from_CoworkerGoogleCalendar_CreatedOn=" + from_CoworkerGoogleCalendar_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_CoworkerGoogleCalendar_CreatedOn=" + from_CoworkerGoogleCalendar_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_CoworkerGoogleCalendar_CreatedOn != null)
             {
-                sb.Append("to_CoworkerGoogleCalendar_CreatedOn=" + to_CoworkerGoogleCalendar_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_CoworkerGoogleCalendar_CreatedOn=" + to_CoworkerGoogleCalendar_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_CoworkerGoogleCalendar_UpdatedOn != null)
             {
-                sb.Append("from_CoworkerGoogleCalendar_UpdatedOn=" + from_CoworkerGoogleCalendar_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_CoworkerGoogleCalendar_UpdatedOn=" + from_CoworkerGoogleCalendar_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_CoworkerGoogleCalendar_UpdatedOn != null)
             {
-                sb.Append("to_CoworkerGoogleCalendar_UpdatedOn=" + to_CoworkerGoogleCalendar_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_CoworkerGoogleCalendar_UpdatedOn=" + to_CoworkerGoogleCalendar_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             return sb.ToString();

@@ -126,47 +126,47 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
             }
             if (assignedfrom != null)
             {
-                sb.Append("CoworkerInventoryAsset_assignedfrom=" + assignedfrom.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("CoworkerInventoryAsset_assignedfrom=" + assignedfrom.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_CoworkerInventoryAsset_assignedfrom != null)
             {
-                sb.Append("from_CoworkerInventoryAsset_assignedfrom=" + from_CoworkerInventoryAsset_assignedfrom.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("from_CoworkerInventoryAsset_assignedfrom=" + from_CoworkerInventoryAsset_assignedfrom.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_CoworkerInventoryAsset_assignedfrom != null)
             {
-                sb.Append("to_CoworkerInventoryAsset_assignedfrom=" + to_CoworkerInventoryAsset_assignedfrom.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("to_CoworkerInventoryAsset_assignedfrom=" + to_CoworkerInventoryAsset_assignedfrom.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (assignedto != null)
             {
-                sb.Append("CoworkerInventoryAsset_assignedto=" + assignedto.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("CoworkerInventoryAsset_assignedto=" + assignedto.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_CoworkerInventoryAsset_assignedto != null)
             {
-                sb.Append("from_CoworkerInventoryAsset_assignedto=" + from_CoworkerInventoryAsset_assignedto.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("from_CoworkerInventoryAsset_assignedto=" + from_CoworkerInventoryAsset_assignedto.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_CoworkerInventoryAsset_assignedto != null)
             {
-                sb.Append("to_CoworkerInventoryAsset_assignedto=" + to_CoworkerInventoryAsset_assignedto.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("to_CoworkerInventoryAsset_assignedto=" + to_CoworkerInventoryAsset_assignedto.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_CoworkerInventoryAsset_CreatedOn != null)
             {
-                sb.Append("from_CoworkerInventoryAsset_CreatedOn=" + from_CoworkerInventoryAsset_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_CoworkerInventoryAsset_CreatedOn=" + from_CoworkerInventoryAsset_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_CoworkerInventoryAsset_CreatedOn != null)
             {
-                sb.Append("to_CoworkerInventoryAsset_CreatedOn=" + to_CoworkerInventoryAsset_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_CoworkerInventoryAsset_CreatedOn=" + to_CoworkerInventoryAsset_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_CoworkerInventoryAsset_UpdatedOn != null)
             {
-                sb.Append("from_CoworkerInventoryAsset_UpdatedOn=" + from_CoworkerInventoryAsset_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_CoworkerInventoryAsset_UpdatedOn=" + from_CoworkerInventoryAsset_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_CoworkerInventoryAsset_UpdatedOn != null)
             {
-                sb.Append("to_CoworkerInventoryAsset_UpdatedOn=" + to_CoworkerInventoryAsset_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_CoworkerInventoryAsset_UpdatedOn=" + to_CoworkerInventoryAsset_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             return sb.ToString();

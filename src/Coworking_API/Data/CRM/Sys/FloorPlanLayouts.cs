@@ -118,13 +118,13 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
 				sb.Append("FloorPlanLayout_tracingimagescale=" + tracingimagescale.ToString() + "&");
 
 			if (from_FloorPlanLayout_CreatedOn.HasValue)
-				sb.Append("from_FloorPlanLayout_CreatedOn=" + from_FloorPlanLayout_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				sb.Append("from_FloorPlanLayout_CreatedOn=" + from_FloorPlanLayout_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			if (to_FloorPlanLayout_CreatedOn.HasValue)
-				sb.Append("to_FloorPlanLayout_CreatedOn=" + to_FloorPlanLayout_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				sb.Append("to_FloorPlanLayout_CreatedOn=" + to_FloorPlanLayout_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			if (from_FloorPlanLayout_UpdatedOn.HasValue)
-				sb.Append("from_FloorPlanLayout_UpdatedOn=" + from_FloorPlanLayout_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				sb.Append("from_FloorPlanLayout_UpdatedOn=" + from_FloorPlanLayout_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			if (to_FloorPlanLayout_UpdatedOn.HasValue)
-				sb.Append("to_FloorPlanLayout_UpdatedOn=" + to_FloorPlanLayout_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				sb.Append("to_FloorPlanLayout_UpdatedOn=" + to_FloorPlanLayout_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			return sb.ToString();
 		}
 	}

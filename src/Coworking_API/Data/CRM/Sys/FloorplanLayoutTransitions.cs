@@ -143,13 +143,13 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
 				sb.Append("FloorplanLayoutTransition_y=" + y.ToString() + "&");
 
 			if (from_FloorplanLayoutTransition_CreatedOn.HasValue)
-				sb.Append("from_FloorplanLayoutTransition_CreatedOn=" + from_FloorplanLayoutTransition_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				sb.Append("from_FloorplanLayoutTransition_CreatedOn=" + from_FloorplanLayoutTransition_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			if (to_FloorplanLayoutTransition_CreatedOn.HasValue)
-				sb.Append("to_FloorplanLayoutTransition_CreatedOn=" + to_FloorplanLayoutTransition_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				sb.Append("to_FloorplanLayoutTransition_CreatedOn=" + to_FloorplanLayoutTransition_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			if (from_FloorplanLayoutTransition_UpdatedOn.HasValue)
-				sb.Append("from_FloorplanLayoutTransition_UpdatedOn=" + from_FloorplanLayoutTransition_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				sb.Append("from_FloorplanLayoutTransition_UpdatedOn=" + from_FloorplanLayoutTransition_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			if (to_FloorplanLayoutTransition_UpdatedOn.HasValue)
-				sb.Append("to_FloorplanLayoutTransition_UpdatedOn=" + to_FloorplanLayoutTransition_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				sb.Append("to_FloorplanLayoutTransition_UpdatedOn=" + to_FloorplanLayoutTransition_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			return sb.ToString();
 		}
 	}

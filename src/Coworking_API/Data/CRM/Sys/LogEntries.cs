@@ -101,13 +101,13 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
 				sb.Append("LogEntry_obsolete=" + obsolete.ToString() + "&");
 
 			if (from_LogEntry_CreatedOn.HasValue)
-				sb.Append("from_LogEntry_CreatedOn=" + from_LogEntry_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				sb.Append("from_LogEntry_CreatedOn=" + from_LogEntry_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			if (to_LogEntry_CreatedOn.HasValue)
-				sb.Append("to_LogEntry_CreatedOn=" + to_LogEntry_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				sb.Append("to_LogEntry_CreatedOn=" + to_LogEntry_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			if (from_LogEntry_UpdatedOn.HasValue)
-				sb.Append("from_LogEntry_UpdatedOn=" + from_LogEntry_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				sb.Append("from_LogEntry_UpdatedOn=" + from_LogEntry_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			if (to_LogEntry_UpdatedOn.HasValue)
-				sb.Append("to_LogEntry_UpdatedOn=" + to_LogEntry_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				sb.Append("to_LogEntry_UpdatedOn=" + to_LogEntry_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			return sb.ToString();
 		}
 	}

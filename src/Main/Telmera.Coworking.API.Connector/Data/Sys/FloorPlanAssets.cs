@@ -128,19 +128,19 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
 
 			if (from_FloorPlanAsset_CreatedOn != null)
 			{
-				url.Append("from_FloorPlanAsset_CreatedOn=" + from_FloorPlanAsset_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				url.Append("from_FloorPlanAsset_CreatedOn=" + from_FloorPlanAsset_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_FloorPlanAsset_CreatedOn != null)
 			{
-				url.Append("to_FloorPlanAsset_CreatedOn=" + to_FloorPlanAsset_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				url.Append("to_FloorPlanAsset_CreatedOn=" + to_FloorPlanAsset_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_FloorPlanAsset_UpdatedOn != null)
 			{
-				url.Append("from_FloorPlanAsset_UpdatedOn=" + from_FloorPlanAsset_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				url.Append("from_FloorPlanAsset_UpdatedOn=" + from_FloorPlanAsset_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_FloorPlanAsset_UpdatedOn != null)
 			{
-				url.Append("to_FloorPlanAsset_UpdatedOn=" + to_FloorPlanAsset_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				url.Append("to_FloorPlanAsset_UpdatedOn=" + to_FloorPlanAsset_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			return url.ToString();
 		}

@@ -122,19 +122,19 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
 
 			if (from_FloorPlanLayoutArea_CreatedOn != null)
 			{
-				url.Append("from_FloorPlanLayoutArea_CreatedOn=" + from_FloorPlanLayoutArea_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				url.Append("from_FloorPlanLayoutArea_CreatedOn=" + from_FloorPlanLayoutArea_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_FloorPlanLayoutArea_CreatedOn != null)
 			{
-				url.Append("to_FloorPlanLayoutArea_CreatedOn=" + to_FloorPlanLayoutArea_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				url.Append("to_FloorPlanLayoutArea_CreatedOn=" + to_FloorPlanLayoutArea_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_FloorPlanLayoutArea_UpdatedOn != null)
 			{
-				url.Append("from_FloorPlanLayoutArea_UpdatedOn=" + from_FloorPlanLayoutArea_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				url.Append("from_FloorPlanLayoutArea_UpdatedOn=" + from_FloorPlanLayoutArea_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_FloorPlanLayoutArea_UpdatedOn != null)
 			{
-				url.Append("to_FloorPlanLayoutArea_UpdatedOn=" + to_FloorPlanLayoutArea_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				url.Append("to_FloorPlanLayoutArea_UpdatedOn=" + to_FloorPlanLayoutArea_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			return url.ToString();
 		}

@@ -146,19 +146,19 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
 
 			if (from_FloorPlanLayoutAsset_CreatedOn != null)
 			{
-				url.Append("from_FloorPlanLayoutAsset_CreatedOn=" + from_FloorPlanLayoutAsset_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				url.Append("from_FloorPlanLayoutAsset_CreatedOn=" + from_FloorPlanLayoutAsset_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_FloorPlanLayoutAsset_CreatedOn != null)
 			{
-				url.Append("to_FloorPlanLayoutAsset_CreatedOn=" + to_FloorPlanLayoutAsset_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				url.Append("to_FloorPlanLayoutAsset_CreatedOn=" + to_FloorPlanLayoutAsset_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_FloorPlanLayoutAsset_UpdatedOn != null)
 			{
-				url.Append("from_FloorPlanLayoutAsset_UpdatedOn=" + from_FloorPlanLayoutAsset_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				url.Append("from_FloorPlanLayoutAsset_UpdatedOn=" + from_FloorPlanLayoutAsset_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_FloorPlanLayoutAsset_UpdatedOn != null)
 			{
-				url.Append("to_FloorPlanLayoutAsset_UpdatedOn=" + to_FloorPlanLayoutAsset_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				url.Append("to_FloorPlanLayoutAsset_UpdatedOn=" + to_FloorPlanLayoutAsset_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			return url.ToString();
 		}

@@ -295,13 +295,13 @@ namespace Telmera.Coworking.API.Connector.Data.Sys{
 				filters.Append("Business_defaultpaymentgateway=" + defaultpaymentgateway + "&");
 			}
 			if (nextinvoice != null) {
-				filters.Append("Business_nextinvoice=" + ((DateTime)nextinvoice).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filters.Append("Business_nextinvoice=" + ((DateTime)nextinvoice).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_Business_nextinvoice != null) {
-				filters.Append("from_Business_nextinvoice=" + ((DateTime)from_Business_nextinvoice).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filters.Append("from_Business_nextinvoice=" + ((DateTime)from_Business_nextinvoice).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_Business_nextinvoice != null) {
-				filters.Append("to_Business_nextinvoice=" + ((DateTime)to_Business_nextinvoice).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filters.Append("to_Business_nextinvoice=" + ((DateTime)to_Business_nextinvoice).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (termsandconditions!= null){
 				filters.Append("Business_termsandconditions=" + UrlUtils.UrlEncode(termsandconditions) + "&");
@@ -340,31 +340,31 @@ namespace Telmera.Coworking.API.Connector.Data.Sys{
 				filters.Append("Business_emailcontact=" + UrlUtils.UrlEncode(emailcontact) + "&");
 			}
 			if (trialexpiredate != null) {
-				filters.Append("Business_trialexpiredate=" + ((DateTime)trialexpiredate).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filters.Append("Business_trialexpiredate=" + ((DateTime)trialexpiredate).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_Business_trialexpiredate != null) {
-				filters.Append("from_Business_trialexpiredate=" + ((DateTime)from_Business_trialexpiredate).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filters.Append("from_Business_trialexpiredate=" + ((DateTime)from_Business_trialexpiredate).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_Business_trialexpiredate != null) {
-				filters.Append("to_Business_trialexpiredate=" + ((DateTime)to_Business_trialexpiredate).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filters.Append("to_Business_trialexpiredate=" + ((DateTime)to_Business_trialexpiredate).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (lastoverdueinvoicereminder != null) {
-				filters.Append("Business_lastoverdueinvoicereminder=" + ((DateTime)lastoverdueinvoicereminder).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filters.Append("Business_lastoverdueinvoicereminder=" + ((DateTime)lastoverdueinvoicereminder).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_Business_lastoverdueinvoicereminder != null) {
-				filters.Append("from_Business_lastoverdueinvoicereminder=" + ((DateTime)from_Business_lastoverdueinvoicereminder).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filters.Append("from_Business_lastoverdueinvoicereminder=" + ((DateTime)from_Business_lastoverdueinvoicereminder).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_Business_lastoverdueinvoicereminder != null) {
-				filters.Append("to_Business_lastoverdueinvoicereminder=" + ((DateTime)to_Business_lastoverdueinvoicereminder).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filters.Append("to_Business_lastoverdueinvoicereminder=" + ((DateTime)to_Business_lastoverdueinvoicereminder).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (lastwelcomeemail != null) {
-				filters.Append("Business_lastwelcomeemail=" + ((DateTime)lastwelcomeemail).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filters.Append("Business_lastwelcomeemail=" + ((DateTime)lastwelcomeemail).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_Business_lastwelcomeemail != null) {
-				filters.Append("from_Business_lastwelcomeemail=" + ((DateTime)from_Business_lastwelcomeemail).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filters.Append("from_Business_lastwelcomeemail=" + ((DateTime)from_Business_lastwelcomeemail).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_Business_lastwelcomeemail != null) {
-				filters.Append("to_Business_lastwelcomeemail=" + ((DateTime)to_Business_lastwelcomeemail).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filters.Append("to_Business_lastwelcomeemail=" + ((DateTime)to_Business_lastwelcomeemail).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (country != null){
 				filters.Append("Business_country=" + country + "&");
@@ -382,13 +382,13 @@ namespace Telmera.Coworking.API.Connector.Data.Sys{
 				filters.Append("Business_discountamount=" + discountamount.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (lastlanguagetokenupdate != null) {
-				filters.Append("Business_lastlanguagetokenupdate=" + ((DateTime)lastlanguagetokenupdate).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filters.Append("Business_lastlanguagetokenupdate=" + ((DateTime)lastlanguagetokenupdate).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_Business_lastlanguagetokenupdate != null) {
-				filters.Append("from_Business_lastlanguagetokenupdate=" + ((DateTime)from_Business_lastlanguagetokenupdate).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filters.Append("from_Business_lastlanguagetokenupdate=" + ((DateTime)from_Business_lastlanguagetokenupdate).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_Business_lastlanguagetokenupdate != null) {
-				filters.Append("to_Business_lastlanguagetokenupdate=" + ((DateTime)to_Business_lastlanguagetokenupdate).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filters.Append("to_Business_lastlanguagetokenupdate=" + ((DateTime)to_Business_lastlanguagetokenupdate).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (hascreateddefaultfiletemplates != null){
 				filters.Append("Business_hascreateddefaultfiletemplates=" + hascreateddefaultfiletemplates + "&");
@@ -403,13 +403,13 @@ namespace Telmera.Coworking.API.Connector.Data.Sys{
 				filters.Append("Business_custompassportapp=" + custompassportapp + "&");
 			}
 			if (remindersprocessedon != null) {
-				filters.Append("Business_remindersprocessedon=" + ((DateTime)remindersprocessedon).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filters.Append("Business_remindersprocessedon=" + ((DateTime)remindersprocessedon).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_Business_remindersprocessedon != null) {
-				filters.Append("from_Business_remindersprocessedon=" + ((DateTime)from_Business_remindersprocessedon).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filters.Append("from_Business_remindersprocessedon=" + ((DateTime)from_Business_remindersprocessedon).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_Business_remindersprocessedon != null) {
-				filters.Append("to_Business_remindersprocessedon=" + ((DateTime)to_Business_remindersprocessedon).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filters.Append("to_Business_remindersprocessedon=" + ((DateTime)to_Business_remindersprocessedon).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (preauthid!= null){
 				filters.Append("Business_preauthid=" + UrlUtils.UrlEncode(preauthid) + "&");
@@ -421,13 +421,13 @@ namespace Telmera.Coworking.API.Connector.Data.Sys{
 				filters.Append("Business_preauthlasterror=" + UrlUtils.UrlEncode(preauthlasterror) + "&");
 			}
 			if (preauthprocessedon != null) {
-				filters.Append("Business_preauthprocessedon=" + ((DateTime)preauthprocessedon).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filters.Append("Business_preauthprocessedon=" + ((DateTime)preauthprocessedon).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_Business_preauthprocessedon != null) {
-				filters.Append("from_Business_preauthprocessedon=" + ((DateTime)from_Business_preauthprocessedon).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filters.Append("from_Business_preauthprocessedon=" + ((DateTime)from_Business_preauthprocessedon).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_Business_preauthprocessedon != null) {
-				filters.Append("to_Business_preauthprocessedon=" + ((DateTime)to_Business_preauthprocessedon).ToString("yyyy-MM-ddTHH:mm") + "&");
+				filters.Append("to_Business_preauthprocessedon=" + ((DateTime)to_Business_preauthprocessedon).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (lastchargedinvoice != null){
 				filters.Append("Business_lastchargedinvoice=" + lastchargedinvoice + "&");
@@ -589,16 +589,16 @@ namespace Telmera.Coworking.API.Connector.Data.Sys{
 				filters.Append("Business_createdby=" + UrlUtils.UrlEncode(createdby) + "&");
 			}
 			if (from_Business_CreatedOn != null) {
-				filters.Append("from_Business_CreatedOn=" + ((DateTime)from_Business_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				filters.Append("from_Business_CreatedOn=" + ((DateTime)from_Business_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_Business_CreatedOn != null) {
-				filters.Append("to_Business_CreatedOn=" + ((DateTime)to_Business_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				filters.Append("to_Business_CreatedOn=" + ((DateTime)to_Business_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_Business_UpdatedOn != null) {
-				filters.Append("from_Business_UpdatedOn=" + ((DateTime)from_Business_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				filters.Append("from_Business_UpdatedOn=" + ((DateTime)from_Business_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_Business_UpdatedOn != null) {
-				filters.Append("to_Business_UpdatedOn=" + ((DateTime)to_Business_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				filters.Append("to_Business_UpdatedOn=" + ((DateTime)to_Business_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			return filters.ToString();
 		}

@@ -309,37 +309,37 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
 
             if (fromtime.HasValue)
             {
-                myString.Append("Booking_fromtime=" + fromtime.Value.ToString("yyyy-MM-ddTHH:mm") +
+                myString.Append("Booking_fromtime=" + fromtime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) +
                  "&");
             }
 
             if (from_Booking_fromtime.HasValue)
             {
-                myString.Append("from_Booking_fromtime=" + from_Booking_fromtime.Value.ToString("yyyy-MM-ddTHH:mm") +
+                myString.Append("from_Booking_fromtime=" + from_Booking_fromtime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) +
                  "&");
             }
 
             if (to_Booking_fromtime.HasValue)
             {
-                myString.Append("to_Booking_fromtime=" + to_Booking_fromtime.Value.ToString("yyyy-MM-ddTHH:mm") +
+                myString.Append("to_Booking_fromtime=" + to_Booking_fromtime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) +
                  "&");
             }
 
             if (totime.HasValue)
             {
-                myString.Append("Booking_totime=" + totime.Value.ToString("yyyy-MM-ddTHH:mm") +
+                myString.Append("Booking_totime=" + totime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) +
                  "&");
             }
 
             if (from_Booking_totime.HasValue)
             {
-                myString.Append("from_Booking_totime=" + from_Booking_totime.Value.ToString("yyyy-MM-ddTHH:mm") +
+                myString.Append("from_Booking_totime=" + from_Booking_totime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) +
                  "&");
             }
 
             if (to_Booking_totime.HasValue)
             {
-                myString.Append("to_Booking_totime=" + to_Booking_totime.Value.ToString("yyyy-MM-ddTHH:mm") +
+                myString.Append("to_Booking_totime=" + to_Booking_totime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) +
                  "&");
             }
 
@@ -380,19 +380,19 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
 
             if (lastnotificationtime.HasValue)
             {
-                myString.Append("Booking_lastnotificationtime=" + lastnotificationtime.Value.ToString("yyyy-MM-ddTHH:mm") +
+                myString.Append("Booking_lastnotificationtime=" + lastnotificationtime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) +
                  "&");
             }
 
             if (from_Booking_lastnotificationtime.HasValue)
             {
-                myString.Append("from_Booking_lastnotificationtime=" + from_Booking_lastnotificationtime.Value.ToString("yyyy-MM-ddTHH:mm") +
+                myString.Append("from_Booking_lastnotificationtime=" + from_Booking_lastnotificationtime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) +
                  "&");
             }
 
             if (to_Booking_lastnotificationtime.HasValue)
             {
-                myString.Append("to_Booking_lastnotificationtime=" + to_Booking_lastnotificationtime.Value.ToString("yyyy-MM-ddTHH:mm") +
+                myString.Append("to_Booking_lastnotificationtime=" + to_Booking_lastnotificationtime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) +
                  "&");
             }
 
@@ -458,19 +458,19 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
 
             if (repeatuntil.HasValue)
             {
-                myString.Append("Booking_repeatuntil=" + repeatuntil.Value.ToString("yyyy-MM-ddTHH:mm") +
+                myString.Append("Booking_repeatuntil=" + repeatuntil.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) +
                  "&");
             }
 
             if (from_Booking_repeatuntil.HasValue)
             {
-                myString.Append("from_Booking_repeatuntil=" + from_Booking_repeatuntil.Value.ToString("yyyy-MM-ddTHH:mm") +
+                myString.Append("from_Booking_repeatuntil=" + from_Booking_repeatuntil.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) +
                  "&");
             }
 
             if (to_Booking_repeatuntil.HasValue)
             {
-                myString.Append("to_Booking_repeatuntil=" + to_Booking_repeatuntil.Value.ToString("yyyy-MM-ddTHH:mm") +
+                myString.Append("to_Booking_repeatuntil=" + to_Booking_repeatuntil.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) +
                  "&");
             }
 
@@ -531,19 +531,19 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
 
             if (invoicedate.HasValue)
             {
-                myString.Append("Booking_invoicedate=" + invoicedate.Value.ToString("yyyy-MM-ddTHH:mm") +
+                myString.Append("Booking_invoicedate=" + invoicedate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) +
                  "&");
             }
 
             if (from_Booking_invoicedate.HasValue)
             {
-                myString.Append("from_Booking_invoicedate=" + from_Booking_invoicedate.Value.ToString("yyyy-MM-ddTHH:mm") +
+                myString.Append("from_Booking_invoicedate=" + from_Booking_invoicedate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) +
                  "&");
             }
 
             if (to_Booking_invoicedate.HasValue)
             {
-                myString.Append("to_Booking_invoicedate=" + to_Booking_invoicedate.Value.ToString("yyyy-MM-ddTHH:mm") +
+                myString.Append("to_Booking_invoicedate=" + to_Booking_invoicedate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) +
                  "&");
             }
 
@@ -574,55 +574,55 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
 
             if (fromtimelocal.HasValue)
             {
-                myString.Append("Booking_fromtimelocal=" + fromtimelocal.Value.ToString("yyyy-MM-ddTHH:mm") +
+                myString.Append("Booking_fromtimelocal=" + fromtimelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) +
                  "&");
             }
 
             if (from_Booking_fromtimelocal.HasValue)
             {
-                myString.Append("from_Booking_fromtimelocal=" + from_Booking_fromtimelocal.Value.ToString("yyyy-MM-ddTHH:mm") +
+                myString.Append("from_Booking_fromtimelocal=" + from_Booking_fromtimelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) +
                  "&");
             }
 
             if (to_Booking_fromtimelocal.HasValue)
             {
-                myString.Append("to_Booking_fromtimelocal=" + to_Booking_fromtimelocal.Value.ToString("yyyy-MM-ddTHH:mm") +
+                myString.Append("to_Booking_fromtimelocal=" + to_Booking_fromtimelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) +
                  "&");
             }
 
             if (totimelocal.HasValue)
             {
-                myString.Append("Booking_totimelocal=" + totimelocal.Value.ToString("yyyy-MM-ddTHH:mm") +
+                myString.Append("Booking_totimelocal=" + totimelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) +
                  "&");
             }
 
             if (from_Booking_totimelocal.HasValue)
             {
-                myString.Append("from_Booking_totimelocal=" + from_Booking_totimelocal.Value.ToString("yyyy-MM-ddTHH:mm") +
+                myString.Append("from_Booking_totimelocal=" + from_Booking_totimelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) +
                  "&");
             }
 
             if (to_Booking_totimelocal.HasValue)
             {
-                myString.Append("to_Booking_totimelocal=" + to_Booking_totimelocal.Value.ToString("yyyy-MM-ddTHH:mm") +
+                myString.Append("to_Booking_totimelocal=" + to_Booking_totimelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) +
                  "&");
             }
 
             if (invoicedatelocal.HasValue)
             {
-                myString.Append("Booking_invoicedatelocal=" + invoicedatelocal.Value.ToString("yyyy-MM-ddTHH:mm") +
+                myString.Append("Booking_invoicedatelocal=" + invoicedatelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) +
                  "&");
             }
 
             if (from_Booking_invoicedatelocal.HasValue)
             {
-                myString.Append("from_Booking_invoicedatelocal=" + from_Booking_invoicedatelocal.Value.ToString("yyyy-MM-ddTHH:mm") +
+                myString.Append("from_Booking_invoicedatelocal=" + from_Booking_invoicedatelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) +
                  "&");
             }
 
             if (to_Booking_invoicedatelocal.HasValue)
             {
-                myString.Append("to_Booking_invoicedatelocal=" + to_Booking_invoicedatelocal.Value.ToString("yyyy-MM-ddTHH:mm") +
+                myString.Append("to_Booking_invoicedatelocal=" + to_Booking_invoicedatelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) +
                  "&");
             }
 
@@ -668,25 +668,25 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
 
             if (from_Booking_CreatedOn.HasValue)
             {
-                myString.Append("from_Booking_CreatedOn=" + from_Booking_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") +
+                myString.Append("from_Booking_CreatedOn=" + from_Booking_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) +
                  "&");
             }
 
             if (to_Booking_CreatedOn.HasValue)
             {
-                myString.Append("to_Booking_CreatedOn=" + to_Booking_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") +
+                myString.Append("to_Booking_CreatedOn=" + to_Booking_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) +
                  "&");
             }
 
             if (from_Booking_UpdatedOn.HasValue)
             {
-                myString.Append("from_Booking_UpdatedOn=" + from_Booking_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") +
+                myString.Append("from_Booking_UpdatedOn=" + from_Booking_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) +
                  "&");
             }
 
             if (to_Booking_UpdatedOn.HasValue)
             {
-                myString.Append("to_Booking_UpdatedOn=" + to_Booking_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") +
+                myString.Append("to_Booking_UpdatedOn=" + to_Booking_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) +
                  "&");
             }
 

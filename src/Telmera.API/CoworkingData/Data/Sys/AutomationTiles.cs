@@ -98,10 +98,10 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
 		    if (tariffs.HasValue) { sb.Append("AutomationTile_tariffs=" + tariffs.ToString() + "&"); }
 		    if (timepasses.HasValue) { sb.Append("AutomationTile_timepasses=" + timepasses.ToString() + "&"); }
 		    if (floorplandesks.HasValue) { sb.Append("AutomationTile_floorplandesks=" + floorplandesks.ToString() + "&"); }
-		    if (from_AutomationTile_CreatedOn.HasValue) { sb.Append("from_AutomationTile_CreatedOn=" + from_AutomationTile_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-		    if (to_AutomationTile_CreatedOn.HasValue) { sb.Append("to_AutomationTile_CreatedOn=" + to_AutomationTile_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-		    if (from_AutomationTile_UpdatedOn.HasValue) { sb.Append("from_AutomationTile_UpdatedOn=" + from_AutomationTile_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-		    if (to_AutomationTile_UpdatedOn.HasValue) { sb.Append("to_AutomationTile_UpdatedOn=" + to_AutomationTile_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
+		    if (from_AutomationTile_CreatedOn.HasValue) { sb.Append("from_AutomationTile_CreatedOn=" + from_AutomationTile_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+		    if (to_AutomationTile_CreatedOn.HasValue) { sb.Append("to_AutomationTile_CreatedOn=" + to_AutomationTile_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+		    if (from_AutomationTile_UpdatedOn.HasValue) { sb.Append("from_AutomationTile_UpdatedOn=" + from_AutomationTile_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+		    if (to_AutomationTile_UpdatedOn.HasValue) { sb.Append("to_AutomationTile_UpdatedOn=" + to_AutomationTile_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
 		    return sb.ToString();
 		}
 

@@ -83,10 +83,10 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
 		    if (coworker.HasValue) { sb.Append("CoworkerAccessControlAudit_coworker=" + coworker.ToString() + "&"); }
 		    if (description != null) { sb.Append("CoworkerAccessControlAudit_description=" + UrlUtils.UrlEncode(description) + "&"); }
 		    if (isproblem.HasValue) { sb.Append("CoworkerAccessControlAudit_isproblem=" + isproblem.ToString() + "&"); }
-		    if (from_CoworkerAccessControlAudit_CreatedOn.HasValue) { sb.Append("from_CoworkerAccessControlAudit_CreatedOn=" + from_CoworkerAccessControlAudit_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-		    if (to_CoworkerAccessControlAudit_CreatedOn.HasValue) { sb.Append("to_CoworkerAccessControlAudit_CreatedOn=" + to_CoworkerAccessControlAudit_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-		    if (from_CoworkerAccessControlAudit_UpdatedOn.HasValue) { sb.Append("from_CoworkerAccessControlAudit_UpdatedOn=" + from_CoworkerAccessControlAudit_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-		    if (to_CoworkerAccessControlAudit_UpdatedOn.HasValue) { sb.Append("to_CoworkerAccessControlAudit_UpdatedOn=" + to_CoworkerAccessControlAudit_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
+		    if (from_CoworkerAccessControlAudit_CreatedOn.HasValue) { sb.Append("from_CoworkerAccessControlAudit_CreatedOn=" + from_CoworkerAccessControlAudit_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+		    if (to_CoworkerAccessControlAudit_CreatedOn.HasValue) { sb.Append("to_CoworkerAccessControlAudit_CreatedOn=" + to_CoworkerAccessControlAudit_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+		    if (from_CoworkerAccessControlAudit_UpdatedOn.HasValue) { sb.Append("from_CoworkerAccessControlAudit_UpdatedOn=" + from_CoworkerAccessControlAudit_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+		    if (to_CoworkerAccessControlAudit_UpdatedOn.HasValue) { sb.Append("to_CoworkerAccessControlAudit_UpdatedOn=" + to_CoworkerAccessControlAudit_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
 		    return sb.ToString();
 		}
 

@@ -87,10 +87,10 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
 		    if (actionby != null) { sb.Append("EloxxLockersAudit_actionby=" + UrlUtils.UrlEncode(actionby) + "&"); }
 		    if (action != null) { sb.Append("EloxxLockersAudit_action=" + action + "&"); }
 		    if (tileaudittype != null) { sb.Append("EloxxLockersAudit_tileaudittype=" + tileaudittype + "&"); }
-		    if (from_EloxxLockersAudit_CreatedOn.HasValue) { sb.Append("from_EloxxLockersAudit_CreatedOn=" + from_EloxxLockersAudit_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-		    if (to_EloxxLockersAudit_CreatedOn.HasValue) { sb.Append("to_EloxxLockersAudit_CreatedOn=" + to_EloxxLockersAudit_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-		    if (from_EloxxLockersAudit_UpdatedOn.HasValue) { sb.Append("from_EloxxLockersAudit_UpdatedOn=" + from_EloxxLockersAudit_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-		    if (to_EloxxLockersAudit_UpdatedOn.HasValue) { sb.Append("to_EloxxLockersAudit_UpdatedOn=" + to_EloxxLockersAudit_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
+		    if (from_EloxxLockersAudit_CreatedOn.HasValue) { sb.Append("from_EloxxLockersAudit_CreatedOn=" + from_EloxxLockersAudit_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+		    if (to_EloxxLockersAudit_CreatedOn.HasValue) { sb.Append("to_EloxxLockersAudit_CreatedOn=" + to_EloxxLockersAudit_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+		    if (from_EloxxLockersAudit_UpdatedOn.HasValue) { sb.Append("from_EloxxLockersAudit_UpdatedOn=" + from_EloxxLockersAudit_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+		    if (to_EloxxLockersAudit_UpdatedOn.HasValue) { sb.Append("to_EloxxLockersAudit_UpdatedOn=" + to_EloxxLockersAudit_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
 		    return sb.ToString();
 		}
 

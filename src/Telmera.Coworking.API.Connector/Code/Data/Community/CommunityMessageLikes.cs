@@ -89,10 +89,10 @@ namespace Telmera.Coworking.API.Connector.Data.Community
             System.Text.StringBuilder sb = new System.Text.StringBuilder("");
             if (message != null) { sb.Append("CommunityMessageLike_message=" + message + "&"); }
             if (user != null) { sb.Append("CommunityMessageLike_user=" + user + "&"); }
-            if (from_CommunityMessageLike_CreatedOn != null) { sb.Append("from_CommunityMessageLike_CreatedOn=" + (from_CommunityMessageLike_CreatedOn.Value).ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (to_CommunityMessageLike_CreatedOn != null) { sb.Append("to_CommunityMessageLike_CreatedOn=" + (to_CommunityMessageLike_CreatedOn.Value).ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (from_CommunityMessageLike_UpdatedOn != null) { sb.Append("from_CommunityMessageLike_UpdatedOn=" + (from_CommunityMessageLike_UpdatedOn.Value).ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (to_CommunityMessageLike_UpdatedOn != null) { sb.Append("to_CommunityMessageLike_UpdatedOn=" + (to_CommunityMessageLike_UpdatedOn.Value).ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
+            if (from_CommunityMessageLike_CreatedOn != null) { sb.Append("from_CommunityMessageLike_CreatedOn=" + (from_CommunityMessageLike_CreatedOn.Value).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_CommunityMessageLike_CreatedOn != null) { sb.Append("to_CommunityMessageLike_CreatedOn=" + (to_CommunityMessageLike_CreatedOn.Value).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (from_CommunityMessageLike_UpdatedOn != null) { sb.Append("from_CommunityMessageLike_UpdatedOn=" + (from_CommunityMessageLike_UpdatedOn.Value).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_CommunityMessageLike_UpdatedOn != null) { sb.Append("to_CommunityMessageLike_UpdatedOn=" + (to_CommunityMessageLike_UpdatedOn.Value).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
 
         return sb.ToString();
         }

@@ -90,10 +90,10 @@ namespace Telmera.Coworking.API.Connector.Data.Community
             if (communitythread != null) { sb.Append("CommunityMessage_communitythread=" + communitythread + "&"); }
             if (user != null) { sb.Append("CommunityMessage_user=" + user + "&"); }
             if (message != null) { sb.Append("CommunityMessage_message=" + Telmera.Coworking.API.Connector.Utils.UrlUtils.UrlEncode(message) + "&"); }
-            if (from_CommunityMessage_CreatedOn != null) { sb.Append("from_CommunityMessage_CreatedOn=" + (from_CommunityMessage_CreatedOn.Value).ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (to_CommunityMessage_CreatedOn != null) { sb.Append("to_CommunityMessage_CreatedOn=" + (to_CommunityMessage_CreatedOn.Value).ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (from_CommunityMessage_UpdatedOn != null) { sb.Append("from_CommunityMessage_UpdatedOn=" + (from_CommunityMessage_UpdatedOn.Value).ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (to_CommunityMessage_UpdatedOn != null) { sb.Append("to_CommunityMessage_UpdatedOn=" + (to_CommunityMessage_UpdatedOn.Value).ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
+            if (from_CommunityMessage_CreatedOn != null) { sb.Append("from_CommunityMessage_CreatedOn=" + (from_CommunityMessage_CreatedOn.Value).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_CommunityMessage_CreatedOn != null) { sb.Append("to_CommunityMessage_CreatedOn=" + (to_CommunityMessage_CreatedOn.Value).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (from_CommunityMessage_UpdatedOn != null) { sb.Append("from_CommunityMessage_UpdatedOn=" + (from_CommunityMessage_UpdatedOn.Value).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_CommunityMessage_UpdatedOn != null) { sb.Append("to_CommunityMessage_UpdatedOn=" + (to_CommunityMessage_UpdatedOn.Value).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
 
         return sb.ToString();
         }

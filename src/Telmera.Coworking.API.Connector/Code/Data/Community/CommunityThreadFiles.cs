@@ -90,10 +90,10 @@ namespace Telmera.Coworking.API.Connector.Data.Community
             if (communitythread != null) { sb.Append("CommunityThreadFile_communitythread=" + communitythread + "&"); }
             if (name != null) { sb.Append("CommunityThreadFile_name=" + Telmera.Coworking.API.Connector.Utils.UrlUtils.UrlEncode(name) + "&"); }
             if (description != null) { sb.Append("CommunityThreadFile_description=" + Telmera.Coworking.API.Connector.Utils.UrlUtils.UrlEncode(description) + "&"); }
-            if (from_CommunityThreadFile_CreatedOn != null) { sb.Append("from_CommunityThreadFile_CreatedOn=" + (from_CommunityThreadFile_CreatedOn.Value).ToString("yyyy-MM-ddTHH:mm") + "&"); }
-            if (to_CommunityThreadFile_CreatedOn != null) { sb.Append("to_CommunityThreadFile_CreatedOn=" + (to_CommunityThreadFile_CreatedOn.Value).ToString("yyyy-MM-ddTHH:mm") + "&"); }
-            if (from_CommunityThreadFile_UpdatedOn != null) { sb.Append("from_CommunityThreadFile_UpdatedOn=" + (from_CommunityThreadFile_UpdatedOn.Value).ToString("yyyy-MM-ddTHH:mm") + "&"); }
-            if (to_CommunityThreadFile_UpdatedOn != null) { sb.Append("to_CommunityThreadFile_UpdatedOn=" + (to_CommunityThreadFile_UpdatedOn.Value).ToString("yyyy-MM-ddTHH:mm") + "&"); }
+            if (from_CommunityThreadFile_CreatedOn != null) { sb.Append("from_CommunityThreadFile_CreatedOn=" + (from_CommunityThreadFile_CreatedOn.Value).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_CommunityThreadFile_CreatedOn != null) { sb.Append("to_CommunityThreadFile_CreatedOn=" + (to_CommunityThreadFile_CreatedOn.Value).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (from_CommunityThreadFile_UpdatedOn != null) { sb.Append("from_CommunityThreadFile_UpdatedOn=" + (from_CommunityThreadFile_UpdatedOn.Value).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_CommunityThreadFile_UpdatedOn != null) { sb.Append("to_CommunityThreadFile_UpdatedOn=" + (to_CommunityThreadFile_UpdatedOn.Value).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
 
         return sb.ToString();
         }

@@ -89,10 +89,10 @@ namespace Telmera.Coworking.API.Connector.Data.Community
             System.Text.StringBuilder sb = new System.Text.StringBuilder("");
             if (thread != null) { sb.Append("CommunityThreadFollow_thread=" + thread + "&"); }
             if (user != null) { sb.Append("CommunityThreadFollow_user=" + user + "&"); }
-            if (from_CommunityThreadFollow_CreatedOn != null) { sb.Append("from_CommunityThreadFollow_CreatedOn=" + (from_CommunityThreadFollow_CreatedOn.Value).ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (to_CommunityThreadFollow_CreatedOn != null) { sb.Append("to_CommunityThreadFollow_CreatedOn=" + (to_CommunityThreadFollow_CreatedOn.Value).ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (from_CommunityThreadFollow_UpdatedOn != null) { sb.Append("from_CommunityThreadFollow_UpdatedOn=" + (from_CommunityThreadFollow_UpdatedOn.Value).ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (to_CommunityThreadFollow_UpdatedOn != null) { sb.Append("to_CommunityThreadFollow_UpdatedOn=" + (to_CommunityThreadFollow_UpdatedOn.Value).ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
+            if (from_CommunityThreadFollow_CreatedOn != null) { sb.Append("from_CommunityThreadFollow_CreatedOn=" + (from_CommunityThreadFollow_CreatedOn.Value).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_CommunityThreadFollow_CreatedOn != null) { sb.Append("to_CommunityThreadFollow_CreatedOn=" + (to_CommunityThreadFollow_CreatedOn.Value).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (from_CommunityThreadFollow_UpdatedOn != null) { sb.Append("from_CommunityThreadFollow_UpdatedOn=" + (from_CommunityThreadFollow_UpdatedOn.Value).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_CommunityThreadFollow_UpdatedOn != null) { sb.Append("to_CommunityThreadFollow_UpdatedOn=" + (to_CommunityThreadFollow_UpdatedOn.Value).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
 
         return sb.ToString();
         }

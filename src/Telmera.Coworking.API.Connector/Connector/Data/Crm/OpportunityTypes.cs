@@ -111,19 +111,19 @@ namespace Telmera.Coworking.API.Connector.Data.Crm{
 			}
 			if (from_OpportunityType_CreatedOn != null) 
 			{
-				outText.Append("from_OpportunityType_CreatedOn=" + ((DateTime)from_OpportunityType_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				outText.Append("from_OpportunityType_CreatedOn=" + ((DateTime)from_OpportunityType_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_OpportunityType_CreatedOn != null) 
 			{
-				outText.Append("to_OpportunityType_CreatedOn=" + ((DateTime)to_OpportunityType_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				outText.Append("to_OpportunityType_CreatedOn=" + ((DateTime)to_OpportunityType_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_OpportunityType_UpdatedOn != null) 
 			{
-				outText.Append("from_OpportunityType_UpdatedOn=" + ((DateTime)from_OpportunityType_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				outText.Append("from_OpportunityType_UpdatedOn=" + ((DateTime)from_OpportunityType_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_OpportunityType_UpdatedOn != null) 
 			{
-				outText.Append("to_OpportunityType_UpdatedOn=" + ((DateTime)to_OpportunityType_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				outText.Append("to_OpportunityType_UpdatedOn=" + ((DateTime)to_OpportunityType_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			return outText.ToString();
 		}

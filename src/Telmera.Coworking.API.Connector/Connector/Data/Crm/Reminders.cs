@@ -127,15 +127,15 @@ namespace Telmera.Coworking.API.Connector.Data.Crm{
 			}
 			if (reminderdate != null) 
 			{
-				outText.Append("Reminder_reminderdate=" + ((DateTime)reminderdate).ToString("yyyy-MM-ddTHH:mm") + "&");
+				outText.Append("Reminder_reminderdate=" + ((DateTime)reminderdate).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_Reminder_reminderdate != null) 
 			{
-				outText.Append("from_Reminder_reminderdate=" + ((DateTime)from_Reminder_reminderdate).ToString("yyyy-MM-ddTHH:mm") + "&");
+				outText.Append("from_Reminder_reminderdate=" + ((DateTime)from_Reminder_reminderdate).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_Reminder_reminderdate != null) 
 			{
-				outText.Append("to_Reminder_reminderdate=" + ((DateTime)to_Reminder_reminderdate).ToString("yyyy-MM-ddTHH:mm") + "&");
+				outText.Append("to_Reminder_reminderdate=" + ((DateTime)to_Reminder_reminderdate).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (daysaftersignup != null) 
 			{
@@ -167,31 +167,31 @@ namespace Telmera.Coworking.API.Connector.Data.Crm{
 			}
 			if (nextprocesstime != null) 
 			{
-				outText.Append("Reminder_nextprocesstime=" + ((DateTime)nextprocesstime).ToString("yyyy-MM-ddTHH:mm") + "&");
+				outText.Append("Reminder_nextprocesstime=" + ((DateTime)nextprocesstime).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_Reminder_nextprocesstime != null) 
 			{
-				outText.Append("from_Reminder_nextprocesstime=" + ((DateTime)from_Reminder_nextprocesstime).ToString("yyyy-MM-ddTHH:mm") + "&");
+				outText.Append("from_Reminder_nextprocesstime=" + ((DateTime)from_Reminder_nextprocesstime).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_Reminder_nextprocesstime != null) 
 			{
-				outText.Append("to_Reminder_nextprocesstime=" + ((DateTime)to_Reminder_nextprocesstime).ToString("yyyy-MM-ddTHH:mm") + "&");
+				outText.Append("to_Reminder_nextprocesstime=" + ((DateTime)to_Reminder_nextprocesstime).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_Reminder_CreatedOn != null) 
 			{
-				outText.Append("from_Reminder_CreatedOn=" + ((DateTime)from_Reminder_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				outText.Append("from_Reminder_CreatedOn=" + ((DateTime)from_Reminder_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_Reminder_CreatedOn != null) 
 			{
-				outText.Append("to_Reminder_CreatedOn=" + ((DateTime)to_Reminder_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				outText.Append("to_Reminder_CreatedOn=" + ((DateTime)to_Reminder_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_Reminder_UpdatedOn != null) 
 			{
-				outText.Append("from_Reminder_UpdatedOn=" + ((DateTime)from_Reminder_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				outText.Append("from_Reminder_UpdatedOn=" + ((DateTime)from_Reminder_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_Reminder_UpdatedOn != null) 
 			{
-				outText.Append("to_Reminder_UpdatedOn=" + ((DateTime)to_Reminder_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				outText.Append("to_Reminder_UpdatedOn=" + ((DateTime)to_Reminder_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			return outText.ToString();
 		}

@@ -127,19 +127,19 @@ namespace Telmera.Coworking.API.Connector.Data.Crm{
 			}
 			if (from_TaskItem_CreatedOn != null) 
 			{
-				outText.Append("from_TaskItem_CreatedOn=" + ((DateTime)from_TaskItem_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				outText.Append("from_TaskItem_CreatedOn=" + ((DateTime)from_TaskItem_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_TaskItem_CreatedOn != null) 
 			{
-				outText.Append("to_TaskItem_CreatedOn=" + ((DateTime)to_TaskItem_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				outText.Append("to_TaskItem_CreatedOn=" + ((DateTime)to_TaskItem_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_TaskItem_UpdatedOn != null) 
 			{
-				outText.Append("from_TaskItem_UpdatedOn=" + ((DateTime)from_TaskItem_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				outText.Append("from_TaskItem_UpdatedOn=" + ((DateTime)from_TaskItem_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_TaskItem_UpdatedOn != null) 
 			{
-				outText.Append("to_TaskItem_UpdatedOn=" + ((DateTime)to_TaskItem_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+				outText.Append("to_TaskItem_UpdatedOn=" + ((DateTime)to_TaskItem_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			return outText.ToString();
 		}

@@ -113,19 +113,19 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
             }
             if (from_TariffTimePass_CreatedOn != null)
             {
-                SB.Append("from_TariffTimePass_CreatedOn=" + from_TariffTimePass_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                SB.Append("from_TariffTimePass_CreatedOn=" + from_TariffTimePass_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_TariffTimePass_CreatedOn != null)
             {
-                SB.Append("to_TariffTimePass_CreatedOn=" + to_TariffTimePass_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                SB.Append("to_TariffTimePass_CreatedOn=" + to_TariffTimePass_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_TariffTimePass_UpdatedOn != null)
             {
-                SB.Append("from_TariffTimePass_UpdatedOn=" + from_TariffTimePass_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                SB.Append("from_TariffTimePass_UpdatedOn=" + from_TariffTimePass_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_TariffTimePass_UpdatedOn != null)
             {
-                SB.Append("to_TariffTimePass_UpdatedOn=" + to_TariffTimePass_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                SB.Append("to_TariffTimePass_UpdatedOn=" + to_TariffTimePass_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             return SB.ToString();
         }

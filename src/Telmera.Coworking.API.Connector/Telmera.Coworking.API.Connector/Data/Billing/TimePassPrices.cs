@@ -108,19 +108,19 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
             }
             if (from_TimePassPrice_CreatedOn != null)
             {
-                SB.Append("from_TimePassPrice_CreatedOn=" + from_TimePassPrice_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                SB.Append("from_TimePassPrice_CreatedOn=" + from_TimePassPrice_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_TimePassPrice_CreatedOn != null)
             {
-                SB.Append("to_TimePassPrice_CreatedOn=" + to_TimePassPrice_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                SB.Append("to_TimePassPrice_CreatedOn=" + to_TimePassPrice_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_TimePassPrice_UpdatedOn != null)
             {
-                SB.Append("from_TimePassPrice_UpdatedOn=" + from_TimePassPrice_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                SB.Append("from_TimePassPrice_UpdatedOn=" + from_TimePassPrice_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_TimePassPrice_UpdatedOn != null)
             {
-                SB.Append("to_TimePassPrice_UpdatedOn=" + to_TimePassPrice_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                SB.Append("to_TimePassPrice_UpdatedOn=" + to_TimePassPrice_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             return SB.ToString();
         }

@@ -158,19 +158,19 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
             }
             if (from_TimePass_CreatedOn != null)
             {
-                SB.Append("from_TimePass_CreatedOn=" + from_TimePass_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                SB.Append("from_TimePass_CreatedOn=" + from_TimePass_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_TimePass_CreatedOn != null)
             {
-                SB.Append("to_TimePass_CreatedOn=" + to_TimePass_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                SB.Append("to_TimePass_CreatedOn=" + to_TimePass_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_TimePass_UpdatedOn != null)
             {
-                SB.Append("from_TimePass_UpdatedOn=" + from_TimePass_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                SB.Append("from_TimePass_UpdatedOn=" + from_TimePass_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_TimePass_UpdatedOn != null)
             {
-                SB.Append("to_TimePass_UpdatedOn=" + to_TimePass_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                SB.Append("to_TimePass_UpdatedOn=" + to_TimePass_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             return SB.ToString();
         }

@@ -151,19 +151,19 @@ namespace Telmera.Coworking.API.Connector.Data.Apps
             }
             if (from_Application_CreatedOn != null)
             {
-                sb.Append($"from_Application_CreatedOn=" + from_Application_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append($"from_Application_CreatedOn=" + from_Application_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_Application_CreatedOn != null)
             {
-                sb.Append($"to_Application_CreatedOn=" + to_Application_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append($"to_Application_CreatedOn=" + to_Application_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_Application_UpdatedOn != null)
             {
-                sb.Append($"from_Application_UpdatedOn=" + from_Application_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append($"from_Application_UpdatedOn=" + from_Application_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_Application_UpdatedOn != null)
             {
-                sb.Append($"to_Application_UpdatedOn=" + to_Application_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append($"to_Application_UpdatedOn=" + to_Application_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             
             return sb.ToString();

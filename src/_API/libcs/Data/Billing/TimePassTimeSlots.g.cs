@@ -117,27 +117,27 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
             }
             if (fromtime != null)
             {
-                sb.Append($"TimePassTimeSlot_fromtime=" + fromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append($"TimePassTimeSlot_fromtime=" + fromtime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_TimePassTimeSlot_fromtime != null)
             {
-                sb.Append($"from_TimePassTimeSlot_fromtime=" + from_TimePassTimeSlot_fromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append($"from_TimePassTimeSlot_fromtime=" + from_TimePassTimeSlot_fromtime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_TimePassTimeSlot_fromtime != null)
             {
-                sb.Append($"to_TimePassTimeSlot_fromtime=" + to_TimePassTimeSlot_fromtime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append($"to_TimePassTimeSlot_fromtime=" + to_TimePassTimeSlot_fromtime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (totime != null)
             {
-                sb.Append($"TimePassTimeSlot_totime=" + totime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append($"TimePassTimeSlot_totime=" + totime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_TimePassTimeSlot_totime != null)
             {
-                sb.Append($"from_TimePassTimeSlot_totime=" + from_TimePassTimeSlot_totime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append($"from_TimePassTimeSlot_totime=" + from_TimePassTimeSlot_totime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_TimePassTimeSlot_totime != null)
             {
-                sb.Append($"to_TimePassTimeSlot_totime=" + to_TimePassTimeSlot_totime.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append($"to_TimePassTimeSlot_totime=" + to_TimePassTimeSlot_totime.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (dayofweek != null)
             {
@@ -145,19 +145,19 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
             }
             if (from_TimePassTimeSlot_CreatedOn != null)
             {
-                sb.Append($"from_TimePassTimeSlot_CreatedOn=" + from_TimePassTimeSlot_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append($"from_TimePassTimeSlot_CreatedOn=" + from_TimePassTimeSlot_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_TimePassTimeSlot_CreatedOn != null)
             {
-                sb.Append($"to_TimePassTimeSlot_CreatedOn=" + to_TimePassTimeSlot_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append($"to_TimePassTimeSlot_CreatedOn=" + to_TimePassTimeSlot_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_TimePassTimeSlot_UpdatedOn != null)
             {
-                sb.Append($"from_TimePassTimeSlot_UpdatedOn=" + from_TimePassTimeSlot_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append($"from_TimePassTimeSlot_UpdatedOn=" + from_TimePassTimeSlot_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_TimePassTimeSlot_UpdatedOn != null)
             {
-                sb.Append($"to_TimePassTimeSlot_UpdatedOn=" + to_TimePassTimeSlot_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append($"to_TimePassTimeSlot_UpdatedOn=" + to_TimePassTimeSlot_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             
             return sb.ToString();

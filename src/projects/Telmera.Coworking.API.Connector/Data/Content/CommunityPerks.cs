@@ -166,22 +166,22 @@ namespace Telmera.Coworking.API.Connector.Data.Content
             }
             if (from_CommunityPerk_CreatedOn != null && from_CommunityPerk_CreatedOn.HasValue)
             {
-                Filters.Append("from_CommunityPerk_CreatedOn=" + from_CommunityPerk_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                Filters.Append("from_CommunityPerk_CreatedOn=" + from_CommunityPerk_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_CommunityPerk_CreatedOn != null && to_CommunityPerk_CreatedOn.HasValue)
             {
-                Filters.Append("to_CommunityPerk_CreatedOn=" + to_CommunityPerk_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                Filters.Append("to_CommunityPerk_CreatedOn=" + to_CommunityPerk_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_CommunityPerk_UpdatedOn != null && from_CommunityPerk_UpdatedOn.HasValue)
             {
-                Filters.Append("from_CommunityPerk_UpdatedOn=" + from_CommunityPerk_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                Filters.Append("from_CommunityPerk_UpdatedOn=" + from_CommunityPerk_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_CommunityPerk_UpdatedOn != null && to_CommunityPerk_UpdatedOn.HasValue)
             {
-                Filters.Append("to_CommunityPerk_UpdatedOn=" + to_CommunityPerk_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                Filters.Append("to_CommunityPerk_UpdatedOn=" + to_CommunityPerk_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             return Filters.ToString();

@@ -88,22 +88,22 @@ namespace Telmera.Coworking.API.Connector.Data.Crm
             }
             if (from_CoworkerReminderAudit_CreatedOn != null && from_CoworkerReminderAudit_CreatedOn.HasValue)
             {
-                Filters.Append("from_CoworkerReminderAudit_CreatedOn=" + from_CoworkerReminderAudit_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                Filters.Append("from_CoworkerReminderAudit_CreatedOn=" + from_CoworkerReminderAudit_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_CoworkerReminderAudit_CreatedOn != null && to_CoworkerReminderAudit_CreatedOn.HasValue)
             {
-                Filters.Append("to_CoworkerReminderAudit_CreatedOn=" + to_CoworkerReminderAudit_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                Filters.Append("to_CoworkerReminderAudit_CreatedOn=" + to_CoworkerReminderAudit_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_CoworkerReminderAudit_UpdatedOn != null && from_CoworkerReminderAudit_UpdatedOn.HasValue)
             {
-                Filters.Append("from_CoworkerReminderAudit_UpdatedOn=" + from_CoworkerReminderAudit_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                Filters.Append("from_CoworkerReminderAudit_UpdatedOn=" + from_CoworkerReminderAudit_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_CoworkerReminderAudit_UpdatedOn != null && to_CoworkerReminderAudit_UpdatedOn.HasValue)
             {
-                Filters.Append("to_CoworkerReminderAudit_UpdatedOn=" + to_CoworkerReminderAudit_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                Filters.Append("to_CoworkerReminderAudit_UpdatedOn=" + to_CoworkerReminderAudit_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             return Filters.ToString();

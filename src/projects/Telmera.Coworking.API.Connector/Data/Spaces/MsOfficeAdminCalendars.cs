@@ -117,35 +117,35 @@ DateTime? from_MsOfficeAdminCalendar_CreatedOn = null,
             }
             if (subscriptionexpiredate.HasValue)
             {
-                Filters.Append("MsOfficeAdminCalendar_subscriptionexpiredate=" + subscriptionexpiredate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                Filters.Append("MsOfficeAdminCalendar_subscriptionexpiredate=" + subscriptionexpiredate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_MsOfficeAdminCalendar_subscriptionexpiredate != null && from_MsOfficeAdminCalendar_subscriptionexpiredate.HasValue)
             {
-                Filters.Append("from_MsOfficeAdminCalendar_subscriptionexpiredate=" + from_MsOfficeAdminCalendar_subscriptionexpiredate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                Filters.Append("from_MsOfficeAdminCalendar_subscriptionexpiredate=" + from_MsOfficeAdminCalendar_subscriptionexpiredate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_MsOfficeAdminCalendar_subscriptionexpiredate != null && to_MsOfficeAdminCalendar_subscriptionexpiredate.HasValue)
             {
-                Filters.Append("to_MsOfficeAdminCalendar_subscriptionexpiredate=" + to_MsOfficeAdminCalendar_subscriptionexpiredate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                Filters.Append("to_MsOfficeAdminCalendar_subscriptionexpiredate=" + to_MsOfficeAdminCalendar_subscriptionexpiredate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_MsOfficeAdminCalendar_CreatedOn != null && from_MsOfficeAdminCalendar_CreatedOn.HasValue)
             {
-                Filters.Append("from_MsOfficeAdminCalendar_CreatedOn=" + from_MsOfficeAdminCalendar_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                Filters.Append("from_MsOfficeAdminCalendar_CreatedOn=" + from_MsOfficeAdminCalendar_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_MsOfficeAdminCalendar_CreatedOn != null && to_MsOfficeAdminCalendar_CreatedOn.HasValue)
             {
-                Filters.Append("to_MsOfficeAdminCalendar_CreatedOn=" + to_MsOfficeAdminCalendar_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                Filters.Append("to_MsOfficeAdminCalendar_CreatedOn=" + to_MsOfficeAdminCalendar_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_MsOfficeAdminCalendar_UpdatedOn != null && from_MsOfficeAdminCalendar_UpdatedOn.HasValue)
             {
-                Filters.Append("from_MsOfficeAdminCalendar_UpdatedOn=" + from_MsOfficeAdminCalendar_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                Filters.Append("from_MsOfficeAdminCalendar_UpdatedOn=" + from_MsOfficeAdminCalendar_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_MsOfficeAdminCalendar_UpdatedOn != null && to_MsOfficeAdminCalendar_UpdatedOn.HasValue)
             {
-                Filters.Append("to_MsOfficeAdminCalendar_UpdatedOn=" + to_MsOfficeAdminCalendar_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                Filters.Append("to_MsOfficeAdminCalendar_UpdatedOn=" + to_MsOfficeAdminCalendar_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             return Filters.ToString();

@@ -94,22 +94,22 @@ namespace Telmera.Coworking.API.Connector.Data.Community
 
             if(from_CommunityGroup_CreatedOn.HasValue)
             {
-                f.Append("from_CommunityGroup_CreatedOn=" + from_CommunityGroup_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                f.Append("from_CommunityGroup_CreatedOn=" + from_CommunityGroup_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             };
 
             if(to_CommunityGroup_CreatedOn.HasValue)
             {
-                f.Append("to_CommunityGroup_CreatedOn=" + to_CommunityGroup_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                f.Append("to_CommunityGroup_CreatedOn=" + to_CommunityGroup_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             };
 
             if(from_CommunityGroup_UpdatedOn.HasValue)
             {
-                f.Append("from_CommunityGroup_UpdatedOn=" + from_CommunityGroup_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                f.Append("from_CommunityGroup_UpdatedOn=" + from_CommunityGroup_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             };
 
             if(to_CommunityGroup_UpdatedOn.HasValue)
             {
-                f.Append("to_CommunityGroup_UpdatedOn=" + to_CommunityGroup_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                f.Append("to_CommunityGroup_UpdatedOn=" + to_CommunityGroup_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             };
 
             return f.ToString();

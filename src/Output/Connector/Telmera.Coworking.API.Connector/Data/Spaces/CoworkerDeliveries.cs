@@ -197,19 +197,19 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
             }
             if (from_CoworkerDelivery_CreatedOn != null)
             {
-                filters.Append("from_CoworkerDelivery_CreatedOn=" + from_CoworkerDelivery_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                filters.Append("from_CoworkerDelivery_CreatedOn=" + from_CoworkerDelivery_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_CoworkerDelivery_CreatedOn != null)
             {
-                filters.Append("to_CoworkerDelivery_CreatedOn=" + to_CoworkerDelivery_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                filters.Append("to_CoworkerDelivery_CreatedOn=" + to_CoworkerDelivery_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_CoworkerDelivery_UpdatedOn != null)
             {
-                filters.Append("from_CoworkerDelivery_UpdatedOn=" + from_CoworkerDelivery_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                filters.Append("from_CoworkerDelivery_UpdatedOn=" + from_CoworkerDelivery_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_CoworkerDelivery_UpdatedOn != null)
             {
-                filters.Append("to_CoworkerDelivery_UpdatedOn=" + to_CoworkerDelivery_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                filters.Append("to_CoworkerDelivery_UpdatedOn=" + to_CoworkerDelivery_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             
             return filters.ToString();

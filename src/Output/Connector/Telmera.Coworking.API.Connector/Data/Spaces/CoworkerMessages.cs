@@ -152,19 +152,19 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
             }
             if (from_CoworkerMessage_CreatedOn != null)
             {
-                filters.Append("from_CoworkerMessage_CreatedOn=" + from_CoworkerMessage_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                filters.Append("from_CoworkerMessage_CreatedOn=" + from_CoworkerMessage_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_CoworkerMessage_CreatedOn != null)
             {
-                filters.Append("to_CoworkerMessage_CreatedOn=" + to_CoworkerMessage_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                filters.Append("to_CoworkerMessage_CreatedOn=" + to_CoworkerMessage_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_CoworkerMessage_UpdatedOn != null)
             {
-                filters.Append("from_CoworkerMessage_UpdatedOn=" + from_CoworkerMessage_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                filters.Append("from_CoworkerMessage_UpdatedOn=" + from_CoworkerMessage_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_CoworkerMessage_UpdatedOn != null)
             {
-                filters.Append("to_CoworkerMessage_UpdatedOn=" + to_CoworkerMessage_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                filters.Append("to_CoworkerMessage_UpdatedOn=" + to_CoworkerMessage_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             
             return filters.ToString();

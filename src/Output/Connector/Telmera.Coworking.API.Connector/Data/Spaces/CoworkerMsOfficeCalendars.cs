@@ -176,31 +176,31 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
             }
             if (subscriptionexpiredate != null)
             {
-                filters.Append("CoworkerMsOfficeCalendar_subscriptionexpiredate=" + subscriptionexpiredate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                filters.Append("CoworkerMsOfficeCalendar_subscriptionexpiredate=" + subscriptionexpiredate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_CoworkerMsOfficeCalendar_subscriptionexpiredate != null)
             {
-                filters.Append("from_CoworkerMsOfficeCalendar_subscriptionexpiredate=" + from_CoworkerMsOfficeCalendar_subscriptionexpiredate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                filters.Append("from_CoworkerMsOfficeCalendar_subscriptionexpiredate=" + from_CoworkerMsOfficeCalendar_subscriptionexpiredate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_CoworkerMsOfficeCalendar_subscriptionexpiredate != null)
             {
-                filters.Append("to_CoworkerMsOfficeCalendar_subscriptionexpiredate=" + to_CoworkerMsOfficeCalendar_subscriptionexpiredate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                filters.Append("to_CoworkerMsOfficeCalendar_subscriptionexpiredate=" + to_CoworkerMsOfficeCalendar_subscriptionexpiredate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_CoworkerMsOfficeCalendar_CreatedOn != null)
             {
-                filters.Append("from_CoworkerMsOfficeCalendar_CreatedOn=" + from_CoworkerMsOfficeCalendar_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                filters.Append("from_CoworkerMsOfficeCalendar_CreatedOn=" + from_CoworkerMsOfficeCalendar_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_CoworkerMsOfficeCalendar_CreatedOn != null)
             {
-                filters.Append("to_CoworkerMsOfficeCalendar_CreatedOn=" + to_CoworkerMsOfficeCalendar_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                filters.Append("to_CoworkerMsOfficeCalendar_CreatedOn=" + to_CoworkerMsOfficeCalendar_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_CoworkerMsOfficeCalendar_UpdatedOn != null)
             {
-                filters.Append("from_CoworkerMsOfficeCalendar_UpdatedOn=" + from_CoworkerMsOfficeCalendar_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                filters.Append("from_CoworkerMsOfficeCalendar_UpdatedOn=" + from_CoworkerMsOfficeCalendar_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_CoworkerMsOfficeCalendar_UpdatedOn != null)
             {
-                filters.Append("to_CoworkerMsOfficeCalendar_UpdatedOn=" + to_CoworkerMsOfficeCalendar_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                filters.Append("to_CoworkerMsOfficeCalendar_UpdatedOn=" + to_CoworkerMsOfficeCalendar_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             
             return filters.ToString();

@@ -54,10 +54,10 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
             StringBuilder p = new StringBuilder("");
             if (booking != null) { p.Append("BookingVisitor_booking=" + booking + "&"); }
             if (visitor != null) { p.Append("BookingVisitor_visitor=" + visitor + "&"); }
-            if (from_BookingVisitor_CreatedOn != null) { p.Append("from_BookingVisitor_CreatedOn=" + ((DateTime)from_BookingVisitor_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (to_BookingVisitor_CreatedOn != null) { p.Append("to_BookingVisitor_CreatedOn=" + ((DateTime)to_BookingVisitor_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (from_BookingVisitor_UpdatedOn != null) { p.Append("from_BookingVisitor_UpdatedOn=" + ((DateTime)from_BookingVisitor_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (to_BookingVisitor_UpdatedOn != null) { p.Append("to_BookingVisitor_UpdatedOn=" + ((DateTime)to_BookingVisitor_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
+            if (from_BookingVisitor_CreatedOn != null) { p.Append("from_BookingVisitor_CreatedOn=" + ((DateTime)from_BookingVisitor_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_BookingVisitor_CreatedOn != null) { p.Append("to_BookingVisitor_CreatedOn=" + ((DateTime)to_BookingVisitor_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (from_BookingVisitor_UpdatedOn != null) { p.Append("from_BookingVisitor_UpdatedOn=" + ((DateTime)from_BookingVisitor_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_BookingVisitor_UpdatedOn != null) { p.Append("to_BookingVisitor_UpdatedOn=" + ((DateTime)to_BookingVisitor_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
             return p.ToString();
         }
     }

@@ -56,32 +56,32 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
             if (coworker != null) { p.Append("Checkin_coworker=" + coworker + "&"); }
             if (business != null) { p.Append("Checkin_business=" + business + "&"); }
             if (source != null) { p.Append("Checkin_source=" + source + "&"); }
-            if (fromtime != null) { p.Append("Checkin_fromtime=" + ((DateTime)fromtime).ToString("yyyy-MM-ddTHH:mm") + "&"); }
-            if (from_Checkin_fromtime != null) { p.Append("from_Checkin_fromtime=" + ((DateTime)from_Checkin_fromtime).ToString("yyyy-MM-ddTHH:mm") + "&"); }
-            if (to_Checkin_fromtime != null) { p.Append("to_Checkin_fromtime=" + ((DateTime)to_Checkin_fromtime).ToString("yyyy-MM-ddTHH:mm") + "&"); }
-            if (totime != null) { p.Append("Checkin_totime=" + ((DateTime)totime).ToString("yyyy-MM-ddTHH:mm") + "&"); }
-            if (from_Checkin_totime != null) { p.Append("from_Checkin_totime=" + ((DateTime)from_Checkin_totime).ToString("yyyy-MM-ddTHH:mm") + "&"); }
-            if (to_Checkin_totime != null) { p.Append("to_Checkin_totime=" + ((DateTime)to_Checkin_totime).ToString("yyyy-MM-ddTHH:mm") + "&"); }
+            if (fromtime != null) { p.Append("Checkin_fromtime=" + ((DateTime)fromtime).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (from_Checkin_fromtime != null) { p.Append("from_Checkin_fromtime=" + ((DateTime)from_Checkin_fromtime).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_Checkin_fromtime != null) { p.Append("to_Checkin_fromtime=" + ((DateTime)to_Checkin_fromtime).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (totime != null) { p.Append("Checkin_totime=" + ((DateTime)totime).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (from_Checkin_totime != null) { p.Append("from_Checkin_totime=" + ((DateTime)from_Checkin_totime).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_Checkin_totime != null) { p.Append("to_Checkin_totime=" + ((DateTime)to_Checkin_totime).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
             if (countstowardsplanlimits != null) { p.Append("Checkin_countstowardsplanlimits=" + countstowardsplanlimits + "&"); }
             if (coworkertimepassguid != null) { p.Append("Checkin_coworkertimepassguid=" + coworkertimepassguid + "&"); }
             if (autocheckout != null) { p.Append("Checkin_autocheckout=" + autocheckout + "&"); }
-            if (lastactivity != null) { p.Append("Checkin_lastactivity=" + ((DateTime)lastactivity).ToString("yyyy-MM-ddTHH:mm") + "&"); }
-            if (from_Checkin_lastactivity != null) { p.Append("from_Checkin_lastactivity=" + ((DateTime)from_Checkin_lastactivity).ToString("yyyy-MM-ddTHH:mm") + "&"); }
-            if (to_Checkin_lastactivity != null) { p.Append("to_Checkin_lastactivity=" + ((DateTime)to_Checkin_lastactivity).ToString("yyyy-MM-ddTHH:mm") + "&"); }
+            if (lastactivity != null) { p.Append("Checkin_lastactivity=" + ((DateTime)lastactivity).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (from_Checkin_lastactivity != null) { p.Append("from_Checkin_lastactivity=" + ((DateTime)from_Checkin_lastactivity).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_Checkin_lastactivity != null) { p.Append("to_Checkin_lastactivity=" + ((DateTime)to_Checkin_lastactivity).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
             if (macaddresses != null) { p.Append("Checkin_macaddresses=" + UrlUtils.UrlEncode(macaddresses) + "&"); }
             if (teamsatthetimeofcheckin != null) { p.Append("Checkin_teamsatthetimeofcheckin=" + UrlUtils.UrlEncode(teamsatthetimeofcheckin) + "&"); }
             if (tariffatthetimeofcheckin != null) { p.Append("Checkin_tariffatthetimeofcheckin=" + UrlUtils.UrlEncode(tariffatthetimeofcheckin) + "&"); }
             if (validatecheckinjobid != null) { p.Append("Checkin_validatecheckinjobid=" + UrlUtils.UrlEncode(validatecheckinjobid) + "&"); }
-            if (fromtimelocal != null) { p.Append("Checkin_fromtimelocal=" + ((DateTime)fromtimelocal).ToString("yyyy-MM-ddTHH:mm") + "&"); }
-            if (from_Checkin_fromtimelocal != null) { p.Append("from_Checkin_fromtimelocal=" + ((DateTime)from_Checkin_fromtimelocal).ToString("yyyy-MM-ddTHH:mm") + "&"); }
-            if (to_Checkin_fromtimelocal != null) { p.Append("to_Checkin_fromtimelocal=" + ((DateTime)to_Checkin_fromtimelocal).ToString("yyyy-MM-ddTHH:mm") + "&"); }
-            if (totimelocal != null) { p.Append("Checkin_totimelocal=" + ((DateTime)totimelocal).ToString("yyyy-MM-ddTHH:mm") + "&"); }
-            if (from_Checkin_totimelocal != null) { p.Append("from_Checkin_totimelocal=" + ((DateTime)from_Checkin_totimelocal).ToString("yyyy-MM-ddTHH:mm") + "&"); }
-            if (to_Checkin_totimelocal != null) { p.Append("to_Checkin_totimelocal=" + ((DateTime)to_Checkin_totimelocal).ToString("yyyy-MM-ddTHH:mm") + "&"); }
-            if (from_Checkin_CreatedOn != null) { p.Append("from_Checkin_CreatedOn=" + ((DateTime)from_Checkin_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (to_Checkin_CreatedOn != null) { p.Append("to_Checkin_CreatedOn=" + ((DateTime)to_Checkin_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (from_Checkin_UpdatedOn != null) { p.Append("from_Checkin_UpdatedOn=" + ((DateTime)from_Checkin_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (to_Checkin_UpdatedOn != null) { p.Append("to_Checkin_UpdatedOn=" + ((DateTime)to_Checkin_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
+            if (fromtimelocal != null) { p.Append("Checkin_fromtimelocal=" + ((DateTime)fromtimelocal).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (from_Checkin_fromtimelocal != null) { p.Append("from_Checkin_fromtimelocal=" + ((DateTime)from_Checkin_fromtimelocal).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_Checkin_fromtimelocal != null) { p.Append("to_Checkin_fromtimelocal=" + ((DateTime)to_Checkin_fromtimelocal).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (totimelocal != null) { p.Append("Checkin_totimelocal=" + ((DateTime)totimelocal).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (from_Checkin_totimelocal != null) { p.Append("from_Checkin_totimelocal=" + ((DateTime)from_Checkin_totimelocal).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_Checkin_totimelocal != null) { p.Append("to_Checkin_totimelocal=" + ((DateTime)to_Checkin_totimelocal).ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (from_Checkin_CreatedOn != null) { p.Append("from_Checkin_CreatedOn=" + ((DateTime)from_Checkin_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_Checkin_CreatedOn != null) { p.Append("to_Checkin_CreatedOn=" + ((DateTime)to_Checkin_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (from_Checkin_UpdatedOn != null) { p.Append("from_Checkin_UpdatedOn=" + ((DateTime)from_Checkin_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_Checkin_UpdatedOn != null) { p.Append("to_Checkin_UpdatedOn=" + ((DateTime)to_Checkin_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
             return p.ToString();
         }
         /// <summary>

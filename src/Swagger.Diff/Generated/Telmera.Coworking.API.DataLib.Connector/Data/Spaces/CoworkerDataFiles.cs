@@ -63,10 +63,10 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
             if (signed != null) { p.Append("CoworkerDataFile_signed=" + signed + "&"); }
             if (esignidentifier != null) { p.Append("CoworkerDataFile_esignidentifier=" + UrlUtils.UrlEncode(esignidentifier) + "&"); }
             if (documenttemplateguid != null) { p.Append("CoworkerDataFile_documenttemplateguid=" + documenttemplateguid + "&"); }
-            if (from_CoworkerDataFile_CreatedOn != null) { p.Append("from_CoworkerDataFile_CreatedOn=" + ((DateTime)from_CoworkerDataFile_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (to_CoworkerDataFile_CreatedOn != null) { p.Append("to_CoworkerDataFile_CreatedOn=" + ((DateTime)to_CoworkerDataFile_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (from_CoworkerDataFile_UpdatedOn != null) { p.Append("from_CoworkerDataFile_UpdatedOn=" + ((DateTime)from_CoworkerDataFile_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
-            if (to_CoworkerDataFile_UpdatedOn != null) { p.Append("to_CoworkerDataFile_UpdatedOn=" + ((DateTime)to_CoworkerDataFile_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss") + "&"); }
+            if (from_CoworkerDataFile_CreatedOn != null) { p.Append("from_CoworkerDataFile_CreatedOn=" + ((DateTime)from_CoworkerDataFile_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_CoworkerDataFile_CreatedOn != null) { p.Append("to_CoworkerDataFile_CreatedOn=" + ((DateTime)to_CoworkerDataFile_CreatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (from_CoworkerDataFile_UpdatedOn != null) { p.Append("from_CoworkerDataFile_UpdatedOn=" + ((DateTime)from_CoworkerDataFile_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
+            if (to_CoworkerDataFile_UpdatedOn != null) { p.Append("to_CoworkerDataFile_UpdatedOn=" + ((DateTime)to_CoworkerDataFile_UpdatedOn).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&"); }
             return p.ToString();
         }
     }

@@ -151,11 +151,11 @@ public class CoworkerTasks
 		if (completed != null)
 			query.Append("CoworkerTask_completed=" + completed + "&");
 		if (duedate != null)
-			query.Append("CoworkerTask_duedate=" + duedate.Value.ToString("yyyy-MM-ddTHH:mm") +"&");
+			query.Append("CoworkerTask_duedate=" + duedate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) +"&");
 		if (from_CoworkerTask_duedate != null)
-			query.Append("from_CoworkerTask_duedate=" + from_CoworkerTask_duedate.Value.ToString("yyyy-MM-ddTHH:mm") +"&");
+			query.Append("from_CoworkerTask_duedate=" + from_CoworkerTask_duedate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) +"&");
 		if (to_CoworkerTask_duedate != null)
-			query.Append("to_CoworkerTask_duedate=" + to_CoworkerTask_duedate.Value.ToString("yyyy-MM-ddTHH:mm") +"&");
+			query.Append("to_CoworkerTask_duedate=" + to_CoworkerTask_duedate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) +"&");
 		if (reminded != null)
 			query.Append("CoworkerTask_reminded=" + reminded + "&");
 		if (responsible != null)
@@ -165,19 +165,19 @@ public class CoworkerTasks
 		if (displaytoeveryone != null)
 			query.Append("CoworkerTask_displaytoeveryone=" + displaytoeveryone + "&");
 		if (duedatelocal != null)
-			query.Append("CoworkerTask_duedatelocal=" + duedatelocal.Value.ToString("yyyy-MM-ddTHH:mm") +"&");
+			query.Append("CoworkerTask_duedatelocal=" + duedatelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) +"&");
 		if (from_CoworkerTask_duedatelocal != null)
-			query.Append("from_CoworkerTask_duedatelocal=" + from_CoworkerTask_duedatelocal.Value.ToString("yyyy-MM-ddTHH:mm") +"&");
+			query.Append("from_CoworkerTask_duedatelocal=" + from_CoworkerTask_duedatelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) +"&");
 		if (to_CoworkerTask_duedatelocal != null)
-			query.Append("to_CoworkerTask_duedatelocal=" + to_CoworkerTask_duedatelocal.Value.ToString("yyyy-MM-ddTHH:mm") +"&");
+			query.Append("to_CoworkerTask_duedatelocal=" + to_CoworkerTask_duedatelocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) +"&");
 		if (from_CoworkerTask_CreatedOn != null)
-			query.Append("from_CoworkerTask_CreatedOn=" + from_CoworkerTask_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") +"&");
+			query.Append("from_CoworkerTask_CreatedOn=" + from_CoworkerTask_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) +"&");
 		if (to_CoworkerTask_CreatedOn != null)
-			query.Append("to_CoworkerTask_CreatedOn=" + to_CoworkerTask_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") +"&");
+			query.Append("to_CoworkerTask_CreatedOn=" + to_CoworkerTask_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) +"&");
 		if (from_CoworkerTask_UpdatedOn != null)
-			query.Append("from_CoworkerTask_UpdatedOn=" + from_CoworkerTask_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") +"&");
+			query.Append("from_CoworkerTask_UpdatedOn=" + from_CoworkerTask_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) +"&");
 		if (to_CoworkerTask_UpdatedOn != null)
-			query.Append("to_CoworkerTask_UpdatedOn=" + to_CoworkerTask_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") +"&");
+			query.Append("to_CoworkerTask_UpdatedOn=" + to_CoworkerTask_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) +"&");
 		return query.ToString();
 	}	
 	

@@ -181,13 +181,13 @@ public class CrmBoardColumns
 		if (confirmtour != null)
 			query.Append("CrmBoardColumn_confirmtour=" + confirmtour + "&");
 		if (from_CrmBoardColumn_CreatedOn != null)
-			query.Append("from_CrmBoardColumn_CreatedOn=" + from_CrmBoardColumn_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") +"&");
+			query.Append("from_CrmBoardColumn_CreatedOn=" + from_CrmBoardColumn_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) +"&");
 		if (to_CrmBoardColumn_CreatedOn != null)
-			query.Append("to_CrmBoardColumn_CreatedOn=" + to_CrmBoardColumn_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") +"&");
+			query.Append("to_CrmBoardColumn_CreatedOn=" + to_CrmBoardColumn_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) +"&");
 		if (from_CrmBoardColumn_UpdatedOn != null)
-			query.Append("from_CrmBoardColumn_UpdatedOn=" + from_CrmBoardColumn_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") +"&");
+			query.Append("from_CrmBoardColumn_UpdatedOn=" + from_CrmBoardColumn_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) +"&");
 		if (to_CrmBoardColumn_UpdatedOn != null)
-			query.Append("to_CrmBoardColumn_UpdatedOn=" + to_CrmBoardColumn_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") +"&");
+			query.Append("to_CrmBoardColumn_UpdatedOn=" + to_CrmBoardColumn_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) +"&");
 		return query.ToString();
 	}	
 	

@@ -96,13 +96,13 @@ public class CrmBoards
 		if (name != null)
 			query.Append("CrmBoard_name=" + UrlUtils.UrlEncode(name) + "&");
 		if (from_CrmBoard_CreatedOn != null)
-			query.Append("from_CrmBoard_CreatedOn=" + from_CrmBoard_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") +"&");
+			query.Append("from_CrmBoard_CreatedOn=" + from_CrmBoard_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) +"&");
 		if (to_CrmBoard_CreatedOn != null)
-			query.Append("to_CrmBoard_CreatedOn=" + to_CrmBoard_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") +"&");
+			query.Append("to_CrmBoard_CreatedOn=" + to_CrmBoard_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) +"&");
 		if (from_CrmBoard_UpdatedOn != null)
-			query.Append("from_CrmBoard_UpdatedOn=" + from_CrmBoard_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") +"&");
+			query.Append("from_CrmBoard_UpdatedOn=" + from_CrmBoard_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) +"&");
 		if (to_CrmBoard_UpdatedOn != null)
-			query.Append("to_CrmBoard_UpdatedOn=" + to_CrmBoard_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") +"&");
+			query.Append("to_CrmBoard_UpdatedOn=" + to_CrmBoard_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) +"&");
 		return query.ToString();
 	}	
 	

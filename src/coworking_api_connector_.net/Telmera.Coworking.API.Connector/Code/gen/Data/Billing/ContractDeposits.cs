@@ -89,35 +89,35 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 
             if (invoicedon != null)
             {
-                sb.Append("ContractDeposit_invoicedon=" + invoicedon.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("ContractDeposit_invoicedon=" + invoicedon.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_ContractDeposit_invoicedon != null)
             {
-                sb.Append("from_ContractDeposit_invoicedon=" + from_ContractDeposit_invoicedon.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("from_ContractDeposit_invoicedon=" + from_ContractDeposit_invoicedon.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_ContractDeposit_invoicedon != null)
             {
-                sb.Append("to_ContractDeposit_invoicedon=" + to_ContractDeposit_invoicedon.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("to_ContractDeposit_invoicedon=" + to_ContractDeposit_invoicedon.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_ContractDeposit_CreatedOn != null)
             {
-                sb.Append("from_ContractDeposit_CreatedOn=" + from_ContractDeposit_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_ContractDeposit_CreatedOn=" + from_ContractDeposit_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_ContractDeposit_CreatedOn != null)
             {
-                sb.Append("to_ContractDeposit_CreatedOn=" + to_ContractDeposit_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_ContractDeposit_CreatedOn=" + to_ContractDeposit_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_ContractDeposit_UpdatedOn != null)
             {
-                sb.Append("from_ContractDeposit_UpdatedOn=" + from_ContractDeposit_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_ContractDeposit_UpdatedOn=" + from_ContractDeposit_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_ContractDeposit_UpdatedOn != null)
             {
-                sb.Append("to_ContractDeposit_UpdatedOn=" + to_ContractDeposit_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_ContractDeposit_UpdatedOn=" + to_ContractDeposit_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             return sb.ToString();

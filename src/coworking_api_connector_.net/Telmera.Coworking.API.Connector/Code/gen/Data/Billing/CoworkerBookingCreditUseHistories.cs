@@ -70,20 +70,20 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 
             if (from_CoworkerBookingCreditUseHistory_CreatedOn != null)
             {
-                sb.Append("from_CoworkerBookingCreditUseHistory_CreatedOn=" + from_CoworkerBookingCreditUseHistory_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_CoworkerBookingCreditUseHistory_CreatedOn=" + from_CoworkerBookingCreditUseHistory_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_CoworkerBookingCreditUseHistory_CreatedOn != null)
             {
-                sb.Append("to_CoworkerBookingCreditUseHistory_CreatedOn=" + to_CoworkerBookingCreditUseHistory_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_CoworkerBookingCreditUseHistory_CreatedOn=" + to_CoworkerBookingCreditUseHistory_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_CoworkerBookingCreditUseHistory_UpdatedOn != null)
             {
-                sb.Append("from_CoworkerBookingCreditUseHistory_UpdatedOn=" + from_CoworkerBookingCreditUseHistory_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_CoworkerBookingCreditUseHistory_UpdatedOn=" + from_CoworkerBookingCreditUseHistory_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_CoworkerBookingCreditUseHistory_UpdatedOn != null)
             {
-                sb.Append("to_CoworkerBookingCreditUseHistory_UpdatedOn=" + to_CoworkerBookingCreditUseHistory_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_CoworkerBookingCreditUseHistory_UpdatedOn=" + to_CoworkerBookingCreditUseHistory_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             return sb.ToString();

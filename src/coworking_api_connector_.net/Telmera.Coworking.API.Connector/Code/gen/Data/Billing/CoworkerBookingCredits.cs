@@ -89,17 +89,17 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 
             if (expiredate != null)
             {
-                sb.Append("CoworkerBookingCredit_expiredate=" + expiredate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("CoworkerBookingCredit_expiredate=" + expiredate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_CoworkerBookingCredit_expiredate != null)
             {
-                sb.Append("from_CoworkerBookingCredit_expiredate=" + from_CoworkerBookingCredit_expiredate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("from_CoworkerBookingCredit_expiredate=" + from_CoworkerBookingCredit_expiredate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (to_CoworkerBookingCredit_expiredate != null)
             {
-                sb.Append("to_CoworkerBookingCredit_expiredate=" + to_CoworkerBookingCredit_expiredate.Value.ToString("yyyy-MM-ddTHH:mm") + "&");
+                sb.Append("to_CoworkerBookingCredit_expiredate=" + to_CoworkerBookingCredit_expiredate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (canebeusedforevents != null) {
@@ -116,20 +116,20 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 
             if (from_CoworkerBookingCredit_CreatedOn != null)
             {
-                sb.Append("from_CoworkerBookingCredit_CreatedOn=" + from_CoworkerBookingCredit_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_CoworkerBookingCredit_CreatedOn=" + from_CoworkerBookingCredit_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_CoworkerBookingCredit_CreatedOn != null)
             {
-                sb.Append("to_CoworkerBookingCredit_CreatedOn=" + to_CoworkerBookingCredit_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_CoworkerBookingCredit_CreatedOn=" + to_CoworkerBookingCredit_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             if (from_CoworkerBookingCredit_UpdatedOn != null)
             {
-                sb.Append("from_CoworkerBookingCredit_UpdatedOn=" + from_CoworkerBookingCredit_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("from_CoworkerBookingCredit_UpdatedOn=" + from_CoworkerBookingCredit_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_CoworkerBookingCredit_UpdatedOn != null)
             {
-                sb.Append("to_CoworkerBookingCredit_UpdatedOn=" + to_CoworkerBookingCredit_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "&");
+                sb.Append("to_CoworkerBookingCredit_UpdatedOn=" + to_CoworkerBookingCredit_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
             return sb.ToString();
