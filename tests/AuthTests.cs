@@ -48,13 +48,19 @@ namespace Telmera.Coworking.API.Connector.Tests
             Assert.Equal("member@example.com", Auth.GetEmail());
             Assert.Equal((pass + secret).MD5(), Auth.GetPassword());
 
+            var memberRequest = HttpContext.Current;
+            Assert.True(AuthenticateWith(secret, pass, hash, appKey, appKeyMd5, "other@example.com"));
+            HttpContext.Current = memberRequest;
+            Assert.Equal("member@example.com", Auth.GetEmail());
+
             Assert.False(AuthenticateWith(secret, pass, "0" + hash.Substring(1), appKey, appKeyMd5));
             Assert.False(AuthenticateWith(secret, pass, hash, "", appKeyMd5));
+            HttpContext.Current = null;
         }
 
-        private static bool AuthenticateWith(string secret, string pass, string hash, string appKey, string appKeyMd5)
+        private static bool AuthenticateWith(string secret, string pass, string hash, string appKey, string appKeyMd5, string email = "member@example.com")
         {
-            var query = string.Format("t={0}&h={1}&a={2}&d={3}&b=7&e=member@example.com", pass, hash, appKey, appKeyMd5);
+            var query = string.Format("t={0}&h={1}&a={2}&d={3}&b=7&e={4}", pass, hash, appKey, appKeyMd5, email);
             HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/app", query), new HttpResponse(TextWriter.Null));
             return Auth.Authenticate(secret);
         }

@@ -1,4 +1,7 @@
+using System;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using Telmera.Coworking.API.Connector.Data.Billing;
 using Telmera.Coworking.API.Connector.Extensions.Billing;
 using Telmera.Coworking.API.Connector.Model;
@@ -38,6 +41,30 @@ namespace Telmera.Coworking.API.Connector.Tests
             Assert.False(CoworkerExtraServices.UseExtraService(service.Id, 2).WasSuccessful);
             Assert.Equal(1, CoworkerExtraServices.Get(service.Id).RemainingUses);
             Assert.False(CoworkerExtraServices.UseExtraService(987654, 1).WasSuccessful);
+        }
+
+        [Fact]
+        public void ListFiltersByExactDateAndAmountUnderAnyCulture()
+        {
+            StandIn.SignIn();
+            var on = new DateTime(2026, 12, 1, 9, 30, 0);
+            var deposit = ContractDeposits.Create(new ContractDeposit { Price = 12.5m, InvoicedOn = on }).Value;
+            ContractDeposits.Create(new ContractDeposit { Price = 12.5m, InvoicedOn = on.AddDays(1) });
+
+            var culture = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+            culture.NumberFormat.NumberDecimalSeparator = ",";
+            culture.DateTimeFormat.TimeSeparator = ".";
+            var before = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = culture;
+            try
+            {
+                Assert.Equal(new[] { deposit.Id }, ContractDeposits.List(price: 12.5m, invoicedon: on).Records.Select(d => d.Id));
+                Assert.Equal(new[] { deposit.Id }, ContractDeposits.List(price: 12.5m, to_ContractDeposit_invoicedon: on).Records.Select(d => d.Id));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = before;
+            }
         }
 
         [Fact]

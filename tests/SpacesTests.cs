@@ -79,6 +79,8 @@ namespace Telmera.Coworking.API.Connector.Tests
 
             Assert.True(Checkins.Checkin(new CheckInRequest { CoworkerId = coworker.Id }, StandIn.Url).WasSuccessful);
             Assert.Equal(otherUrl, Settings.BaseLiveURL);
+            Assert.Throws<UnexpectedResponseException>(() => Checkins.Checkin(new CheckInRequest { CoworkerId = coworker.Id }, "http://127.0.0.1:" + StandIn.FreePort() + "/API/"));
+            Assert.Equal(otherUrl, Settings.BaseLiveURL);
             Assert.True(Checkins.Checkout(new CheckInRequest { CoworkerId = coworker.Id }, StandIn.Url).WasSuccessful);
             Assert.False(Checkins.Checkout(new CheckInRequest { CoworkerId = coworker.Id }, StandIn.Url).WasSuccessful);
             Assert.False(Checkins.Checkin(new CheckInRequest { CoworkerId = 987654 }, StandIn.Url).WasSuccessful);

@@ -336,6 +336,8 @@ namespace Telmera.Coworking.API.Stubs
                 return field.Any(item => Matches(item, value));
             if (field.Type == JTokenType.String)
                 return ((string)field).IndexOf(value, IgnoreCase) >= 0;
+            if (field.Type == JTokenType.Date)
+                return ((DateTime)field).ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture).StartsWith(value);
             return Is(field, value);
         }
 
