@@ -27,8 +27,8 @@ namespace Telmera.Coworking.API.Connector.Data.Content {
         }
         
         public static BaseList<CalendarEventCategory> List(
-                    int p = (int)1, 
-                    int s = (int)25, 
+                    int p = 1, 
+                    int s = 25, 
                     string sortField = "Id", 
                     eSortDirection dir = eSortDirection.Ascending, 
                     int? business = default(int?), 
