@@ -153,23 +153,23 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 , DateTime? to_ProductTimePass_UpdatedOn= null
 			)
 		{
-            StringBuilder nvc = new StringBuilder("");
+            StringBuilder filters = new StringBuilder("");
 
-			if (product.HasValue) nvc.Append($"ProductTimePass_product={product}&");
-			if (timepass.HasValue) nvc.Append($"ProductTimePass_timepass={timepass}&");
-			if (passesincluded.HasValue) nvc.Append($"ProductTimePass_passesincluded={passesincluded}&");
-			if (expiretimeinmonths.HasValue) nvc.Append($"ProductTimePass_expiretimeinmonths={expiretimeinmonths}&");
-			if (expiretimeinweeks.HasValue) nvc.Append($"ProductTimePass_expiretimeinweeks={expiretimeinweeks}&");
-			if (null != expirationtype) nvc.Append($"ProductTimePass_expirationtype=" + expirationtype + "&");
-			if (expiresin.HasValue) nvc.Append($"ProductTimePass_expiresin={expiresin}&");
+			if (product.HasValue) filters.Append($"ProductTimePass_product={product}&");
+			if (timepass.HasValue) filters.Append($"ProductTimePass_timepass={timepass}&");
+			if (passesincluded.HasValue) filters.Append($"ProductTimePass_passesincluded={passesincluded}&");
+			if (expiretimeinmonths.HasValue) filters.Append($"ProductTimePass_expiretimeinmonths={expiretimeinmonths}&");
+			if (expiretimeinweeks.HasValue) filters.Append($"ProductTimePass_expiretimeinweeks={expiretimeinweeks}&");
+			if (null != expirationtype) filters.Append($"ProductTimePass_expirationtype=" + expirationtype + "&");
+			if (expiresin.HasValue) filters.Append($"ProductTimePass_expiresin={expiresin}&");
 
-            if (from_ProductTimePass_CreatedOn.HasValue) nvc.Append("from_ProductTimePass_CreatedOn=" + from_ProductTimePass_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
-			if (to_ProductTimePass_CreatedOn.HasValue) nvc.Append("to_ProductTimePass_CreatedOn=" + to_ProductTimePass_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+            if (from_ProductTimePass_CreatedOn.HasValue) filters.Append("from_ProductTimePass_CreatedOn=" + from_ProductTimePass_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+			if (to_ProductTimePass_CreatedOn.HasValue) filters.Append("to_ProductTimePass_CreatedOn=" + to_ProductTimePass_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
-            if (from_ProductTimePass_UpdatedOn.HasValue) nvc.Append("from_ProductTimePass_UpdatedOn=" + from_ProductTimePass_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
-			if (to_ProductTimePass_UpdatedOn.HasValue) nvc.Append("to_ProductTimePass_UpdatedOn=" + to_ProductTimePass_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+            if (from_ProductTimePass_UpdatedOn.HasValue) filters.Append("from_ProductTimePass_UpdatedOn=" + from_ProductTimePass_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+			if (to_ProductTimePass_UpdatedOn.HasValue) filters.Append("to_ProductTimePass_UpdatedOn=" + to_ProductTimePass_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
-			return nvc.ToString();
+			return filters.ToString();
 		}
     }
 }

@@ -195,37 +195,37 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 , DateTime? to_Product_UpdatedOn= null
 			)
 		{
-            StringBuilder nvc = new StringBuilder("");
+            StringBuilder filters = new StringBuilder("");
 
-			if (business.HasValue) nvc.Append($"Product_business={business}&");
-			if (null != name) nvc.Append($"Product_name=" + UrlUtils.UrlEncode(name) + "&");
-			if (null != description) nvc.Append($"Product_description=" + UrlUtils.UrlEncode(description) + "&");
-			if (null != sku) nvc.Append($"Product_sku=" + UrlUtils.UrlEncode(sku) + "&");
-			if (null != tags) nvc.Append($"Product_tags=" + UrlUtils.UrlEncode(tags) + "&");
-			if (displayorder.HasValue) nvc.Append($"Product_displayorder={displayorder}&");
-			if (price.HasValue) nvc.Append($"Product_price={price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture)}&");
-			if (visible.HasValue) nvc.Append($"Product_visible={visible}&");
-			if (currency.HasValue) nvc.Append($"Product_currency={currency}&");
-			if (taxrate.HasValue) nvc.Append($"Product_taxrate={taxrate}&");
-			if (financialaccount.HasValue) nvc.Append($"Product_financialaccount={financialaccount}&");
-			if (null != availableas) nvc.Append($"Product_availableas=" + availableas + "&");
-			if (onlyforcontacts.HasValue) nvc.Append($"Product_onlyforcontacts={onlyforcontacts}&");
-			if (onlyformembers.HasValue) nvc.Append($"Product_onlyformembers={onlyformembers}&");
-			if (tariffs.HasValue) nvc.Append($"Product_tariffs={tariffs}&");
-			if (archived.HasValue) nvc.Append($"Product_archived={archived}&");
-			if (starred.HasValue) nvc.Append($"Product_starred={starred}&");
-			if (trackstock.HasValue) nvc.Append($"Product_trackstock={trackstock}&");
-			if (allownegativestock.HasValue) nvc.Append($"Product_allownegativestock={allownegativestock}&");
-			if (currentstock.HasValue) nvc.Append($"Product_currentstock={currentstock}&");
-			if (stockalertlevel.HasValue) nvc.Append($"Product_stockalertlevel={stockalertlevel}&");
+			if (business.HasValue) filters.Append($"Product_business={business}&");
+			if (null != name) filters.Append($"Product_name=" + UrlUtils.UrlEncode(name) + "&");
+			if (null != description) filters.Append($"Product_description=" + UrlUtils.UrlEncode(description) + "&");
+			if (null != sku) filters.Append($"Product_sku=" + UrlUtils.UrlEncode(sku) + "&");
+			if (null != tags) filters.Append($"Product_tags=" + UrlUtils.UrlEncode(tags) + "&");
+			if (displayorder.HasValue) filters.Append($"Product_displayorder={displayorder}&");
+			if (price.HasValue) filters.Append($"Product_price={price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture)}&");
+			if (visible.HasValue) filters.Append($"Product_visible={visible}&");
+			if (currency.HasValue) filters.Append($"Product_currency={currency}&");
+			if (taxrate.HasValue) filters.Append($"Product_taxrate={taxrate}&");
+			if (financialaccount.HasValue) filters.Append($"Product_financialaccount={financialaccount}&");
+			if (null != availableas) filters.Append($"Product_availableas=" + availableas + "&");
+			if (onlyforcontacts.HasValue) filters.Append($"Product_onlyforcontacts={onlyforcontacts}&");
+			if (onlyformembers.HasValue) filters.Append($"Product_onlyformembers={onlyformembers}&");
+			if (tariffs.HasValue) filters.Append($"Product_tariffs={tariffs}&");
+			if (archived.HasValue) filters.Append($"Product_archived={archived}&");
+			if (starred.HasValue) filters.Append($"Product_starred={starred}&");
+			if (trackstock.HasValue) filters.Append($"Product_trackstock={trackstock}&");
+			if (allownegativestock.HasValue) filters.Append($"Product_allownegativestock={allownegativestock}&");
+			if (currentstock.HasValue) filters.Append($"Product_currentstock={currentstock}&");
+			if (stockalertlevel.HasValue) filters.Append($"Product_stockalertlevel={stockalertlevel}&");
 
-            if (from_Product_CreatedOn.HasValue) nvc.Append("from_Product_CreatedOn=" + from_Product_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
-			if (to_Product_CreatedOn.HasValue) nvc.Append("to_Product_CreatedOn=" + to_Product_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+            if (from_Product_CreatedOn.HasValue) filters.Append("from_Product_CreatedOn=" + from_Product_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+			if (to_Product_CreatedOn.HasValue) filters.Append("to_Product_CreatedOn=" + to_Product_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
-            if (from_Product_UpdatedOn.HasValue) nvc.Append("from_Product_UpdatedOn=" + from_Product_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
-			if (to_Product_UpdatedOn.HasValue) nvc.Append("to_Product_UpdatedOn=" + to_Product_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+            if (from_Product_UpdatedOn.HasValue) filters.Append("from_Product_UpdatedOn=" + from_Product_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+			if (to_Product_UpdatedOn.HasValue) filters.Append("to_Product_UpdatedOn=" + to_Product_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
-			return nvc.ToString();
+			return filters.ToString();
 		}
     }
 }

@@ -189,38 +189,38 @@ namespace Telmera.Coworking.API.Connector.Data.Billing
 , DateTime? to_ProposalContract_UpdatedOn= null
 			)
 		{
-            StringBuilder nvc = new StringBuilder("");
+            StringBuilder filters = new StringBuilder("");
 
-			if (proposal.HasValue) nvc.Append($"ProposalContract_proposal={proposal}&");
-			if (tariff.HasValue) nvc.Append($"ProposalContract_tariff={tariff}&");
-			if (desks.HasValue) nvc.Append($"ProposalContract_desks={desks}&");
-			if (price.HasValue) nvc.Append($"ProposalContract_price={price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture)}&");
+			if (proposal.HasValue) filters.Append($"ProposalContract_proposal={proposal}&");
+			if (tariff.HasValue) filters.Append($"ProposalContract_tariff={tariff}&");
+			if (desks.HasValue) filters.Append($"ProposalContract_desks={desks}&");
+			if (price.HasValue) filters.Append($"ProposalContract_price={price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture)}&");
 
-            if (startdate.HasValue) nvc.Append("ProposalContract_startdate=" + startdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
-            if (from_ProposalContract_startdate.HasValue) nvc.Append("from_ProposalContract_startdate=" + from_ProposalContract_startdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
-			if (to_ProposalContract_startdate.HasValue) nvc.Append("to_ProposalContract_startdate=" + to_ProposalContract_startdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
-			if (cancellationlimitdays.HasValue) nvc.Append($"ProposalContract_cancellationlimitdays={cancellationlimitdays}&");
+            if (startdate.HasValue) filters.Append("ProposalContract_startdate=" + startdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
+            if (from_ProposalContract_startdate.HasValue) filters.Append("from_ProposalContract_startdate=" + from_ProposalContract_startdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
+			if (to_ProposalContract_startdate.HasValue) filters.Append("to_ProposalContract_startdate=" + to_ProposalContract_startdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
+			if (cancellationlimitdays.HasValue) filters.Append($"ProposalContract_cancellationlimitdays={cancellationlimitdays}&");
 
-            if (contractterm.HasValue) nvc.Append("ProposalContract_contractterm=" + contractterm.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
-            if (from_ProposalContract_contractterm.HasValue) nvc.Append("from_ProposalContract_contractterm=" + from_ProposalContract_contractterm.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
-			if (to_ProposalContract_contractterm.HasValue) nvc.Append("to_ProposalContract_contractterm=" + to_ProposalContract_contractterm.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
+            if (contractterm.HasValue) filters.Append("ProposalContract_contractterm=" + contractterm.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
+            if (from_ProposalContract_contractterm.HasValue) filters.Append("from_ProposalContract_contractterm=" + from_ProposalContract_contractterm.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
+			if (to_ProposalContract_contractterm.HasValue) filters.Append("to_ProposalContract_contractterm=" + to_ProposalContract_contractterm.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
-            if (cancellationdate.HasValue) nvc.Append("ProposalContract_cancellationdate=" + cancellationdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
-            if (from_ProposalContract_cancellationdate.HasValue) nvc.Append("from_ProposalContract_cancellationdate=" + from_ProposalContract_cancellationdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
-			if (to_ProposalContract_cancellationdate.HasValue) nvc.Append("to_ProposalContract_cancellationdate=" + to_ProposalContract_cancellationdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
-			if (billingday.HasValue) nvc.Append($"ProposalContract_billingday={billingday}&");
-			if (quantity.HasValue) nvc.Append($"ProposalContract_quantity={quantity}&");
-			if (discountcode.HasValue) nvc.Append($"ProposalContract_discountcode={discountcode}&");
-			if (null != floorplandeskids) nvc.Append($"ProposalContract_floorplandeskids=" + UrlUtils.UrlEncode(floorplandeskids) + "&");
-			if (null != floorplandesknames) nvc.Append($"ProposalContract_floorplandesknames=" + UrlUtils.UrlEncode(floorplandesknames) + "&");
+            if (cancellationdate.HasValue) filters.Append("ProposalContract_cancellationdate=" + cancellationdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
+            if (from_ProposalContract_cancellationdate.HasValue) filters.Append("from_ProposalContract_cancellationdate=" + from_ProposalContract_cancellationdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
+			if (to_ProposalContract_cancellationdate.HasValue) filters.Append("to_ProposalContract_cancellationdate=" + to_ProposalContract_cancellationdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
+			if (billingday.HasValue) filters.Append($"ProposalContract_billingday={billingday}&");
+			if (quantity.HasValue) filters.Append($"ProposalContract_quantity={quantity}&");
+			if (discountcode.HasValue) filters.Append($"ProposalContract_discountcode={discountcode}&");
+			if (null != floorplandeskids) filters.Append($"ProposalContract_floorplandeskids=" + UrlUtils.UrlEncode(floorplandeskids) + "&");
+			if (null != floorplandesknames) filters.Append($"ProposalContract_floorplandesknames=" + UrlUtils.UrlEncode(floorplandesknames) + "&");
 
-            if (from_ProposalContract_CreatedOn.HasValue) nvc.Append("from_ProposalContract_CreatedOn=" + from_ProposalContract_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
-			if (to_ProposalContract_CreatedOn.HasValue) nvc.Append("to_ProposalContract_CreatedOn=" + to_ProposalContract_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+            if (from_ProposalContract_CreatedOn.HasValue) filters.Append("from_ProposalContract_CreatedOn=" + from_ProposalContract_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+			if (to_ProposalContract_CreatedOn.HasValue) filters.Append("to_ProposalContract_CreatedOn=" + to_ProposalContract_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
-            if (from_ProposalContract_UpdatedOn.HasValue) nvc.Append("from_ProposalContract_UpdatedOn=" + from_ProposalContract_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
-			if (to_ProposalContract_UpdatedOn.HasValue) nvc.Append("to_ProposalContract_UpdatedOn=" + to_ProposalContract_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+            if (from_ProposalContract_UpdatedOn.HasValue) filters.Append("from_ProposalContract_UpdatedOn=" + from_ProposalContract_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+			if (to_ProposalContract_UpdatedOn.HasValue) filters.Append("to_ProposalContract_UpdatedOn=" + to_ProposalContract_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 
-			return nvc.ToString();
+			return filters.ToString();
 		}
     }
 }

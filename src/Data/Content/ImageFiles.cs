@@ -66,40 +66,40 @@ namespace Telmera.Coworking.API.Connector.Data.Content
 
 		private static string AddFilters(int? business = null, string name = null, string description = null, bool? useingallery = null, DateTime? from_ImageFile_CreatedOn = null, DateTime? from_ImageFile_UpdatedOn = null, DateTime? to_ImageFile_CreatedOn = null, DateTime? to_ImageFile_UpdatedOn = null)
 		{
-			StringBuilder props = new StringBuilder("");
+			StringBuilder filters = new StringBuilder("");
 			if (business != null)
 			{
-				props.Append("ImageFile_business=" + business + "&");
+				filters.Append("ImageFile_business=" + business + "&");
 			}
 			if(name != null)
 			{
-				props.Append("ImageFile_name=" + UrlUtils.UrlEncode(name) + "&");
+				filters.Append("ImageFile_name=" + UrlUtils.UrlEncode(name) + "&");
 			}
 			if(description != null)
 			{
-				props.Append("ImageFile_description=" + UrlUtils.UrlEncode(description) + "&");
+				filters.Append("ImageFile_description=" + UrlUtils.UrlEncode(description) + "&");
 			}
 			if (useingallery != null)
 			{
-				props.Append("ImageFile_useingallery=" + useingallery + "&");
+				filters.Append("ImageFile_useingallery=" + useingallery + "&");
 			}
 			if (from_ImageFile_CreatedOn != null)
 			{
-				props.Append("from_ImageFile_CreatedOn=" + from_ImageFile_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+				filters.Append("from_ImageFile_CreatedOn=" + from_ImageFile_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_ImageFile_CreatedOn != null)
 			{
-				props.Append("to_ImageFile_CreatedOn=" + to_ImageFile_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+				filters.Append("to_ImageFile_CreatedOn=" + to_ImageFile_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_ImageFile_UpdatedOn != null)
 			{
-				props.Append("from_ImageFile_UpdatedOn=" + from_ImageFile_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+				filters.Append("from_ImageFile_UpdatedOn=" + from_ImageFile_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_ImageFile_UpdatedOn != null)
 			{
-				props.Append("to_ImageFile_UpdatedOn=" + to_ImageFile_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+				filters.Append("to_ImageFile_UpdatedOn=" + to_ImageFile_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
-			return props.ToString();
+			return filters.ToString();
 		}
 
 		#endregion

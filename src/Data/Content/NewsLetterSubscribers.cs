@@ -66,64 +66,64 @@ namespace Telmera.Coworking.API.Connector.Data.Content
 
 		private static string AddFilters(int? business = null, string name = null, string companyname = null, string language = null, string email = null, string visitreason = null, bool? active = null, bool? viewed = null, bool? clicked = null, int? groups = null, DateTime? from_NewsLetterSubscriber_CreatedOn = null, DateTime? from_NewsLetterSubscriber_UpdatedOn = null, DateTime? to_NewsLetterSubscriber_CreatedOn = null, DateTime? to_NewsLetterSubscriber_UpdatedOn = null)
 		{
-			StringBuilder props = new StringBuilder("");
+			StringBuilder filters = new StringBuilder("");
 			if (business != null)
 			{
-				props.Append("NewsLetterSubscriber_business=" + business + "&");
+				filters.Append("NewsLetterSubscriber_business=" + business + "&");
 			}
 			if(name != null)
 			{
-				props.Append("NewsLetterSubscriber_name=" + UrlUtils.UrlEncode(name) + "&");
+				filters.Append("NewsLetterSubscriber_name=" + UrlUtils.UrlEncode(name) + "&");
 			}
 			if(companyname != null)
 			{
-				props.Append("NewsLetterSubscriber_companyname=" + UrlUtils.UrlEncode(companyname) + "&");
+				filters.Append("NewsLetterSubscriber_companyname=" + UrlUtils.UrlEncode(companyname) + "&");
 			}
 			if(language != null)
 			{
-				props.Append("NewsLetterSubscriber_language=" + language + "&");
+				filters.Append("NewsLetterSubscriber_language=" + language + "&");
 			}
 			if(email != null)
 			{
-				props.Append("NewsLetterSubscriber_email=" + UrlUtils.UrlEncode(email) + "&");
+				filters.Append("NewsLetterSubscriber_email=" + UrlUtils.UrlEncode(email) + "&");
 			}
 			if(visitreason != null)
 			{
-				props.Append("NewsLetterSubscriber_visitreason=" + UrlUtils.UrlEncode(visitreason) + "&");
+				filters.Append("NewsLetterSubscriber_visitreason=" + UrlUtils.UrlEncode(visitreason) + "&");
 			}
 			if (active != null)
 			{
-				props.Append("NewsLetterSubscriber_active=" + active + "&");
+				filters.Append("NewsLetterSubscriber_active=" + active + "&");
 			}
 			if (viewed != null)
 			{
-				props.Append("NewsLetterSubscriber_viewed=" + viewed + "&");
+				filters.Append("NewsLetterSubscriber_viewed=" + viewed + "&");
 			}
 			if (clicked != null)
 			{
-				props.Append("NewsLetterSubscriber_clicked=" + clicked + "&");
+				filters.Append("NewsLetterSubscriber_clicked=" + clicked + "&");
 			}
 			if (groups != null)
 			{
-				props.Append("NewsLetterSubscriber_groups=" + groups + "&");
+				filters.Append("NewsLetterSubscriber_groups=" + groups + "&");
 			}
 			if (from_NewsLetterSubscriber_CreatedOn != null)
 			{
-				props.Append("from_NewsLetterSubscriber_CreatedOn=" + from_NewsLetterSubscriber_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+				filters.Append("from_NewsLetterSubscriber_CreatedOn=" + from_NewsLetterSubscriber_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_NewsLetterSubscriber_CreatedOn != null)
 			{
-				props.Append("to_NewsLetterSubscriber_CreatedOn=" + to_NewsLetterSubscriber_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+				filters.Append("to_NewsLetterSubscriber_CreatedOn=" + to_NewsLetterSubscriber_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_NewsLetterSubscriber_UpdatedOn != null)
 			{
-				props.Append("from_NewsLetterSubscriber_UpdatedOn=" + from_NewsLetterSubscriber_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+				filters.Append("from_NewsLetterSubscriber_UpdatedOn=" + from_NewsLetterSubscriber_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_NewsLetterSubscriber_UpdatedOn != null)
 			{
-				props.Append("to_NewsLetterSubscriber_UpdatedOn=" + to_NewsLetterSubscriber_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+				filters.Append("to_NewsLetterSubscriber_UpdatedOn=" + to_NewsLetterSubscriber_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
-			return props.ToString();
+			return filters.ToString();
 		}
 
 		#endregion

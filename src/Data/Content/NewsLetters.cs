@@ -66,52 +66,52 @@ namespace Telmera.Coworking.API.Connector.Data.Content
 
 		private static string AddFilters(int? business = null, string name = null, DateTime? lastsent = null, DateTime? from_NewsLetter_lastsent = null, DateTime? to_NewsLetter_lastsent = null, string language = null, string newslettercontents = null, DateTime? from_NewsLetter_CreatedOn = null, DateTime? from_NewsLetter_UpdatedOn = null, DateTime? to_NewsLetter_CreatedOn = null, DateTime? to_NewsLetter_UpdatedOn = null)
 		{
-			StringBuilder props = new StringBuilder("");
+			StringBuilder filters = new StringBuilder("");
 			if (business != null)
 			{
-				props.Append("NewsLetter_business=" + business + "&");
+				filters.Append("NewsLetter_business=" + business + "&");
 			}
 			if(name != null)
 			{
-				props.Append("NewsLetter_name=" + UrlUtils.UrlEncode(name) + "&");
+				filters.Append("NewsLetter_name=" + UrlUtils.UrlEncode(name) + "&");
 			}
 			if (lastsent != null)
 			{
-				props.Append("NewsLetter_lastsent=" + lastsent.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
+				filters.Append("NewsLetter_lastsent=" + lastsent.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_NewsLetter_lastsent != null)
 			{
-				props.Append("from_NewsLetter_lastsent=" + from_NewsLetter_lastsent.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
+				filters.Append("from_NewsLetter_lastsent=" + from_NewsLetter_lastsent.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_NewsLetter_lastsent != null)
 			{
-				props.Append("to_NewsLetter_lastsent=" + to_NewsLetter_lastsent.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
+				filters.Append("to_NewsLetter_lastsent=" + to_NewsLetter_lastsent.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if(language != null)
 			{
-				props.Append("NewsLetter_language=" + language + "&");
+				filters.Append("NewsLetter_language=" + language + "&");
 			}
 			if(newslettercontents != null)
 			{
-				props.Append("NewsLetter_newslettercontents=" + UrlUtils.UrlEncode(newslettercontents) + "&");
+				filters.Append("NewsLetter_newslettercontents=" + UrlUtils.UrlEncode(newslettercontents) + "&");
 			}
 			if (from_NewsLetter_CreatedOn != null)
 			{
-				props.Append("from_NewsLetter_CreatedOn=" + from_NewsLetter_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+				filters.Append("from_NewsLetter_CreatedOn=" + from_NewsLetter_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_NewsLetter_CreatedOn != null)
 			{
-				props.Append("to_NewsLetter_CreatedOn=" + to_NewsLetter_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+				filters.Append("to_NewsLetter_CreatedOn=" + to_NewsLetter_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_NewsLetter_UpdatedOn != null)
 			{
-				props.Append("from_NewsLetter_UpdatedOn=" + from_NewsLetter_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+				filters.Append("from_NewsLetter_UpdatedOn=" + from_NewsLetter_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_NewsLetter_UpdatedOn != null)
 			{
-				props.Append("to_NewsLetter_UpdatedOn=" + to_NewsLetter_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+				filters.Append("to_NewsLetter_UpdatedOn=" + to_NewsLetter_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
-			return props.ToString();
+			return filters.ToString();
 		}
 
 		#endregion

@@ -59,52 +59,52 @@ namespace Telmera.Coworking.API.Connector.Data.Content
 
 		private static string AddFilters(int? newslettersubscriber = null, int? newsletter = null, string activiytype = null, string data = null, DateTime? createdonlocal = null, DateTime? from_SubscriberActivity_createdonlocal = null, DateTime? to_SubscriberActivity_createdonlocal = null, DateTime? from_SubscriberActivity_CreatedOn = null, DateTime? from_SubscriberActivity_UpdatedOn = null, DateTime? to_SubscriberActivity_CreatedOn = null, DateTime? to_SubscriberActivity_UpdatedOn = null)
 		{
-			StringBuilder props = new StringBuilder("");
+			StringBuilder filters = new StringBuilder("");
 			if (newslettersubscriber != null)
 			{
-				props.Append("SubscriberActivity_newslettersubscriber=" + newslettersubscriber + "&");
+				filters.Append("SubscriberActivity_newslettersubscriber=" + newslettersubscriber + "&");
 			}
 			if (newsletter != null)
 			{
-				props.Append("SubscriberActivity_newsletter=" + newsletter + "&");
+				filters.Append("SubscriberActivity_newsletter=" + newsletter + "&");
 			}
 			if(activiytype != null)
 			{
-				props.Append("SubscriberActivity_activiytype=" + activiytype + "&");
+				filters.Append("SubscriberActivity_activiytype=" + activiytype + "&");
 			}
 			if(data != null)
 			{
-				props.Append("SubscriberActivity_data=" + UrlUtils.UrlEncode(data) + "&");
+				filters.Append("SubscriberActivity_data=" + UrlUtils.UrlEncode(data) + "&");
 			}
 			if (createdonlocal != null)
 			{
-				props.Append("SubscriberActivity_createdonlocal=" + createdonlocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
+				filters.Append("SubscriberActivity_createdonlocal=" + createdonlocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_SubscriberActivity_createdonlocal != null)
 			{
-				props.Append("from_SubscriberActivity_createdonlocal=" + from_SubscriberActivity_createdonlocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
+				filters.Append("from_SubscriberActivity_createdonlocal=" + from_SubscriberActivity_createdonlocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_SubscriberActivity_createdonlocal != null)
 			{
-				props.Append("to_SubscriberActivity_createdonlocal=" + to_SubscriberActivity_createdonlocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
+				filters.Append("to_SubscriberActivity_createdonlocal=" + to_SubscriberActivity_createdonlocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_SubscriberActivity_CreatedOn != null)
 			{
-				props.Append("from_SubscriberActivity_CreatedOn=" + from_SubscriberActivity_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+				filters.Append("from_SubscriberActivity_CreatedOn=" + from_SubscriberActivity_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_SubscriberActivity_CreatedOn != null)
 			{
-				props.Append("to_SubscriberActivity_CreatedOn=" + to_SubscriberActivity_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+				filters.Append("to_SubscriberActivity_CreatedOn=" + to_SubscriberActivity_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (from_SubscriberActivity_UpdatedOn != null)
 			{
-				props.Append("from_SubscriberActivity_UpdatedOn=" + from_SubscriberActivity_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+				filters.Append("from_SubscriberActivity_UpdatedOn=" + from_SubscriberActivity_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
 			if (to_SubscriberActivity_UpdatedOn != null)
 			{
-				props.Append("to_SubscriberActivity_UpdatedOn=" + to_SubscriberActivity_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+				filters.Append("to_SubscriberActivity_UpdatedOn=" + to_SubscriberActivity_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
 			}
-			return props.ToString();
+			return filters.ToString();
 		}
 
 		#endregion

@@ -75,29 +75,29 @@ namespace Telmera.Coworking.API.Connector.Data.Crm {
 			DateTime? from_CannedResponse_UpdatedOn = null,
 			DateTime? to_CannedResponse_CreatedOn = null,
 			DateTime? to_CannedResponse_UpdatedOn = null) {
-			System.Text.StringBuilder options = new System.Text.StringBuilder("");
+			System.Text.StringBuilder filters = new System.Text.StringBuilder("");
 			if (business.HasValue) {
-				options.Append("CannedResponse_business=" + business + "&");
+				filters.Append("CannedResponse_business=" + business + "&");
 			}
 			if (name != null) {
-				options.Append("CannedResponse_name=" + Utils.UrlUtils.UrlEncode(name) + "&");
+				filters.Append("CannedResponse_name=" + Utils.UrlUtils.UrlEncode(name) + "&");
 			}
 			if (messagetext != null) {
-				options.Append("CannedResponse_messagetext=" + Utils.UrlUtils.UrlEncode(messagetext) + "&");
+				filters.Append("CannedResponse_messagetext=" + Utils.UrlUtils.UrlEncode(messagetext) + "&");
 			}
 			if (from_CannedResponse_CreatedOn != null) {
-				options.Append("from_CannedResponse_CreatedOn=" + (from_CannedResponse_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
+				filters.Append("from_CannedResponse_CreatedOn=" + (from_CannedResponse_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
 			if (to_CannedResponse_CreatedOn != null) {
-				options.Append("to_CannedResponse_CreatedOn=" + (to_CannedResponse_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
+				filters.Append("to_CannedResponse_CreatedOn=" + (to_CannedResponse_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
 			if (from_CannedResponse_UpdatedOn != null) {
-				options.Append("from_CannedResponse_UpdatedOn=" + (from_CannedResponse_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
+				filters.Append("from_CannedResponse_UpdatedOn=" + (from_CannedResponse_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
 			if (to_CannedResponse_UpdatedOn != null) {
-				options.Append("to_CannedResponse_UpdatedOn=" + (to_CannedResponse_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
+				filters.Append("to_CannedResponse_UpdatedOn=" + (to_CannedResponse_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
-			return options.ToString();
+			return filters.ToString();
 		}
 	}
 }

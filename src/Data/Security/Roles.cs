@@ -46,26 +46,26 @@ namespace Telmera.Coworking.API.Connector.Data.Security {
 			DateTime? from_Role_UpdatedOn = null,
 			DateTime? to_Role_CreatedOn = null,
 			DateTime? to_Role_UpdatedOn = null) {
-			System.Text.StringBuilder options = new System.Text.StringBuilder("");
+			System.Text.StringBuilder filters = new System.Text.StringBuilder("");
 			if (name != null) {
-				options.Append("Role_name=" + Utils.UrlUtils.UrlEncode(name) + "&");
+				filters.Append("Role_name=" + Utils.UrlUtils.UrlEncode(name) + "&");
 			}
 			if (userroles.HasValue) {
-				options.Append("Role_userroles=" + userroles + "&");
+				filters.Append("Role_userroles=" + userroles + "&");
 			}
 			if (from_Role_CreatedOn != null) {
-				options.Append("from_Role_CreatedOn=" + (from_Role_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
+				filters.Append("from_Role_CreatedOn=" + (from_Role_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
 			if (to_Role_CreatedOn != null) {
-				options.Append("to_Role_CreatedOn=" + (to_Role_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
+				filters.Append("to_Role_CreatedOn=" + (to_Role_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
 			if (from_Role_UpdatedOn != null) {
-				options.Append("from_Role_UpdatedOn=" + (from_Role_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
+				filters.Append("from_Role_UpdatedOn=" + (from_Role_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
 			if (to_Role_UpdatedOn != null) {
-				options.Append("to_Role_UpdatedOn=" + (to_Role_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
+				filters.Append("to_Role_UpdatedOn=" + (to_Role_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
-			return options.ToString();
+			return filters.ToString();
 		}
 	}
 }

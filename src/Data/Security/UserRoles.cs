@@ -77,32 +77,32 @@ namespace Telmera.Coworking.API.Connector.Data.Security {
 			DateTime? from_UserRole_UpdatedOn = null,
 			DateTime? to_UserRole_CreatedOn = null,
 			DateTime? to_UserRole_UpdatedOn = null) {
-			System.Text.StringBuilder options = new System.Text.StringBuilder("");
+			System.Text.StringBuilder filters = new System.Text.StringBuilder("");
 			if (business.HasValue) {
-				options.Append("UserRole_business=" + business + "&");
+				filters.Append("UserRole_business=" + business + "&");
 			}
 			if (name != null) {
-				options.Append("UserRole_name=" + Utils.UrlUtils.UrlEncode(name) + "&");
+				filters.Append("UserRole_name=" + Utils.UrlUtils.UrlEncode(name) + "&");
 			}
 			if (roles.HasValue) {
-				options.Append("UserRole_roles=" + roles + "&");
+				filters.Append("UserRole_roles=" + roles + "&");
 			}
 			if (users.HasValue) {
-				options.Append("UserRole_users=" + users + "&");
+				filters.Append("UserRole_users=" + users + "&");
 			}
 			if (from_UserRole_CreatedOn != null) {
-				options.Append("from_UserRole_CreatedOn=" + (from_UserRole_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
+				filters.Append("from_UserRole_CreatedOn=" + (from_UserRole_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
 			if (to_UserRole_CreatedOn != null) {
-				options.Append("to_UserRole_CreatedOn=" + (to_UserRole_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
+				filters.Append("to_UserRole_CreatedOn=" + (to_UserRole_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
 			if (from_UserRole_UpdatedOn != null) {
-				options.Append("from_UserRole_UpdatedOn=" + (from_UserRole_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
+				filters.Append("from_UserRole_UpdatedOn=" + (from_UserRole_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
 			if (to_UserRole_UpdatedOn != null) {
-				options.Append("to_UserRole_UpdatedOn=" + (to_UserRole_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
+				filters.Append("to_UserRole_UpdatedOn=" + (to_UserRole_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
-			return options.ToString();
+			return filters.ToString();
 		}
 	}
 }

@@ -118,36 +118,36 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces {
         DateTime? to_CoworkerNote_CreatedOn = null,
         DateTime? to_CoworkerNote_UpdatedOn = null)
         {
-            StringBuilder service = new StringBuilder("");
+            StringBuilder filters = new StringBuilder("");
             if (coworker != null)
             {
-                service.Append("CoworkerNote_coworker=" + coworker + "&");
+                filters.Append("CoworkerNote_coworker=" + coworker + "&");
             }
             if (notes != null)
             {
-                service.Append("CoworkerNote_notes=" + UrlUtils.UrlEncode(notes) + "&");
+                filters.Append("CoworkerNote_notes=" + UrlUtils.UrlEncode(notes) + "&");
             }
             if (addedby != null)
             {
-                service.Append("CoworkerNote_addedby=" + UrlUtils.UrlEncode(addedby) + "&");
+                filters.Append("CoworkerNote_addedby=" + UrlUtils.UrlEncode(addedby) + "&");
             }
             if (from_CoworkerNote_CreatedOn != null)
             {
-                service.Append("from_CoworkerNote_CreatedOn=" + from_CoworkerNote_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("from_CoworkerNote_CreatedOn=" + from_CoworkerNote_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_CoworkerNote_CreatedOn != null)
             {
-                service.Append("to_CoworkerNote_CreatedOn=" + to_CoworkerNote_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("to_CoworkerNote_CreatedOn=" + to_CoworkerNote_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_CoworkerNote_UpdatedOn != null)
             {
-                service.Append("from_CoworkerNote_UpdatedOn=" + from_CoworkerNote_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("from_CoworkerNote_UpdatedOn=" + from_CoworkerNote_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_CoworkerNote_UpdatedOn != null)
             {
-                service.Append("to_CoworkerNote_UpdatedOn=" + to_CoworkerNote_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("to_CoworkerNote_UpdatedOn=" + to_CoworkerNote_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
-            return service.ToString();
+            return filters.ToString();
         }
         #endregion
     }

@@ -97,80 +97,80 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces {
         DateTime? to_CoworkerPricePlanHistory_CreatedOn = null,
         DateTime? to_CoworkerPricePlanHistory_UpdatedOn = null)
         {
-            StringBuilder service = new StringBuilder("");
+            StringBuilder filters = new StringBuilder("");
             if (coworker != null)
             {
-                service.Append("CoworkerPricePlanHistory_coworker=" + coworker + "&");
+                filters.Append("CoworkerPricePlanHistory_coworker=" + coworker + "&");
             }
             if (oldtariffname != null)
             {
-                service.Append("CoworkerPricePlanHistory_oldtariffname=" + UrlUtils.UrlEncode(oldtariffname) + "&");
+                filters.Append("CoworkerPricePlanHistory_oldtariffname=" + UrlUtils.UrlEncode(oldtariffname) + "&");
             }
             if (newtariffname != null)
             {
-                service.Append("CoworkerPricePlanHistory_newtariffname=" + UrlUtils.UrlEncode(newtariffname) + "&");
+                filters.Append("CoworkerPricePlanHistory_newtariffname=" + UrlUtils.UrlEncode(newtariffname) + "&");
             }
             if (oldtariffuniqueid != null)
             {
-                service.Append("CoworkerPricePlanHistory_oldtariffuniqueid=" + oldtariffuniqueid + "&");
+                filters.Append("CoworkerPricePlanHistory_oldtariffuniqueid=" + oldtariffuniqueid + "&");
             }
             if (newtariffuniqueid != null)
             {
-                service.Append("CoworkerPricePlanHistory_newtariffuniqueid=" + newtariffuniqueid + "&");
+                filters.Append("CoworkerPricePlanHistory_newtariffuniqueid=" + newtariffuniqueid + "&");
             }
             if (isupgrade != null)
             {
-                service.Append("CoworkerPricePlanHistory_isupgrade=" + isupgrade + "&");
+                filters.Append("CoworkerPricePlanHistory_isupgrade=" + isupgrade + "&");
             }
             if (notes != null)
             {
-                service.Append("CoworkerPricePlanHistory_notes=" + UrlUtils.UrlEncode(notes) + "&");
+                filters.Append("CoworkerPricePlanHistory_notes=" + UrlUtils.UrlEncode(notes) + "&");
             }
             if (oldvalue != null)
             {
-                service.Append("CoworkerPricePlanHistory_oldvalue=" + oldvalue.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("CoworkerPricePlanHistory_oldvalue=" + oldvalue.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (newvalue != null)
             {
-                service.Append("CoworkerPricePlanHistory_newvalue=" + newvalue.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("CoworkerPricePlanHistory_newvalue=" + newvalue.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (oldquantity != null)
             {
-                service.Append("CoworkerPricePlanHistory_oldquantity=" + oldquantity + "&");
+                filters.Append("CoworkerPricePlanHistory_oldquantity=" + oldquantity + "&");
             }
             if (newquantity != null)
             {
-                service.Append("CoworkerPricePlanHistory_newquantity=" + newquantity + "&");
+                filters.Append("CoworkerPricePlanHistory_newquantity=" + newquantity + "&");
             }
             if (createdonlocal != null)
             {
-                service.Append("CoworkerPricePlanHistory_createdonlocal=" + createdonlocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("CoworkerPricePlanHistory_createdonlocal=" + createdonlocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_CoworkerPricePlanHistory_createdonlocal != null)
             {
-                service.Append("from_CoworkerPricePlanHistory_createdonlocal=" + from_CoworkerPricePlanHistory_createdonlocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("from_CoworkerPricePlanHistory_createdonlocal=" + from_CoworkerPricePlanHistory_createdonlocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_CoworkerPricePlanHistory_createdonlocal != null)
             {
-                service.Append("to_CoworkerPricePlanHistory_createdonlocal=" + to_CoworkerPricePlanHistory_createdonlocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("to_CoworkerPricePlanHistory_createdonlocal=" + to_CoworkerPricePlanHistory_createdonlocal.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_CoworkerPricePlanHistory_CreatedOn != null)
             {
-                service.Append("from_CoworkerPricePlanHistory_CreatedOn=" + from_CoworkerPricePlanHistory_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("from_CoworkerPricePlanHistory_CreatedOn=" + from_CoworkerPricePlanHistory_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_CoworkerPricePlanHistory_CreatedOn != null)
             {
-                service.Append("to_CoworkerPricePlanHistory_CreatedOn=" + to_CoworkerPricePlanHistory_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("to_CoworkerPricePlanHistory_CreatedOn=" + to_CoworkerPricePlanHistory_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_CoworkerPricePlanHistory_UpdatedOn != null)
             {
-                service.Append("from_CoworkerPricePlanHistory_UpdatedOn=" + from_CoworkerPricePlanHistory_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("from_CoworkerPricePlanHistory_UpdatedOn=" + from_CoworkerPricePlanHistory_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_CoworkerPricePlanHistory_UpdatedOn != null)
             {
-                service.Append("to_CoworkerPricePlanHistory_UpdatedOn=" + to_CoworkerPricePlanHistory_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("to_CoworkerPricePlanHistory_UpdatedOn=" + to_CoworkerPricePlanHistory_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
-            return service.ToString();
+            return filters.ToString();
         }
         #endregion
     }

@@ -109,80 +109,80 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces {
 			DateTime? from_Visitor_UpdatedOn = null,
 			DateTime? to_Visitor_CreatedOn = null,
 			DateTime? to_Visitor_UpdatedOn = null) {
-			System.Text.StringBuilder options = new System.Text.StringBuilder("");
+			System.Text.StringBuilder filters = new System.Text.StringBuilder("");
 			if (business.HasValue) {
-				options.Append("Visitor_business=" + business + "&");
+				filters.Append("Visitor_business=" + business + "&");
 			}
 			if (fullname != null) {
-				options.Append("Visitor_fullname=" + Utils.UrlUtils.UrlEncode(fullname) + "&");
+				filters.Append("Visitor_fullname=" + Utils.UrlUtils.UrlEncode(fullname) + "&");
 			}
 			if (email != null) {
-				options.Append("Visitor_email=" + Utils.UrlUtils.UrlEncode(email) + "&");
+				filters.Append("Visitor_email=" + Utils.UrlUtils.UrlEncode(email) + "&");
 			}
 			if (coworker.HasValue) {
-				options.Append("Visitor_coworker=" + coworker + "&");
+				filters.Append("Visitor_coworker=" + coworker + "&");
 			}
 			if (visitorsource != null) {
-				options.Append("Visitor_visitorsource=" + visitorsource + "&");
+				filters.Append("Visitor_visitorsource=" + visitorsource + "&");
 			}
 			if (visitorcode != null) {
-				options.Append("Visitor_visitorcode=" + Utils.UrlUtils.UrlEncode(visitorcode) + "&");
+				filters.Append("Visitor_visitorcode=" + Utils.UrlUtils.UrlEncode(visitorcode) + "&");
 			}
 			if (checkedinat != null) {
-				options.Append("Visitor_checkedinat=" + Utils.UrlUtils.UrlEncode(checkedinat) + "&");
+				filters.Append("Visitor_checkedinat=" + Utils.UrlUtils.UrlEncode(checkedinat) + "&");
 			}
 			if (notes != null) {
-				options.Append("Visitor_notes=" + Utils.UrlUtils.UrlEncode(notes) + "&");
+				filters.Append("Visitor_notes=" + Utils.UrlUtils.UrlEncode(notes) + "&");
 			}
 			if (visitreason != null) {
-				options.Append("Visitor_visitreason=" + Utils.UrlUtils.UrlEncode(visitreason) + "&");
+				filters.Append("Visitor_visitreason=" + Utils.UrlUtils.UrlEncode(visitreason) + "&");
 			}
 			if (companyname != null) {
-				options.Append("Visitor_companyname=" + Utils.UrlUtils.UrlEncode(companyname) + "&");
+				filters.Append("Visitor_companyname=" + Utils.UrlUtils.UrlEncode(companyname) + "&");
 			}
 			if (expectedarrival != null) {
-				options.Append("Visitor_expectedarrival=" + (expectedarrival.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)) + "&");
+				filters.Append("Visitor_expectedarrival=" + (expectedarrival.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
 			if (from_Visitor_expectedarrival != null) {
-				options.Append("from_Visitor_expectedarrival=" + (from_Visitor_expectedarrival.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)) + "&");
+				filters.Append("from_Visitor_expectedarrival=" + (from_Visitor_expectedarrival.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
 			if (to_Visitor_expectedarrival != null) {
-				options.Append("to_Visitor_expectedarrival=" + (to_Visitor_expectedarrival.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)) + "&");
+				filters.Append("to_Visitor_expectedarrival=" + (to_Visitor_expectedarrival.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
 			if (arrived.HasValue) {
-				options.Append("Visitor_arrived=" + arrived + "&");
+				filters.Append("Visitor_arrived=" + arrived + "&");
 			}
 			if (arrivaldate != null) {
-				options.Append("Visitor_arrivaldate=" + (arrivaldate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)) + "&");
+				filters.Append("Visitor_arrivaldate=" + (arrivaldate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
 			if (from_Visitor_arrivaldate != null) {
-				options.Append("from_Visitor_arrivaldate=" + (from_Visitor_arrivaldate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)) + "&");
+				filters.Append("from_Visitor_arrivaldate=" + (from_Visitor_arrivaldate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
 			if (to_Visitor_arrivaldate != null) {
-				options.Append("to_Visitor_arrivaldate=" + (to_Visitor_arrivaldate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)) + "&");
+				filters.Append("to_Visitor_arrivaldate=" + (to_Visitor_arrivaldate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
 			if (notified.HasValue) {
-				options.Append("Visitor_notified=" + notified + "&");
+				filters.Append("Visitor_notified=" + notified + "&");
 			}
 			if (istour.HasValue) {
-				options.Append("Visitor_istour=" + istour + "&");
+				filters.Append("Visitor_istour=" + istour + "&");
 			}
 			if (tourconfirmed.HasValue) {
-				options.Append("Visitor_tourconfirmed=" + tourconfirmed + "&");
+				filters.Append("Visitor_tourconfirmed=" + tourconfirmed + "&");
 			}
 			if (from_Visitor_CreatedOn != null) {
-				options.Append("from_Visitor_CreatedOn=" + (from_Visitor_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
+				filters.Append("from_Visitor_CreatedOn=" + (from_Visitor_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
 			if (to_Visitor_CreatedOn != null) {
-				options.Append("to_Visitor_CreatedOn=" + (to_Visitor_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
+				filters.Append("to_Visitor_CreatedOn=" + (to_Visitor_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
 			if (from_Visitor_UpdatedOn != null) {
-				options.Append("from_Visitor_UpdatedOn=" + (from_Visitor_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
+				filters.Append("from_Visitor_UpdatedOn=" + (from_Visitor_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
 			if (to_Visitor_UpdatedOn != null) {
-				options.Append("to_Visitor_UpdatedOn=" + (to_Visitor_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
+				filters.Append("to_Visitor_UpdatedOn=" + (to_Visitor_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)) + "&");
 			}
-			return options.ToString();
+			return filters.ToString();
 		}
 	}
 }

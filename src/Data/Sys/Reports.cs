@@ -143,45 +143,45 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
             DateTime? to_Report_UpdatedOn = null
         )
         {
-            StringBuilder additionalRouteInfo = new StringBuilder("");
+            StringBuilder filters = new StringBuilder("");
             if (business != null)
             {
-                additionalRouteInfo.Append("Report_business=" + business + "&");
+                filters.Append("Report_business=" + business + "&");
             }
             if (name != null)
             {
-                additionalRouteInfo.Append("Report_name=" + UrlUtils.UrlEncode(name) + "&");
+                filters.Append("Report_name=" + UrlUtils.UrlEncode(name) + "&");
             }
             if (folder != null)
             {
-                additionalRouteInfo.Append("Report_folder=" + UrlUtils.UrlEncode(folder) + "&");
+                filters.Append("Report_folder=" + UrlUtils.UrlEncode(folder) + "&");
             }
             if (reporttype != null)
             {
-                additionalRouteInfo.Append("Report_reporttype=" + "" + reporttype + "&");
+                filters.Append("Report_reporttype=" + "" + reporttype + "&");
             }
             if (reportxml != null)
             {
-                additionalRouteInfo.Append("Report_reportxml=" + UrlUtils.UrlEncode(reportxml) + "&");
+                filters.Append("Report_reportxml=" + UrlUtils.UrlEncode(reportxml) + "&");
             }
             if (from_Report_CreatedOn != null)
             {
-                additionalRouteInfo.Append("from_Report_CreatedOn=" + from_Report_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("from_Report_CreatedOn=" + from_Report_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_Report_CreatedOn != null)
             {
-                additionalRouteInfo.Append("to_Report_CreatedOn=" + to_Report_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("to_Report_CreatedOn=" + to_Report_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_Report_UpdatedOn != null)
             {
-                additionalRouteInfo.Append("from_Report_UpdatedOn=" + from_Report_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("from_Report_UpdatedOn=" + from_Report_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_Report_UpdatedOn != null)
             {
-                additionalRouteInfo.Append("to_Report_UpdatedOn=" + to_Report_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("to_Report_UpdatedOn=" + to_Report_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
-            return additionalRouteInfo.ToString();
+            return filters.ToString();
         }
     }
 }

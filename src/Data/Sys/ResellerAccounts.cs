@@ -169,97 +169,97 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
             DateTime? to_ResellerAccount_UpdatedOn = null
         )
         {
-            StringBuilder additionalRouteInfo = new StringBuilder("");
+            StringBuilder filters = new StringBuilder("");
             if (reseller != null)
             {
-                additionalRouteInfo.Append("ResellerAccount_reseller=" + reseller + "&");
+                filters.Append("ResellerAccount_reseller=" + reseller + "&");
             }
             if (business != null)
             {
-                additionalRouteInfo.Append("ResellerAccount_business=" + business + "&");
+                filters.Append("ResellerAccount_business=" + business + "&");
             }
             if (approved != null)
             {
-                additionalRouteInfo.Append("ResellerAccount_approved=" + approved + "&");
+                filters.Append("ResellerAccount_approved=" + approved + "&");
             }
             if (comissionpercentage != null)
             {
-                additionalRouteInfo.Append("ResellerAccount_comissionpercentage=" + comissionpercentage.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("ResellerAccount_comissionpercentage=" + comissionpercentage.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (nextpayoutdate != null)
             {
-                additionalRouteInfo.Append("ResellerAccount_nextpayoutdate=" + nextpayoutdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("ResellerAccount_nextpayoutdate=" + nextpayoutdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_ResellerAccount_nextpayoutdate != null)
             {
-                additionalRouteInfo.Append("from_ResellerAccount_nextpayoutdate=" + from_ResellerAccount_nextpayoutdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("from_ResellerAccount_nextpayoutdate=" + from_ResellerAccount_nextpayoutdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_ResellerAccount_nextpayoutdate != null)
             {
-                additionalRouteInfo.Append("to_ResellerAccount_nextpayoutdate=" + to_ResellerAccount_nextpayoutdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("to_ResellerAccount_nextpayoutdate=" + to_ResellerAccount_nextpayoutdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (expirationdate != null)
             {
-                additionalRouteInfo.Append("ResellerAccount_expirationdate=" + expirationdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("ResellerAccount_expirationdate=" + expirationdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_ResellerAccount_expirationdate != null)
             {
-                additionalRouteInfo.Append("from_ResellerAccount_expirationdate=" + from_ResellerAccount_expirationdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("from_ResellerAccount_expirationdate=" + from_ResellerAccount_expirationdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_ResellerAccount_expirationdate != null)
             {
-                additionalRouteInfo.Append("to_ResellerAccount_expirationdate=" + to_ResellerAccount_expirationdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("to_ResellerAccount_expirationdate=" + to_ResellerAccount_expirationdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (lastaccess != null)
             {
-                additionalRouteInfo.Append("ResellerAccount_lastaccess=" + lastaccess.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("ResellerAccount_lastaccess=" + lastaccess.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_ResellerAccount_lastaccess != null)
             {
-                additionalRouteInfo.Append("from_ResellerAccount_lastaccess=" + from_ResellerAccount_lastaccess.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("from_ResellerAccount_lastaccess=" + from_ResellerAccount_lastaccess.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_ResellerAccount_lastaccess != null)
             {
-                additionalRouteInfo.Append("to_ResellerAccount_lastaccess=" + to_ResellerAccount_lastaccess.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("to_ResellerAccount_lastaccess=" + to_ResellerAccount_lastaccess.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (lastinvoiceamount != null)
             {
-                additionalRouteInfo.Append("ResellerAccount_lastinvoiceamount=" + lastinvoiceamount.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("ResellerAccount_lastinvoiceamount=" + lastinvoiceamount.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (averageinvoiceamount != null)
             {
-                additionalRouteInfo.Append("ResellerAccount_averageinvoiceamount=" + averageinvoiceamount.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("ResellerAccount_averageinvoiceamount=" + averageinvoiceamount.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (canmanageaccount != null)
             {
-                additionalRouteInfo.Append("ResellerAccount_canmanageaccount=" + canmanageaccount + "&");
+                filters.Append("ResellerAccount_canmanageaccount=" + canmanageaccount + "&");
             }
             if (notes != null)
             {
-                additionalRouteInfo.Append("ResellerAccount_notes=" + UrlUtils.UrlEncode(notes) + "&");
+                filters.Append("ResellerAccount_notes=" + UrlUtils.UrlEncode(notes) + "&");
             }
             if (scopeofwork != null)
             {
-                additionalRouteInfo.Append("ResellerAccount_scopeofwork=" + UrlUtils.UrlEncode(scopeofwork) + "&");
+                filters.Append("ResellerAccount_scopeofwork=" + UrlUtils.UrlEncode(scopeofwork) + "&");
             }
             if (from_ResellerAccount_CreatedOn != null)
             {
-                additionalRouteInfo.Append("from_ResellerAccount_CreatedOn=" + from_ResellerAccount_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("from_ResellerAccount_CreatedOn=" + from_ResellerAccount_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_ResellerAccount_CreatedOn != null)
             {
-                additionalRouteInfo.Append("to_ResellerAccount_CreatedOn=" + to_ResellerAccount_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("to_ResellerAccount_CreatedOn=" + to_ResellerAccount_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_ResellerAccount_UpdatedOn != null)
             {
-                additionalRouteInfo.Append("from_ResellerAccount_UpdatedOn=" + from_ResellerAccount_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("from_ResellerAccount_UpdatedOn=" + from_ResellerAccount_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_ResellerAccount_UpdatedOn != null)
             {
-                additionalRouteInfo.Append("to_ResellerAccount_UpdatedOn=" + to_ResellerAccount_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("to_ResellerAccount_UpdatedOn=" + to_ResellerAccount_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
-            return additionalRouteInfo.ToString();
+            return filters.ToString();
         }
     }
 }

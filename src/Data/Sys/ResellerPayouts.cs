@@ -157,73 +157,73 @@ namespace Telmera.Coworking.API.Connector.Data.Sys
             DateTime? to_ResellerPayout_UpdatedOn = null
         )
         {
-            StringBuilder additionalRouteInfo = new StringBuilder("");
+            StringBuilder filters = new StringBuilder("");
             if (reseller != null)
             {
-                additionalRouteInfo.Append("ResellerPayout_reseller=" + reseller + "&");
+                filters.Append("ResellerPayout_reseller=" + reseller + "&");
             }
             if (approved != null)
             {
-                additionalRouteInfo.Append("ResellerPayout_approved=" + approved + "&");
+                filters.Append("ResellerPayout_approved=" + approved + "&");
             }
             if (paidout != null)
             {
-                additionalRouteInfo.Append("ResellerPayout_paidout=" + paidout + "&");
+                filters.Append("ResellerPayout_paidout=" + paidout + "&");
             }
             if (paidoutdate != null)
             {
-                additionalRouteInfo.Append("ResellerPayout_paidoutdate=" + paidoutdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("ResellerPayout_paidoutdate=" + paidoutdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_ResellerPayout_paidoutdate != null)
             {
-                additionalRouteInfo.Append("from_ResellerPayout_paidoutdate=" + from_ResellerPayout_paidoutdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("from_ResellerPayout_paidoutdate=" + from_ResellerPayout_paidoutdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_ResellerPayout_paidoutdate != null)
             {
-                additionalRouteInfo.Append("to_ResellerPayout_paidoutdate=" + to_ResellerPayout_paidoutdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("to_ResellerPayout_paidoutdate=" + to_ResellerPayout_paidoutdate.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (paidoutreference != null)
             {
-                additionalRouteInfo.Append("ResellerPayout_paidoutreference=" + UrlUtils.UrlEncode(paidoutreference) + "&");
+                filters.Append("ResellerPayout_paidoutreference=" + UrlUtils.UrlEncode(paidoutreference) + "&");
             }
             if (amount != null)
             {
-                additionalRouteInfo.Append("ResellerPayout_amount=" + amount.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("ResellerPayout_amount=" + amount.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (errordescription != null)
             {
-                additionalRouteInfo.Append("ResellerPayout_errordescription=" + UrlUtils.UrlEncode(errordescription) + "&");
+                filters.Append("ResellerPayout_errordescription=" + UrlUtils.UrlEncode(errordescription) + "&");
             }
             if (lastpaymentattempt != null)
             {
-                additionalRouteInfo.Append("ResellerPayout_lastpaymentattempt=" + lastpaymentattempt.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("ResellerPayout_lastpaymentattempt=" + lastpaymentattempt.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_ResellerPayout_lastpaymentattempt != null)
             {
-                additionalRouteInfo.Append("from_ResellerPayout_lastpaymentattempt=" + from_ResellerPayout_lastpaymentattempt.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("from_ResellerPayout_lastpaymentattempt=" + from_ResellerPayout_lastpaymentattempt.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_ResellerPayout_lastpaymentattempt != null)
             {
-                additionalRouteInfo.Append("to_ResellerPayout_lastpaymentattempt=" + to_ResellerPayout_lastpaymentattempt.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("to_ResellerPayout_lastpaymentattempt=" + to_ResellerPayout_lastpaymentattempt.Value.ToString("yyyy-MM-ddTHH:mm", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_ResellerPayout_CreatedOn != null)
             {
-                additionalRouteInfo.Append("from_ResellerPayout_CreatedOn=" + from_ResellerPayout_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("from_ResellerPayout_CreatedOn=" + from_ResellerPayout_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_ResellerPayout_CreatedOn != null)
             {
-                additionalRouteInfo.Append("to_ResellerPayout_CreatedOn=" + to_ResellerPayout_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("to_ResellerPayout_CreatedOn=" + to_ResellerPayout_CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (from_ResellerPayout_UpdatedOn != null)
             {
-                additionalRouteInfo.Append("from_ResellerPayout_UpdatedOn=" + from_ResellerPayout_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("from_ResellerPayout_UpdatedOn=" + from_ResellerPayout_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
             if (to_ResellerPayout_UpdatedOn != null)
             {
-                additionalRouteInfo.Append("to_ResellerPayout_UpdatedOn=" + to_ResellerPayout_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
+                filters.Append("to_ResellerPayout_UpdatedOn=" + to_ResellerPayout_UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "&");
             }
 
-            return additionalRouteInfo.ToString();
+            return filters.ToString();
         }
     }
 }
