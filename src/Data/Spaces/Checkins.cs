@@ -115,25 +115,7 @@ namespace Telmera.Coworking.API.Connector.Data.Spaces
         public static ActionConfirmation Checkout(Model.Spaces.Custom.CheckInRequest checkInRequest, string spaceUrl)
         {
             checkInRequest.Disconnect = true;
-            String response;
-            lock (baseUrlLock)
-            {
-                var lastUrl = Settings.BaseLiveURL;
-                Settings.BaseLiveURL = spaceUrl;
-                try
-                {
-                    var resource = String.Format("/Public/CheckIn");
-
-                    var payload = Serializer<Model.Spaces.Custom.CheckInRequest>.Serialize(checkInRequest);
-                    response = RequestHelper.PostNotAuth(resource, payload);
-                }
-                finally
-                {
-                    Settings.BaseLiveURL = lastUrl;
-                }
-            }
-            return Deserializer<ActionConfirmation>.Deserialize(response);
-
+            return Checkin(checkInRequest, spaceUrl);
         }
     }
 }
