@@ -11,9 +11,9 @@ namespace Telmera.Coworking.API.Connector.Extensions.Content
             return Data.Spaces.Coworkers.Get(entity.CoworkerId);
         }
 
-        public static Survey GetFormPage(this FormPageRequest entity)
+        public static FormPage GetFormPage(this FormPageRequest entity)
         {
-            return Data.Content.Surveys.Get(entity.FormPageId);
+            return Data.Content.FormPages.Get(entity.FormPageId);
         }
 
     }
