@@ -5,9 +5,9 @@ namespace Telmera.Coworking.API.Connector.Extensions.Sys
 {
     public static class PayoutInvoiceExtensions
     {
-        public static ResellerPayout GetInvoice(this PayoutInvoice entity)
+        public static Model.Billing.Invoice GetInvoice(this PayoutInvoice entity)
         {
-            return ResellerPayouts.Get(entity.InvoiceId);
+            return Data.Billing.Invoices.Get(entity.InvoiceId);
         }
 
         public static ResellerPayout GetResellerPayout(this PayoutInvoice entity)
