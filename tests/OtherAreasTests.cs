@@ -3,14 +3,17 @@ using System.Linq;
 using Telmera.Coworking.API.Connector.Data.Content;
 using Telmera.Coworking.API.Connector.Data.Crm;
 using Telmera.Coworking.API.Connector.Data.Security;
+using Telmera.Coworking.API.Connector.Data.Sys;
 using Telmera.Coworking.API.Connector.Extensions.Content;
 using Telmera.Coworking.API.Connector.Extensions.Crm;
 using Telmera.Coworking.API.Connector.Extensions.Security;
+using Telmera.Coworking.API.Connector.Extensions.Sys;
 using Telmera.Coworking.API.Connector.Json;
 using Telmera.Coworking.API.Connector.Model.Content;
 using Telmera.Coworking.API.Connector.Model.Crm;
 using Telmera.Coworking.API.Connector.Model.CustomFields;
 using Telmera.Coworking.API.Connector.Model.Security;
+using Telmera.Coworking.API.Connector.Model.Sys;
 using Xunit;
 
 namespace Telmera.Coworking.API.Connector.Tests
@@ -34,6 +37,13 @@ namespace Telmera.Coworking.API.Connector.Tests
             var column = CrmBoardColumns.Create(new CrmBoardColumn { Name = "Won" }).Value;
             var opportunity = CrmOpportunities.Create(new CrmOpportunity { CrmBoardColumnId = column.Id }).Value;
             Assert.Equal("Won", opportunity.GetCrmBoardColumn().Name);
+
+            var formPage = FormPages.Create(new FormPage { Name = "Feedback" }).Value;
+            var formPageRequest = FormPageRequests.Create(new FormPageRequest { FormPageId = formPage.Id }).Value;
+            Assert.Equal("Feedback", formPageRequest.GetFormPage().Name);
+
+            var payoutInvoice = PayoutInvoices.Create(new PayoutInvoice { InvoiceId = 1 }).Value;
+            Assert.Equal(Data.Billing.Invoices.Get(1).InvoiceNumber, payoutInvoice.GetInvoice().InvoiceNumber);
         }
 
         [Fact]
