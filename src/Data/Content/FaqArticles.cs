@@ -63,9 +63,9 @@ namespace Telmera.Coworking.API.Connector.Data.Content
       var url = string.Format("/Content/FaqArticles/runcommand");
       var json = Serializer<object>.Serialize(new
       {
-        log = ints,
-        cmd = commandKey,
-        p = parameters
+        ints = ints,
+        commandKey = commandKey,
+        parameters = parameters
       });
       return Deserializer<ActionConfirmation>.Deserialize(RequestHelper.Post(url, json));
     }

@@ -48,8 +48,8 @@ namespace Telmera.Coworking.API.Connector.Data.Content
       var url = string.Format("/Content/FormPageAnswers/runcommand");
       var json = Serializer<object>.Serialize(new
       {
-        log = ints,
-        cmd = commandKey
+        ints = ints,
+        commandKey = commandKey
       });
       return Deserializer<ActionConfirmation>.Deserialize(RequestHelper.Post(url, json));
     }

@@ -63,8 +63,8 @@ namespace Telmera.Coworking.API.Connector.Data.Content
       var url = string.Format("/Content/FormPageQuestions/runcommand");
       var json = Serializer<object>.Serialize(new
       {
-        log = ints,
-        cmd = commandKey
+        ints = ints,
+        commandKey = commandKey
       });
       return Deserializer<ActionConfirmation>.Deserialize(RequestHelper.Post(url, json));
     }
